@@ -1,0 +1,2082 @@
+using System;
+using System.Diagnostics;
+using System.Collections;
+using System.Data;
+using BrariVan.Core.BOM;
+using BrariVan.Core.BOM.Administration;
+using BrariVan.Core.BOM.ChangeManagement;
+using BrariVan.Core.BOM.Notification;
+using BrariVan.Core.BOM.Rules;
+using BrariVan.Core.BOM.SystemHealth;
+using BrariVan.Core.BOM.HelpDesk;
+using BrariVan.Core.Credential;
+using BrariVan.Core.DataAccess;
+using BrariVan.Core.Search;
+using BrariVan.Core.FileStorage;
+using BrariVan.Framework.Component;
+using BrariVan.Utility.Common.Logging;
+
+namespace BrariVan.Business.HelpDesk
+{
+    /// <summary>
+    /// Interceptor that holds the caller's security credentials and adds them as the first argument
+    /// to every call it forwards to the secure delegator. Apart from the lifecycle methods and
+    /// Observer, every member only forwards; none validates or changes arguments or results. Marked
+    /// as non-user code, so the debugger steps over these thin forwarding frames.
+    /// </summary>
+    [DebuggerNonUserCode()]
+    public class HelpDeskInterceptor : HelpDesk
+    {
+        #region Members
+
+        /// <summary>
+        /// Set only by OnInit and cleared by Dispose. Every forwarding call sends whatever value is
+        /// current, including null.
+        /// </summary>
+        SecurityCredentials _credentials;
+        /// <summary>
+        /// Every forwarding method dereferences this without a check. It must be set through
+        /// SecureDelegator before use, and it is null again after Dispose.
+        /// </summary>
+        private IHelpDeskSecureDelegator _secureDelegator;
+        private AbstractHelpDeskObserver _observer;
+
+        /// <summary>
+        /// Static fields shared across all instances. Each one limits logging to one warning per
+        /// run of consecutive failures, process-wide.
+        /// </summary>
+        private static bool _logOnReleaseError = true;
+        private static bool _logOnDisposeError = true;
+        
+        #endregion
+
+        #region Properties
+
+        public IHelpDeskSecureDelegator SecureDelegator
+        {
+            get { return _secureDelegator; }
+            set { _secureDelegator = value; }
+        }
+        #endregion
+
+        #region Overridden Properties
+
+        /// <summary>
+        /// This interceptor runs in process and has no network endpoint, so it reports a
+        /// placeholder host and the setter ignores assignments.
+        /// </summary>
+        public override string Host
+        { 
+            get
+            {
+                return "N/A";
+            }
+            set
+            {
+            }
+        }
+
+        /// <summary>
+        /// Always returns -1 to signal that no port applies. Assignments are discarded.
+        /// </summary>
+        public override int Port
+        {
+            get
+            {
+                return -1;
+            }
+            set
+            {
+            }
+        }
+
+        #endregion
+
+        #region Work Orders
+        public override BrariVan.Core.BOM.HelpDesk.WorkOrder GetWorkOrder(DBSession session, int workOrderId, bool lockWorkOrder)
+        {
+            WorkOrder result = SecureDelegator.GetWorkOrder(_credentials, session, workOrderId, lockWorkOrder);
+            return result;
+        }
+
+        public override BrariVan.Core.BOM.HelpDesk.WorkOrder GetWorkOrder(DBSession session, int workOrderId)
+        {
+            WorkOrder result = SecureDelegator.GetWorkOrder(_credentials, session, workOrderId);
+            return result;
+        }
+
+        public override BrariVan.Core.BOM.HelpDesk.WorkOrder BuildWorkOrder(WorkOrder workOrder, TechnicianInfo technicianInfo)
+        {
+            WorkOrder result = SecureDelegator.BuildWorkOrder(_credentials,workOrder, technicianInfo);
+            return result;
+        }
+
+        public override BrariVan.Core.BOM.HelpDesk.WorkOrder BuildWorkOrder(WorkOrder workOrder, TechnicianInfo technicianInfo, bool useMetadataDefaultValues)
+        {
+            WorkOrder result = SecureDelegator.BuildWorkOrder(_credentials, workOrder, technicianInfo, useMetadataDefaultValues);
+            return result;
+        }
+
+        public override bool TrySetWorkOrderStatusByLocalizedName(DBSession session, WorkOrder workOrder, string localizedStatusName)
+        {
+            bool result = SecureDelegator.TrySetWorkOrderStatusByLocalizedName(_credentials, session, workOrder, localizedStatusName);
+            return result;
+        }
+
+        public override void PersistWorkOrder(DBSession session, WorkOrder lockedWorkOrder, ChangeManagementPolicy changeManagementPolicy)
+        {
+            SecureDelegator.PersistWorkOrder(_credentials, session, lockedWorkOrder, changeManagementPolicy);
+       }
+
+        public override void PersistWorkOrder(DBSession session, WorkOrder lockedWorkOrder)
+        {
+            SecureDelegator.PersistWorkOrder(_credentials, session, lockedWorkOrder);
+       }
+
+        public override void DeleteWorkOrderType(DBSession dbSession, WorkOrderType workOrderType)
+        {
+            SecureDelegator.DeleteWorkOrderType(_credentials, dbSession, workOrderType);
+        }
+        /// <summary>
+        /// The out parameters are whatever the delegator assigns. This layer adds no defaults on
+        /// failure, so callers should check the return value before relying on them.
+        /// </summary>
+        public override bool TryCopyWorkOrder(DBSession session, WorkOrder sourceWorkOrder, int numberOfCopies, bool copyAssignments, bool copyAttachments, ChangeManagementPoliciesByWorkOrder changeManagementPoliciesByWorkOrder, out IdCollection newWorkOrderIds, out CopyWorkOrderResult copyWorkOrderResult)
+        {
+            bool result = SecureDelegator.TryCopyWorkOrder(_credentials, session, sourceWorkOrder, numberOfCopies, copyAssignments, copyAttachments, changeManagementPoliciesByWorkOrder, out newWorkOrderIds, out copyWorkOrderResult);
+            return result;
+        }
+
+        public override bool TryCopyWorkOrder(DBSession session, int workOrderId, int numberOfCopies, bool copyAssignments, bool copyAttachments, out IdCollection newWorkOrderIds, out CopyWorkOrderResult copyWorkOrderResult)
+        {
+            bool result = SecureDelegator.TryCopyWorkOrder(_credentials, session, workOrderId, numberOfCopies, copyAssignments, copyAttachments, out newWorkOrderIds, out copyWorkOrderResult);
+            return result;
+        }
+
+        public override void DeleteWorkOrders(DBSession session, IdCollection workOrderIds, out DeleteWorkOrdersOutcome outcome)
+        {
+            SecureDelegator.DeleteWorkOrders(_credentials, session, workOrderIds, out outcome);
+        }
+
+        /// <summary>
+        /// The failed-to-lock ids come straight from the delegator. This method does not decide
+        /// what happens to ids it could not lock.
+        /// </summary>
+        public override void DeleteWorkOrdersInBatch(DBSession session, IdCollection workOrderIdsToDelete, bool acquireLockFirst, out IdCollection failedToLockIds)
+        {
+            SecureDelegator.DeleteWorkOrdersInBatch(_credentials, session, workOrderIdsToDelete, acquireLockFirst, out failedToLockIds);
+        }
+        public override Incident PromoteAssignment(DBSession session, int assignmentId)
+        {
+            Incident result = SecureDelegator.PromoteAssignment(_credentials, session, assignmentId);
+            return result;
+        }
+
+        public override bool IsLastOpenAssignment(DBSession session, Assignment assignment)
+        {
+            bool result = SecureDelegator.IsLastOpenAssignment(_credentials, session, assignment);
+            return result;
+        }
+
+        public override IdCollection GetAllOpenAssignmentIds(int parentIncidentId)
+        {
+            IdCollection result = SecureDelegator.GetAllOpenAssignmentIds(_credentials, parentIncidentId);
+            return result;
+        }
+
+        public override void ChangeWorkOrderStatus(DBSession session, WorkOrder lockedWorkOrder,
+                                                          Technician technician,
+                                                          WorkOrderStatus newStatus, WorkOrderNote note,
+                                                          DateTime? enteredCompletionDate)
+        {
+            SecureDelegator.ChangeWorkOrderStatus(_credentials, session, lockedWorkOrder, technician, newStatus, note,
+                                                  enteredCompletionDate);
+        }
+
+        public override void ChangeWorkOrderStatus(DBSession session, int workOrderId,
+                                                          Technician technician, WorkOrderStatus newStatus,
+                                                          WorkOrderNote note, DateTime? enteredCompletionDate)
+        {
+            SecureDelegator.ChangeWorkOrderStatus(_credentials, session, workOrderId, technician, newStatus, note,
+                                                  enteredCompletionDate);
+        }
+
+        public override void ChangeWorkOrderStatus(DBSession session, WorkOrder lockedWorkOrder,
+                                                          TechnicianInfo technicianInfo, WorkOrderStatus newStatus,
+                                                          WorkOrderNote note, DateTime? enteredCompletionDate)
+        {
+            SecureDelegator.ChangeWorkOrderStatus(_credentials, session, lockedWorkOrder, technicianInfo, newStatus, note,
+                                                    enteredCompletionDate);
+        }
+
+        public override void ChangeWorkOrderStatus(DBSession session, int workOrderId,
+                                                          TechnicianInfo technicianInfo, WorkOrderStatus newStatus,
+                                                          WorkOrderNote note, DateTime? enteredCompletionDate)
+        {
+            SecureDelegator.ChangeWorkOrderStatus(_credentials, session, workOrderId, technicianInfo, newStatus, note,
+                                                    enteredCompletionDate);
+        }
+
+     
+        public override void CloseIncident(DBSession session, Incident lockedIncident, WorkOrderStatus status,
+                                                  DateTime? enteredCompletionDate, Technician technician, WorkOrderNote note)
+        {
+            SecureDelegator.CloseIncident(_credentials, session, lockedIncident, status, enteredCompletionDate, technician, note);
+        }
+
+
+        public override void CloseIncident(DBSession session, int incidentId, WorkOrderStatus status,
+                                                  DateTime? enteredCompletionDate, Technician technician, WorkOrderNote note)
+        {
+            SecureDelegator.CloseIncident(_credentials, session, incidentId, status, enteredCompletionDate, technician, note);
+        }
+
+        public override void CloseIncident(DBSession session, Incident lockedIncident, WorkOrderStatus status,
+                                                  DateTime? enteredCompletionDate, TechnicianInfo technicianInfo, WorkOrderNote note)
+        {
+            SecureDelegator.CloseIncident(_credentials, session, lockedIncident, status, enteredCompletionDate, technicianInfo, note);
+        }
+
+        public override void CloseIncident(DBSession session, int incidentId, WorkOrderStatus status,
+                                                  DateTime? enteredCompletionDate, TechnicianInfo technicianInfo, WorkOrderNote note)
+        {
+            SecureDelegator.CloseIncident(_credentials, session, incidentId, status, enteredCompletionDate, technicianInfo, note);
+        }
+
+
+        public override void CloseAssignment(DBSession session, Assignment lockedAssignment, WorkOrderStatus status,
+                                                    DateTime? enteredCompletionDate, Technician technician, WorkOrderNote note,
+                                                    bool closeParent)
+        {
+            SecureDelegator.CloseAssignment(_credentials, session, lockedAssignment, status, enteredCompletionDate,
+                                              technician, note, closeParent);
+        }
+
+        public override void CloseAssignment(DBSession session, int assignmentId, WorkOrderStatus status,
+                                                    DateTime? enteredCompletionDate, Technician technician, WorkOrderNote note,
+                                                                 bool closeParent)
+        {
+            SecureDelegator.CloseAssignment(_credentials, session, assignmentId, status, enteredCompletionDate,
+                                              technician, note, closeParent);
+        }
+
+        public override void CloseAssignment(DBSession session, Assignment lockedAssignment, WorkOrderStatus status,
+                                                    DateTime? enteredCompletionDate, TechnicianInfo technicianInfo, WorkOrderNote note,
+                                                    bool closeParent)
+        {
+            SecureDelegator.CloseAssignment(_credentials, session, lockedAssignment, status, enteredCompletionDate,
+                                              technicianInfo, note, closeParent);
+        }
+
+        public override void CloseAssignment(DBSession session, int assignmentId, WorkOrderStatus status,
+                                                    DateTime? enteredCompletionDate, TechnicianInfo technicianInfo, WorkOrderNote note,
+                                                                 bool closeParent)
+        {
+            SecureDelegator.CloseAssignment(_credentials, session, assignmentId, status, enteredCompletionDate,
+                                              technicianInfo, note, closeParent);
+        }
+
+        public override void ReopenIncident(DBSession session, Incident lockedIncident, WorkOrderStatus status, WorkOrderNote note, bool reopenAssignments)
+        {
+            SecureDelegator.ReopenIncident(_credentials, session, lockedIncident, status, note, reopenAssignments);
+        }
+
+        public override void ReopenIncident(DBSession session, int incidentId, WorkOrderStatus status, WorkOrderNote note, bool reopenAssignments)
+        {
+            SecureDelegator.ReopenIncident(_credentials, session, incidentId, status, note, reopenAssignments);
+        }
+
+        public override void ReopenAssignment(DBSession session, Assignment lockedAssignment, WorkOrderStatus status, WorkOrderNote note)
+        {
+            SecureDelegator.ReopenAssignment(_credentials, session, lockedAssignment, status, note);
+        }
+
+        public override void ReopenAssignment(DBSession session, int assignmentId, WorkOrderStatus status, WorkOrderNote note)
+        {
+            SecureDelegator.ReopenAssignment(_credentials, session, assignmentId, status, note);
+        }
+        public override string GetAssignToIncidentSummary(DBSession session,int incidentId)
+        {
+            string result = SecureDelegator.GetAssignToIncidentSummary(_credentials, session, incidentId);
+            return result;
+        }
+
+        public override AssignToIncidentResult AssignToIncident(DBSession session, IdCollection workOrderIds, int parentIncidentId, TechnicianInfo technicianInfo)
+        {
+            AssignToIncidentResult result = SecureDelegator.AssignToIncident(_credentials, session, workOrderIds, parentIncidentId, technicianInfo);
+            return result;
+        }
+        public override Assignment ConvertIncidentToAssignment(DBSession session, Incident lockedIncident, Incident parentIncident)
+        {
+            Assignment result = SecureDelegator.ConvertIncidentToAssignment(_credentials, session, lockedIncident, parentIncident);
+            return result;
+        }
+        public override Incident CreateIncidentFromAssignment(DBSession session, Assignment lockedAssignment)
+        {
+            Incident result = SecureDelegator.CreateIncidentFromAssignment(_credentials, session, lockedAssignment);
+            return result;
+        }
+        public override Assignment BuildAssignment(Incident parentIncident)
+        {
+            Assignment result = SecureDelegator.BuildAssignment(_credentials,parentIncident);
+            return result;
+        }
+        public override void ApplyIncidentTemplate(DBSession session, Incident lockedIncident, IncidentTemplate incidentTemplate, TechnicianInfo loggedInTechnician, bool applyAllTemplateFields)
+        {
+            SecureDelegator.ApplyIncidentTemplate(_credentials, session, lockedIncident, incidentTemplate, loggedInTechnician, applyAllTemplateFields);
+        }
+
+        public override void PersistPendingAssignments(DBSession session, Incident lockedIncident)
+        {
+            SecureDelegator.PersistPendingAssignments(_credentials, session, lockedIncident);
+        }
+        #endregion
+
+        #region Metrics
+        public override void CalculateBilling(DBSession session, IWorkOrderPolicyFields workOrderPolicyFields)
+        {
+            SecureDelegator.CalculateBilling(_credentials, session, workOrderPolicyFields);
+        }
+
+        public override void CalculateBilling(DBSession session, WorkOrder lockedWorkOrder)
+        {
+            SecureDelegator.CalculateBilling(_credentials, session, lockedWorkOrder);
+        }
+        #endregion
+
+        #region Solutions
+        public override void DeleteSolution(DBSession session, int solutionId)
+        {
+            SecureDelegator.DeleteSolution(_credentials, session, solutionId);
+        }
+
+        public override void DeleteSolution(DBSession session, Solution lockedSolution)
+        {
+            SecureDelegator.DeleteSolution(_credentials, session, lockedSolution);
+        }
+        #endregion
+
+        #region Filters
+
+        #region Requestor
+        public override void HandleWorkOrderRequestorChanged(DBSession session, WorkOrder workOrder)
+        {
+            SecureDelegator.HandleWorkOrderRequestorChanged(_credentials, session, workOrder);
+        }
+
+        public override void HandleWorkOrderRequestorChanged(DBSession session, IWorkOrderPolicyFields workOrderPolicyFields)
+        {
+            SecureDelegator.HandleWorkOrderRequestorChanged(_credentials, session, workOrderPolicyFields);
+        }
+        #endregion
+
+        #region Assigned Technician
+        public override void HandleAssignedTechnicianChanged(DBSession session, WorkOrder workOrder)
+        {
+            SecureDelegator.HandleAssignedTechnicianChanged(_credentials, session, workOrder);
+        }
+        #endregion
+
+        #region Hours
+        public override void HandleHoursChange(DBSession session, WorkOrder workOrder)
+        {
+            SecureDelegator.HandleHoursChange(_credentials, session, workOrder);
+        }
+        #endregion
+
+        #region Assignment Billing
+        public override void HandleAssignmentBillingChanged(DBSession session, WorkOrder workOrder)
+        {
+            SecureDelegator.HandleAssignmentBillingChanged(_credentials, session, workOrder);
+        }
+        #endregion
+
+        #region Asset
+        public override void HandleWorkOrderAssetChanged(DBSession session, WorkOrder workOrder)
+        {
+            SecureDelegator.HandleWorkOrderAssetChanged(_credentials, session, workOrder);
+        }
+
+        public override void HandleWorkOrderAssetChanged(DBSession session, IWorkOrderPolicyFields workOrderPolicyFields)
+        {
+            SecureDelegator.HandleWorkOrderAssetChanged(_credentials, session, workOrderPolicyFields);
+        }
+        #endregion
+
+        #region Department
+        public override void HandleWorkOrderDepartmentChanged(DBSession session, WorkOrder workOrder, DepartmentInfo department, DepartmentInfoCollection departmentInfos, DepartmentNumberInfoCollection departmentNumberInfos)
+        {
+            SecureDelegator.HandleWorkOrderDepartmentChanged(_credentials, session, workOrder, department, departmentInfos, departmentNumberInfos);
+        }
+
+
+        public override void HandleWorkOrderDepartmentChanged(DBSession session, IWorkOrderPolicyFields workOrderPolicyFields, DepartmentInfo department, DepartmentInfoCollection departmentInfos, DepartmentNumberInfoCollection departmentNumberInfos)
+        {
+            SecureDelegator.HandleWorkOrderDepartmentChanged(_credentials, session, workOrderPolicyFields, department, departmentInfos, departmentNumberInfos);
+        }
+        #endregion
+
+        #region Department Number
+        public override void HandleWorkOrderDepartmentNumberChanged(DBSession session, WorkOrder workOrder, DepartmentNumberInfo departmentNumberInfo, DepartmentInfoCollection departmentInfos, DepartmentNumberInfoCollection departmentNumberInfos)
+        {
+            SecureDelegator.HandleWorkOrderDepartmentNumberChanged(_credentials, session, workOrder, departmentNumberInfo, departmentInfos, departmentNumberInfos);
+        }
+
+
+        public override void HandleWorkOrderDepartmentNumberChanged(DBSession session, IWorkOrderPolicyFields workOrderPolicyFields, DepartmentNumberInfo departmentNumberInfo, DepartmentInfoCollection departmentInfos, DepartmentNumberInfoCollection departmentNumberInfos)
+        {
+            SecureDelegator.HandleWorkOrderDepartmentNumberChanged(_credentials, session, workOrderPolicyFields, departmentNumberInfo, departmentInfos, departmentNumberInfos);
+        }
+        #endregion
+
+        #region Priority
+        public override void HandlePriorityChanged(DBSession dbSession, WorkOrder workOrder)
+        {
+            SecureDelegator.HandlePriorityChanged(_credentials, dbSession, workOrder);
+        }
+
+        public override void HandlePriorityChanged(DBSession dbSession, IWorkOrderPolicyFields workOrderPolicyFields)
+        {
+            SecureDelegator.HandlePriorityChanged(_credentials, dbSession, workOrderPolicyFields);
+        }
+        #endregion
+
+        #region Location
+        public override void HandleLocationChanged(DBSession dbSession, WorkOrder workOrder)
+        {
+            SecureDelegator.HandleLocationChanged(_credentials, dbSession, workOrder);
+        }
+
+        public override void HandleLocationChanged(DBSession dbSession, IWorkOrderPolicyFields workOrderPolicyFields)
+        {
+            SecureDelegator.HandleLocationChanged(_credentials, dbSession, workOrderPolicyFields);
+        }
+        #endregion
+
+        #region Type
+        public override void HandleTypeChanged(DBSession dbSession, WorkOrder workOrder)
+        {
+            SecureDelegator.HandleTypeChanged(_credentials, dbSession, workOrder);
+        }
+
+        public override void HandleTypeChanged(DBSession dbSession, IWorkOrderPolicyFields workOrderPolicyFields)
+        {
+            SecureDelegator.HandleTypeChanged(_credentials, dbSession, workOrderPolicyFields);
+        }
+        #endregion
+
+        #region SubType
+        public override void HandleSubTypeChanged(DBSession dbSession, WorkOrder workOrder)
+        {
+            SecureDelegator.HandleSubTypeChanged(_credentials, dbSession, workOrder);
+        }
+
+        public override void HandleSubTypeChanged(DBSession dbSession, IWorkOrderPolicyFields workOrderPolicyFields)
+        {
+            SecureDelegator.HandleSubTypeChanged(_credentials, dbSession, workOrderPolicyFields);
+        }
+        #endregion
+
+        #region Category     
+        public override void HandleCategoryChanged(DBSession dbSession, WorkOrder workOrder)
+        {
+            SecureDelegator.HandleCategoryChanged(_credentials, dbSession, workOrder);
+        }
+
+        public override void HandleCategoryChanged(DBSession dbSession, IWorkOrderPolicyFields workOrderPolicyFields)
+        {
+            SecureDelegator.HandleCategoryChanged(_credentials, dbSession, workOrderPolicyFields);
+        }
+        #endregion
+
+        #region EnteredCompletionDate
+        public override void HandleExpectedCompletionDateChanged(DBSession dbSession, WorkOrder workOrder)
+        {
+            SecureDelegator.HandleExpectedCompletionDateChanged(_credentials, dbSession, workOrder);
+        }
+
+        public override void HandleExpectedCompletionDateChanged(DBSession dbSession, IWorkOrderPolicyFields workOrderPolicyFields)
+        {
+            SecureDelegator.HandleExpectedCompletionDateChanged(_credentials, dbSession, workOrderPolicyFields);
+        }
+        #endregion
+
+        #region RequestorType
+        public override void HandlePolicyMatchingCriteriaChanged(DBSession dbSession, WorkOrder workOrder)
+        {
+            SecureDelegator.HandlePolicyMatchingCriteriaChanged(_credentials, dbSession, workOrder);
+        }
+
+        public override void HandlePolicyMatchingCriteriaChanged(DBSession dbSession, IWorkOrderPolicyFields workOrderPolicyFields)
+        {
+            SecureDelegator.HandlePolicyMatchingCriteriaChanged(_credentials, dbSession, workOrderPolicyFields);
+        }
+        #endregion
+
+        #region WorkOrderLifecyclePolicy
+        public override void ExecuteWorkOrderLifecyclePolicy(DBSession dbSession, WorkOrder workOrder)
+        {
+            SecureDelegator.ExecuteWorkOrderLifecyclePolicy(_credentials, dbSession, workOrder);
+        }
+        #endregion
+
+        #region SkillRoutingPolicy
+        public override void ExecuteSkillRoutingPolicy(DBSession dbSession, WorkOrder workOrder)
+        {
+            SecureDelegator.ExecuteSkillRoutingPolicy(_credentials, dbSession, workOrder);
+        }
+        #endregion
+
+        #region LastNote
+        public override void RefreshWorkOrderNotes(DBSession dbSession, WorkOrder workOrder)
+        {
+            SecureDelegator.RefreshWorkOrderNotes(_credentials, dbSession, workOrder);
+        }
+        #endregion
+
+        #endregion
+
+         #region IsValidTypeCombination
+        public override bool IsValidTypeCombination(DBSession dbSession, WorkOrder workOrder)
+        {
+            bool result = SecureDelegator.IsValidTypeCombination(_credentials, dbSession, workOrder);
+            return result;
+        }
+        #endregion
+
+        #region Notification
+        public override Message BuildManualNotificationMessageFromTemplate(DBSession session, WorkOrder workOrder, EmailMessageWorkOrderNote note)
+        {
+            Message result = SecureDelegator.BuildManualNotificationMessageFromTemplate(_credentials, session, workOrder, note);
+            return result;
+        }
+
+        public override Template GetManualNotificationTemplate(DBSession session, RecipientType recipientType)
+        {
+            Template result = SecureDelegator.GetManualNotificationTemplate(_credentials, session,recipientType);
+            return result;
+        }
+        public override void SendWorkOrderMessageNoteNotification(DBSession session, EmailMessageWorkOrderNote note)
+        {
+            SecureDelegator.SendWorkOrderMessageNoteNotification(_credentials, session, note);
+        }
+        #endregion
+
+        #region Search
+        public override SearchHandler SearchHelpDesk(DBSession session, String searchTerms)
+        {
+            SearchHandler result = SecureDelegator.SearchHelpDesk(_credentials, session, searchTerms);
+            return result;
+        }
+
+        public override DataSet GetHelpDeskSearchResults(DBSession session, SearchHandler searchHandler)
+        {
+            DataSet result = SecureDelegator.GetHelpDeskSearchResults(_credentials, session, searchHandler);
+            return result;
+        }
+        public override SearchHandler SearchIncidents(DBSession session, String searchTerms)
+        {
+            SearchHandler result = SecureDelegator.SearchIncidents(_credentials, session, searchTerms);
+            return result;
+        }
+
+        public override DataSet GetIncidentSearchResults(DBSession session, SearchHandler searchHandler)
+        {
+            DataSet result = SecureDelegator.GetIncidentSearchResults(_credentials, session, searchHandler);
+            return result;
+        }
+        public override SearchHandler SearchSolutions(DBSession session, String searchTerms)
+        {
+            SearchHandler result = SecureDelegator.SearchSolutions(_credentials, session, searchTerms);
+            return result;
+        }       
+
+        public override DataSet GetSolutionSearchResults(DBSession session, SearchHandler searchHandler)
+        {
+            DataSet result = SecureDelegator.GetSolutionSearchResults(_credentials, session, searchHandler);
+            return result;
+        }
+
+        public override DataSet GetEndUserSolutionSearchResults(DBSession session, SearchHandler searchHandler)
+        {
+            DataSet result = SecureDelegator.GetEndUserSolutionSearchResults(_credentials, session, searchHandler);
+            return result;
+        }
+        #endregion
+
+        #region Knowledge Base
+        public override bool DeleteTopicsInBatch(DBSession dbSession, KnowledgeBaseType topic)
+        {
+            bool result = SecureDelegator.DeleteTopicsInBatch(_credentials, dbSession, topic);
+            return result;
+        }
+
+        public override bool EnumerateTopicsChildren(DBSession dbSession, KnowledgeBaseType topic, out IdCollection topics, out IdCollection solutions)
+        {
+            bool result = SecureDelegator.EnumerateTopicsChildren(_credentials, dbSession, topic, out topics, out solutions);
+            return result;
+        }
+
+        public override bool SetSolutionStateForTopic(DBSession dbSession, int topicId, SolutionStateType solutionStateType)
+        {
+            bool result = SecureDelegator.SetSolutionStateForTopic(_credentials, dbSession, topicId, solutionStateType);
+            return result;
+        }
+
+        public override void SetSolutionState(DBSession dbSession, int solutionId, SolutionStateType solutionStateType)
+        {
+            SecureDelegator.SetSolutionState(_credentials, dbSession, solutionId, solutionStateType);
+        }
+
+        #endregion
+
+        #region Change Management
+
+        public override void SendRequestorManualEmail(DBSession dbSession, WorkOrder workOrder, RequestForChange requestForChange)
+        {
+            SecureDelegator.SendRequestorManualEmail(_credentials, dbSession, workOrder, requestForChange);
+        }
+
+        public override void SendTechnicianManualEmail(DBSession dbSession, WorkOrder workOrder, RequestForChange requestForChange)
+        {
+            SecureDelegator.SendTechnicianManualEmail(_credentials, dbSession, workOrder, requestForChange);
+        }
+
+        
+        public override void SendTechnicianManualTextMessage(DBSession dbSession, WorkOrder workOrder, RequestForChange requestForChange)
+        {
+            SecureDelegator.SendTechnicianManualTextMessage(_credentials, dbSession, workOrder, requestForChange);
+        }
+
+        #endregion
+
+        #region Attachments
+        public override void AddWorkOrderAttachment(DBSession dbSession, int workOrderId, string attachmentName, FileContent fileContent)
+        {
+            SecureDelegator.AddWorkOrderAttachment(_credentials, dbSession, workOrderId, attachmentName, fileContent);
+        }
+
+        public override FileContent GetWorkOrderAttachment(DBSession dbSession, int workOrderId, string attachmentName)
+        {
+            FileContent result = SecureDelegator.GetWorkOrderAttachment(_credentials, dbSession, workOrderId, attachmentName);
+            return result;
+        }
+
+        public override FileContent GetSolutionAttachment(DBSession dbSession, int solutionId, string attachmentName)
+        {
+            FileContent result = SecureDelegator.GetSolutionAttachment(_credentials, dbSession, solutionId, attachmentName);
+            return result;
+        }
+
+        /// <summary>
+        /// No session is passed here, so any persistence depends entirely on the delegator.
+        /// </summary>
+        public override void StoreAttachmentsFromTemplate(Incident incident, AssignmentCollection assignments)
+        {
+            SecureDelegator.StoreAttachmentsFromTemplate(_credentials, incident, assignments);
+        }
+        #endregion
+
+        #region WorkOrderLifecyclePolicy
+        public override void PersistWorkOrderLifecyclePolicy(DBSession dbSession, WorkOrderLifecyclePolicy workOrderLifecyclePolicy)
+        {
+            SecureDelegator.PersistWorkOrderLifecyclePolicy(_credentials, dbSession, workOrderLifecyclePolicy);
+        }
+
+        public override void DeleteWorkOrderLifecyclePolicy(DBSession dbSession, WorkOrderLifecyclePolicy workOrderLifecyclePolicy)
+        {
+            SecureDelegator.DeleteWorkOrderLifecyclePolicy(_credentials, dbSession, workOrderLifecyclePolicy);
+        }
+        #endregion
+
+        #region SkillRoutingPolicy
+        public override void PersistSkillRoutingPolicy(DBSession dbSession, SkillRoutingPolicy skillRoutingPolicy)
+        {
+            SecureDelegator.PersistSkillRoutingPolicy(_credentials, dbSession, skillRoutingPolicy);
+        }
+
+        public override void DeleteSkillRoutingPolicy(DBSession dbSession, SkillRoutingPolicy skillRoutingPolicy)
+        {
+            SecureDelegator.DeleteSkillRoutingPolicy(_credentials, dbSession, skillRoutingPolicy);
+        }
+        #endregion
+
+        #region Technicians
+        public override bool TryGetSkillRoutingTechnician(DBSession dbSession, string requestor, string department, string location, string type, string subType, string category, string priority, out string skillRoutingTechnician)
+        {
+            bool result = SecureDelegator.TryGetSkillRoutingTechnician(_credentials, dbSession, requestor, department, location,type, subType, category, priority, out skillRoutingTechnician);
+            return result;
+        }
+
+        public override bool ShouldApplySkillRoutingPolicy(DBSession dbSession, string requestor, string department, string location, string type, string subType, string category, string priority,
+                                             bool isWorkOrderNewAndUnsaved, bool hasSkillRoutingExecuted, string lastSkillRoutingTechnician, string assignedTechnician, out string newSkillRoutingTechnician)
+        {
+            bool result = SecureDelegator.ShouldApplySkillRoutingPolicy(_credentials, dbSession, requestor, department, location, type, subType, category, priority, isWorkOrderNewAndUnsaved, hasSkillRoutingExecuted, lastSkillRoutingTechnician, assignedTechnician, out newSkillRoutingTechnician);
+            return result;
+        }
+
+        public override double? GetTechnicianRate(DBSession session, TechnicianInfo technicianInfo)
+        {
+            double? result = SecureDelegator.GetTechnicianRate(_credentials, session, technicianInfo);
+            return result;
+        }
+        #endregion
+
+        #region Policies
+
+        public override bool IsDuplicatePolicyCriteria(DBSession dbSession, RulesPolicy policy, out RulesPolicy duplicatePolicy)
+        {
+            bool result = SecureDelegator.IsDuplicatePolicyCriteria(_credentials, dbSession, policy, out duplicatePolicy);
+            return result;
+        }
+
+        public override bool IsDuplicatePolicyName(DBSession dbSession, RulesPolicy policy)
+        {
+            bool result = SecureDelegator.IsDuplicatePolicyName(_credentials, dbSession, policy);
+            return result;
+        }
+        #endregion
+
+        #region Knowledge Base
+        /// <summary>
+        /// Unlike most members, this and the next method take no DBSession; only the credentials
+        /// and arguments are passed on.
+        /// </summary>
+        public override KnowledgeBaseSearchHandler SearchKnowledgeBase(string searchTerms, bool isTechnician)
+        {
+            KnowledgeBaseSearchHandler result = SecureDelegator.SearchKnowledgeBase(_credentials, searchTerms, isTechnician);
+            return result;
+        }
+
+        public override object GetKnowledgeBaseSearchResults(KnowledgeBaseSearchHandler searchHandler)
+        {
+            object result = SecureDelegator.GetKnowledgeBaseSearchResults(_credentials, searchHandler);
+            return result;
+        }
+        #endregion
+
+        #region EmailRequestPolicy
+
+        public override bool TryGetPolicy(DBSession session, Message message, out EmailRequestPolicy matchingEmailRequestPolicy)
+        {
+            bool result = SecureDelegator.TryGetPolicy(_credentials, session, message, out matchingEmailRequestPolicy);
+            return result;
+        }
+
+        public override void ExecuteEmailRequestPolicy(DBSession session, Message message)
+        {
+            SecureDelegator.ExecuteEmailRequestPolicy(_credentials, session, message);
+        }
+
+        public override string BuildLocalizedEmailSummary(DBSession session, Message message)
+        {
+            string result = SecureDelegator.BuildLocalizedEmailSummary(_credentials, session, message);
+            return result;
+        }
+
+        public override void CheckEmailRequestMessages(DBSession session)
+        {
+            SecureDelegator.CheckEmailRequestMessages(_credentials, session);
+        }
+
+        public override void PersistEmailRequestPolicy(DBSession session, EmailRequestPolicy emailRequestPolicy)
+        {
+            SecureDelegator.PersistEmailRequestPolicy(_credentials, session, emailRequestPolicy);
+        }
+
+        public override void DeleteEmailRequestPolicy(DBSession session, EmailRequestPolicy emailRequestPolicy)
+        {
+            SecureDelegator.DeleteEmailRequestPolicy(_credentials, session, emailRequestPolicy);
+        }
+        #endregion
+
+        #region EmailMonitor
+
+        /// <summary>
+        /// Only the credentials are passed on, and this blocks for as long as the delegator waits
+        /// for the mail monitor to stop.
+        /// </summary>
+        public override void StopAndWaitForMailMonitorToCompleteIfRunning()
+        {
+            SecureDelegator.StopAndWaitForMailMonitorToCompleteIfRunning(_credentials);
+        }
+        #endregion
+
+        #region OperatingSchedule
+        public override DateTime AddTimeToDateTime(DBSession dbSession, DateTime dateTime, int days, int hours, int minutes, bool shouldObeyOperatingSchedule)
+        {
+            DateTime result = SecureDelegator.AddTimeToDateTime(_credentials, dbSession, dateTime, days, hours, minutes, shouldObeyOperatingSchedule);
+            return result;
+        }
+        #endregion
+
+        #region WorkOrderTypeInfoCollection
+        public override WorkOrderTypeInfoCollection GetAllParentWorkOrderTypeInfos(DBSession dbSession)
+        {
+            WorkOrderTypeInfoCollection result = SecureDelegator.GetAllParentWorkOrderTypeInfos(_credentials, dbSession);
+            return result;
+        }
+
+        public override WorkOrderTypeInfoCollection GetAllWorkOrderSubTypeInfos(DBSession dbSession)
+        {
+            WorkOrderTypeInfoCollection result = SecureDelegator.GetAllWorkOrderSubTypeInfos(_credentials, dbSession);
+            return result;
+        }
+
+        public override WorkOrderTypeInfoCollection GetAllWorkOrderCategoryInfos(DBSession dbSession)
+        {
+            WorkOrderTypeInfoCollection result = SecureDelegator.GetAllWorkOrderCategoryInfos(_credentials, dbSession);
+            return result;
+        }
+        #endregion
+
+        #region ParentIncident
+        public override IdCollection GetParentIncidents(DBSession session, IdCollection workOrderIds)
+        {
+            IdCollection result = SecureDelegator.GetParentIncidents(_credentials, session, workOrderIds);
+            return result;
+        }
+        #endregion
+
+        #region ServiceLevelAgreement
+
+        public override void DeleteServiceLevelAgreement(DBSession dbSession, ServiceLevelAgreement serviceLevelAgreement)
+        {
+            SecureDelegator.DeleteServiceLevelAgreement(_credentials, dbSession, serviceLevelAgreement);
+        }
+        #endregion
+
+        #region HealthItem
+
+        public override void HandleHealthItemStatusChanged(DBSession dbSession, HealthItem healthItem, HealthStatusType oldStatusType)
+        {
+            SecureDelegator.HandleHealthItemStatusChanged(_credentials, dbSession, healthItem, oldStatusType);
+        }
+        #endregion
+
+        #region WorkOrderNoteInfo
+
+        public override WorkOrderNoteInfo FindWorkOrderDescription(DBSession dbSession, int workOrderId)
+        {
+            WorkOrderNoteInfo result = SecureDelegator.FindWorkOrderDescription(_credentials, dbSession, workOrderId);
+            return result;
+        }
+
+        public override WorkOrderNoteInfo FindLastWorkOrderNote(DBSession dbSession, int workOrderId)
+        {
+            WorkOrderNoteInfo result = SecureDelegator.FindLastWorkOrderNote(_credentials, dbSession, workOrderId);
+            return result;
+        }
+        #endregion
+
+        #region OpenWorkOrderAction
+
+        public override bool VerifyOpenWorkOrderAction(DBSession dbSession, int workOrderId, out OpenWorkOrderFailureReason failureReason)
+        {
+            bool result = SecureDelegator.VerifyOpenWorkOrderAction(_credentials, dbSession, workOrderId, out failureReason);
+            return result;
+        }
+        #endregion
+        
+        #region WorkOrder/Solution Lookup
+
+        public override string GetWorkOrderPreview(DBSession dbSession, int workOrderId)
+        {
+            string result = SecureDelegator.GetWorkOrderPreview(_credentials, dbSession, workOrderId);
+            return result;
+        }
+
+        public override string GetSolutionPreview(DBSession dbSession, int solutionId)
+        {
+            string result = SecureDelegator.GetSolutionPreview(_credentials, dbSession, solutionId);
+            return result;
+        }
+
+        #endregion
+
+        #region KPAs
+        public override KnowledgeBaseSearchHandler SearchKnowledgeBase2(DBSession session, string searchTerms)
+        {
+            KnowledgeBaseSearchHandler result = SecureDelegator.SearchKnowledgeBase2(_credentials, session, searchTerms);
+            return result;
+        }
+
+        public override DataSet GetKnowledgeBaseSearchResults2(DBSession session, KnowledgeBaseSearchHandler searchHandler)
+        {
+            DataSet result = SecureDelegator.GetKnowledgeBaseSearchResults2(_credentials, session, searchHandler);
+            return result;
+        }
+
+        public override string GetEventPolicyAndSlaName(DBSession session, WorkOrder workOrder)
+        {
+            string result = SecureDelegator.GetEventPolicyAndSlaName(_credentials, session, workOrder);
+            return result;
+        }
+        #endregion
+
+        #region BOFacadeHelper Delegates
+        #region Incident
+
+        public override void DeleteIncident(DBSession session, Incident o)
+        {
+           SecureDelegator.DeleteIncident(_credentials, session, o);
+        }
+
+        public override Incident GetIncident(DBSession session, object id)
+        {
+            Incident result = SecureDelegator.GetIncident(_credentials, session, id);
+            return result;
+        }
+
+        public override Incident GetIncident(DBSession session, object id, bool obtainLock)
+        {
+            Incident result = SecureDelegator.GetIncident(_credentials, session, id, obtainLock);
+            return result;
+        }
+
+        public override bool LockIncident(DBSession session, Incident lockableObject)
+        {
+            bool result = SecureDelegator.LockIncident(_credentials, session, lockableObject);
+            return result;
+        }
+
+        
+        public override bool UnlockIncident(DBSession session, Incident lockableObject)
+        {
+            bool result = SecureDelegator.UnlockIncident(_credentials, session, lockableObject);
+            return result;
+        }
+
+        public override Incident Convert(DBSession session, IncidentInfo info)
+        {
+            Incident result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+
+        public override int GetAssignmentsCount(DBSession session, int incidentId)
+        {
+            int result = SecureDelegator.GetAssignmentsCount(_credentials, session, incidentId);
+            return result;
+        }
+
+        public override int GetOpenAssignmentsCount(DBSession session, int incidentId)
+        {
+            int result = SecureDelegator.GetOpenAssignmentsCount(_credentials, session, incidentId);
+            return result;
+        }
+
+        public override AssignmentCollection FindOpenAssignments(DBSession session, int incidentId)
+        {
+            AssignmentCollection result = SecureDelegator.FindOpenAssignments(_credentials, session, incidentId);
+            return result;
+        }
+
+        public override IList FindAssignmentSummaries(DBSession session, int parentId)
+        {
+            IList result = SecureDelegator.FindAssignmentSummaries(_credentials, session, parentId);
+            return result;
+        }
+        #endregion
+
+        #region Assignment
+
+        public override void DeleteAssignment(DBSession session, Assignment o)
+        {
+            SecureDelegator.DeleteAssignment(_credentials, session, o);
+        }
+
+        public override Assignment GetAssignment(DBSession session, object id)
+        {
+            Assignment result = SecureDelegator.GetAssignment(_credentials, session, id);
+            return result;
+        }
+
+        public override Assignment GetAssignment(DBSession session, object id, bool obtainLock)
+        {
+            Assignment result = SecureDelegator.GetAssignment(_credentials, session, id, obtainLock);
+            return result;
+        }
+
+        public override bool LockAssignment(DBSession session, Assignment lockableObject)
+        {
+            bool result = SecureDelegator.LockAssignment(_credentials, session, lockableObject);
+            return result;
+        }
+        
+        public override AssignmentInfo GetAssignmentInfo(DBSession session, object id)
+        {
+            AssignmentInfo result = SecureDelegator.GetAssignmentInfo(_credentials, session, id);
+            return result;
+        }
+
+        public override bool UnlockAssignment(DBSession session, Assignment lockableObject)
+        {
+            bool result = SecureDelegator.UnlockAssignment(_credentials, session, lockableObject);
+            return result;
+        }
+
+        public override Assignment Convert(DBSession session, AssignmentInfo info)
+        {
+            Assignment result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+
+        public override AssignmentCollection FindAllAssignments(DBSession session, int incidentId)
+        {
+            AssignmentCollection result = SecureDelegator.FindAllAssignments(_credentials, session, incidentId);
+            return result;
+        }
+
+        public override AssignmentInfoCollection FindAllAssignmentInfos(DBSession session, int incidentId)
+        {
+            AssignmentInfoCollection result = SecureDelegator.FindAllAssignmentInfos(_credentials, session, incidentId);
+            return result;
+        }
+        #endregion
+
+        #region IncidentTemplate
+
+        public override IncidentTemplate CreateIncidentTemplate(DBSession session, IncidentTemplate o)
+        {
+            IncidentTemplate result = SecureDelegator.CreateIncidentTemplate(_credentials, session, o);
+            return result;
+        }
+
+        public override void PersistIncidentTemplate(DBSession session, IncidentTemplate o)
+        {
+            SecureDelegator.PersistIncidentTemplate(_credentials, session, o);
+        }
+
+        public override void DeleteIncidentTemplate(DBSession session, IncidentTemplate o)
+        {
+            SecureDelegator.DeleteIncidentTemplate(_credentials, session, o);
+        }
+
+        public override IncidentTemplate GetIncidentTemplate(DBSession session, object id)
+        {
+            IncidentTemplate result = SecureDelegator.GetIncidentTemplate(_credentials, session, id);
+            return result;
+        }
+
+        public override IncidentTemplate GetIncidentTemplate(DBSession session, object id, bool obtainLock)
+        {
+            IncidentTemplate result = SecureDelegator.GetIncidentTemplate(_credentials, session, id, obtainLock);
+            return result;
+        }
+
+        public override IncidentTemplateInfo GetIncidentTemplateInfo(DBSession session, object id)
+        {
+            IncidentTemplateInfo result = SecureDelegator.GetIncidentTemplateInfo(_credentials, session, id);
+            return result;
+        }
+
+        public override bool LockIncidentTemplate(DBSession session, IncidentTemplate lockableObject)
+        {
+            bool result = SecureDelegator.LockIncidentTemplate(_credentials, session, lockableObject);
+            return result;
+        }
+
+        public override bool UnlockIncidentTemplate(DBSession session, IncidentTemplate lockableObject)
+        {
+            bool result = SecureDelegator.UnlockIncidentTemplate(_credentials, session, lockableObject);
+            return result;
+        }
+
+        public override IncidentTemplate ConvertTemplate(DBSession session, IncidentTemplateInfo info)
+        {
+            IncidentTemplate result = SecureDelegator.ConvertTemplate(_credentials, session, info);
+            return result;
+        }
+
+        public override IncidentTemplateCollection GetAllIncidentTemplates(DBSession session)
+        {
+            IncidentTemplateCollection result = SecureDelegator.GetAllIncidentTemplates(_credentials, session);
+            return result;
+        }
+
+        public override IncidentTemplateInfoCollection GetAllIncidentTemplateInfos(DBSession session)
+        {
+            IncidentTemplateInfoCollection result = SecureDelegator.GetAllIncidentTemplateInfos(_credentials, session);
+            return result;
+        }
+        #endregion
+
+        #region AssignmentTemplate
+
+        public override AssignmentTemplate CreateAssignmentTemplate(DBSession session, AssignmentTemplate o)
+        {
+            AssignmentTemplate result = SecureDelegator.CreateAssignmentTemplate(_credentials, session, o);
+            return result;
+        }
+
+        public override void PersistAssignmentTemplate(DBSession session, AssignmentTemplate o)
+        {
+            SecureDelegator.PersistAssignmentTemplate(_credentials, session, o);
+        }
+
+        public override void DeleteAssignmentTemplate(DBSession session, AssignmentTemplate o)
+        {
+            SecureDelegator.DeleteAssignmentTemplate(_credentials, session, o);
+        }
+
+        public override AssignmentTemplate GetAssignmentTemplate(DBSession session, object id)
+        {
+            AssignmentTemplate result = SecureDelegator.GetAssignmentTemplate(_credentials, session, id);
+            return result;
+        }
+
+        public override AssignmentTemplate GetAssignmentTemplate(DBSession session, object id, bool obtainLock)
+        {
+            AssignmentTemplate result = SecureDelegator.GetAssignmentTemplate(_credentials, session, id, obtainLock);
+            return result;
+        }
+
+        public override bool LockAssignmentTemplate(DBSession session, AssignmentTemplate lockableObject)
+        {
+            bool result = SecureDelegator.LockAssignmentTemplate(_credentials, session, lockableObject);
+            return result;
+        }
+
+        public override bool UnlockAssignmentTemplate(DBSession session, AssignmentTemplate lockableObject)
+        {
+            bool result = SecureDelegator.UnlockAssignmentTemplate(_credentials, session, lockableObject);
+            return result;
+        }
+
+        public override AssignmentTemplate ConvertTemplate(DBSession session, AssignmentTemplateInfo info)
+        {
+            AssignmentTemplate result = SecureDelegator.ConvertTemplate(_credentials, session, info);
+            return result;
+        }
+
+        public override AssignmentTemplateCollection GetAllAssignmentTemplates(DBSession session)
+        {
+            AssignmentTemplateCollection result = SecureDelegator.GetAllAssignmentTemplates(_credentials, session);
+            return result;
+        }
+
+        public override AssignmentTemplateInfoCollection GetAllAssignmentTemplateInfos(DBSession session)
+        {
+            AssignmentTemplateInfoCollection result = SecureDelegator.GetAllAssignmentTemplateInfos(_credentials, session);
+            return result;
+        }
+
+        public override AssignmentTemplateCollection FindAllAssignmentTemplates(DBSession session, int incidentTemplateId)
+        {
+            AssignmentTemplateCollection result = SecureDelegator.FindAllAssignmentTemplates(_credentials, session, incidentTemplateId);
+            return result;
+        }
+
+        public override int GetAssignmentTemplateCount(DBSession session, int incidentTemplateId)
+        {
+            int result = SecureDelegator.GetAssignmentTemplateCount(_credentials, session, incidentTemplateId);
+            return result;
+        }
+
+        public override int GetOpenAssignmentTemplateCount(DBSession session, int incidentTemplateId)
+        {
+            int result = SecureDelegator.GetOpenAssignmentTemplateCount(_credentials, session, incidentTemplateId);
+            return result;
+        }
+
+        #endregion
+
+        #region WorkOrder
+ 
+        public override WorkOrderInfo GetWorkOrderInfo(DBSession session, object id)
+        {
+            WorkOrderInfo result = SecureDelegator.GetWorkOrderInfo(_credentials, session, id);
+            return result;
+        }
+
+
+        public override WorkOrderInfoCollection GetWorkOrderInfos(DBSession session, IdCollection ids)
+        {
+            WorkOrderInfoCollection result = SecureDelegator.GetWorkOrderInfos(_credentials, session, ids);
+            return result;
+        }
+
+        public override WorkOrder Convert(DBSession session, WorkOrderInfo info)
+        {
+            WorkOrder result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+
+        public override bool LockWorkOrder(DBSession session, WorkOrder lockableObject)
+        {
+            bool result = SecureDelegator.LockWorkOrder(_credentials, session, lockableObject);
+            return result;
+        }
+
+        public override bool UnlockWorkOrder(DBSession session, WorkOrder lockableObject)
+        {
+            bool result = SecureDelegator.UnlockWorkOrder(_credentials, session, lockableObject);
+            return result;
+        }
+
+        #endregion
+
+        #region Assignment
+        public override IList GetAssignmentsForIncidentList(DBSession session, IdCollection ids)
+        {
+            IList result = SecureDelegator.GetAssignmentsForIncidentList(_credentials, session, ids);
+            return result;
+        }
+
+        public override IList GetAssignmentsForTemplateList(DBSession session, IdCollection ids)
+        {
+            IList result = SecureDelegator.GetAssignmentsForTemplateList(_credentials, session, ids);
+            return result;
+        }
+        #endregion
+
+        #region WorkOrder
+
+        public override IdCollection BatchUnlockWorkOrders(DBSession session, IdCollection ids)
+        {
+            IdCollection result = SecureDelegator.BatchUnlockWorkOrders(_credentials,session, ids);
+            return result;
+        }
+
+        public override IdCollection BatchLockWorkOrders(DBSession session, IdCollection ids)
+        {
+            IdCollection result = SecureDelegator.BatchLockWorkOrders(_credentials, session, ids);
+            return result;
+        }
+        #endregion
+
+        #region WorkOrderPermission
+
+        public override WorkOrderPermission GetWorkOrderPermission(DBSession session, object id)
+        {
+            WorkOrderPermission result = SecureDelegator.GetWorkOrderPermission(_credentials, session, id);
+            return result;
+        }
+
+
+        public override WorkOrderPermissionCollection GetWorkOrderPermissions(DBSession session, IdCollection ids)
+        {
+            WorkOrderPermissionCollection result = SecureDelegator.GetWorkOrderPermissions(_credentials, session, ids);
+            return result;
+        }
+        #endregion
+
+        #region WorkOrderStatus
+
+        public override WorkOrderStatus GetWorkOrderStatus(DBSession session, object id)
+        {
+            WorkOrderStatus result = SecureDelegator.GetWorkOrderStatus(_credentials, session, id);
+            return result;
+        }
+
+        public override WorkOrderStatus GetClosedWorkOrderStatus(DBSession session)
+        {
+            WorkOrderStatus result = SecureDelegator.GetClosedWorkOrderStatus(_credentials, session);
+            return result;
+        }
+
+        public override WorkOrderStatus GetOpenWorkOrderStatus(DBSession session)
+        {
+            WorkOrderStatus result = SecureDelegator.GetOpenWorkOrderStatus(_credentials, session);
+            return result;
+        }
+        #endregion
+
+        #region WorkOrderType
+
+        public override WorkOrderType CreateWorkOrderType(DBSession session, WorkOrderType o)
+        {
+            WorkOrderType result = SecureDelegator.CreateWorkOrderType(_credentials, session, o);
+            return result;
+        }
+
+        public override WorkOrderTypeCollection GetAllWorkOrderTypes(DBSession session)
+        {
+            WorkOrderTypeCollection result = SecureDelegator.GetAllWorkOrderTypes(_credentials, session);
+            return result;
+        }
+
+        public override WorkOrderTypeInfoCollection GetAllWorkOrderTypeInfos(DBSession session)
+        {
+            WorkOrderTypeInfoCollection result = SecureDelegator.GetAllWorkOrderTypeInfos(_credentials, session);
+            return result;
+        }
+
+        public override void PersistWorkOrderType(DBSession session, WorkOrderType o)
+        {
+            SecureDelegator.PersistWorkOrderType(_credentials, session, o);
+        }
+
+        public override WorkOrderType Convert(DBSession session, WorkOrderTypeInfo info)
+        {
+            WorkOrderType result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+       
+        public override WorkOrderTypeInfo GetWorkOrderTypeInfo(DBSession session, object id)
+        {
+            WorkOrderTypeInfo result = SecureDelegator.GetWorkOrderTypeInfo(_credentials, session, id);
+            return result;
+        }
+
+        public override WorkOrderTypeCollection GetAllTypes(DBSession session)
+        {
+            WorkOrderTypeCollection result = SecureDelegator.GetAllTypes(_credentials, session);
+            return result;
+        }
+        public override WorkOrderTypeCollection FindWorkOrderTypesByNameAndParent(DBSession session, string name, object parent)
+        {
+            WorkOrderTypeCollection result = SecureDelegator.FindWorkOrderTypesByNameAndParent(_credentials, session, name, parent);
+            return result;
+        }
+
+        public override WorkOrderTypeCollection FindWorkOrderTypesByNameAndNullParent(DBSession session, string name)
+        {
+            WorkOrderTypeCollection result = SecureDelegator.FindWorkOrderTypesByNameAndNullParent(_credentials, session, name);
+            return result;
+        }
+
+        public override WorkOrderType GetWorkOrderType(DBSession session, string name)
+        {
+            WorkOrderType result = SecureDelegator.GetWorkOrderType(_credentials, session, name);
+            return result;
+        }
+        #endregion
+
+        #region Solution
+        public override Solution CreateSolution(DBSession session, Solution o)
+        {
+            Solution result = SecureDelegator.CreateSolution(_credentials, session, o);
+            return result;
+        }
+
+        public override void PersistSolution(DBSession session, Solution o)
+        {
+            SecureDelegator.PersistSolution(_credentials, session, o);
+        }
+
+        public override Solution GetSolution(DBSession session, object id)
+        {
+            Solution result = SecureDelegator.GetSolution(_credentials, session, id);
+            return result;
+        }
+
+        public override Solution GetSolution(DBSession session, object id, bool obtainLock)
+        {
+            Solution result = SecureDelegator.GetSolution(_credentials, session, id, obtainLock);
+            return result;
+        }
+        public override SolutionInfo GetSolutionInfo(DBSession session, object id)
+        {
+            SolutionInfo result = SecureDelegator.GetSolutionInfo(_credentials, session, id);
+            return result;
+        }
+
+        public override Solution Convert(DBSession session, SolutionInfo info)
+        {
+            Solution result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+
+        public override SolutionInfoCollection GetAllSolutionInfos(DBSession session)
+        {
+            SolutionInfoCollection result = SecureDelegator.GetAllSolutionInfos(_credentials, session);
+            return result;
+        }
+
+        public override SolutionCollection GetAllSolutions(DBSession session)
+        {
+            SolutionCollection result = SecureDelegator.GetAllSolutions(_credentials, session);
+            return result;
+        }
+        public override bool LockSolution(DBSession session, Solution lockableObject)
+        {
+            bool result = SecureDelegator.LockSolution(_credentials, session, lockableObject);
+            return result;
+        }
+
+        public override bool UnlockSolution(DBSession session, Solution lockableObject)
+        {
+            bool result = SecureDelegator.UnlockSolution(_credentials, session, lockableObject);
+            return result;
+        }
+        #endregion
+
+        #region ServiceLevelAgreement
+        public override ServiceLevelAgreement CreateServiceLevelAgreement(DBSession session, ServiceLevelAgreement o)
+        {
+            ServiceLevelAgreement result = SecureDelegator.CreateServiceLevelAgreement(_credentials, session, o);
+            return result;
+        }
+
+        public override void PersistServiceLevelAgreement(DBSession session, ServiceLevelAgreement o)
+        {
+            SecureDelegator.PersistServiceLevelAgreement(_credentials, session, o);
+        }
+
+
+        public override ServiceLevelAgreement GetServiceLevelAgreement(DBSession session, object id)
+        {
+            ServiceLevelAgreement result = SecureDelegator.GetServiceLevelAgreement(_credentials, session, id);
+            return result;
+        }
+
+        public override ServiceLevelAgreement Convert(DBSession session, ServiceLevelAgreementInfo info)
+        {
+            ServiceLevelAgreement result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+
+        public override ServiceLevelAgreementCollection GetAllServiceLevelAgreements(DBSession session)
+        {
+            ServiceLevelAgreementCollection result = SecureDelegator.GetAllServiceLevelAgreements(_credentials, session);
+            return result;
+        }
+
+        public override ServiceLevelAgreementInfoCollection GetAllServiceLevelAgreementInfos(DBSession session)
+        {
+            ServiceLevelAgreementInfoCollection result = SecureDelegator.GetAllServiceLevelAgreementInfos(_credentials, session);
+            return result;
+        }
+
+        public override ServiceLevelAgreementInfo GetServiceLevelAgreementInfo(DBSession session, object id)
+        {
+            ServiceLevelAgreementInfo result = SecureDelegator.GetServiceLevelAgreementInfo(_credentials, session, id);
+            return result;
+        }
+
+        public override ServiceLevelAgreementCollection FindSlaByName(DBSession session, string slaName)
+        {
+            ServiceLevelAgreementCollection result = SecureDelegator.FindSlaByName(_credentials, session, slaName);
+            return result;
+        }
+
+        #endregion
+
+        #region KnowledgeBaseType
+        public override KnowledgeBaseType CreateKnowledgeBaseType(DBSession session, KnowledgeBaseType o)
+        {
+            KnowledgeBaseType result = SecureDelegator.CreateKnowledgeBaseType(_credentials, session, o);
+            return result;
+        }
+
+        public override void PersistKnowledgeBaseType(DBSession session, KnowledgeBaseType o)
+        {
+            SecureDelegator.PersistKnowledgeBaseType(_credentials, session, o);
+        }
+
+        public override void DeleteKnowledgeBaseType(DBSession session, KnowledgeBaseType o)
+        {
+            SecureDelegator.DeleteKnowledgeBaseType(_credentials, session, o);
+        }
+
+        public override KnowledgeBaseType GetKnowledgeBaseType(DBSession session, object id)
+        {
+            KnowledgeBaseType result = SecureDelegator.GetKnowledgeBaseType(_credentials, session, id);
+            return result;
+        }
+
+        public override KnowledgeBaseType GetKnowledgeBaseType(DBSession session, object id, bool obtainLock)
+        {
+            KnowledgeBaseType result = SecureDelegator.GetKnowledgeBaseType(_credentials, session, id, obtainLock);
+            return result;
+        }
+
+        public override KnowledgeBaseType Convert(DBSession session, KnowledgeBaseTypeInfo info)
+        {
+            KnowledgeBaseType result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+
+        public override KnowledgeBaseTypeCollection GetAllKnowledgeBaseTypes(DBSession session)
+        {
+            KnowledgeBaseTypeCollection result = SecureDelegator.GetAllKnowledgeBaseTypes(_credentials, session);
+            return result;
+        }
+
+        public override bool LockKnowledgeBaseType(DBSession session, KnowledgeBaseType lockableObject)
+        {
+            bool result = SecureDelegator.LockKnowledgeBaseType(_credentials, session, lockableObject);
+            return result;
+        }
+
+        public override bool UnlockKnowledgeBaseType(DBSession session, KnowledgeBaseType lockableObject)
+        {
+            bool result = SecureDelegator.UnlockKnowledgeBaseType(_credentials, session, lockableObject);
+            return result;
+        }
+        #endregion
+        #region WorkOrderStatus
+        public override WorkOrderStatus CreateWorkOrderStatus(DBSession session, WorkOrderStatus o)
+        {
+            WorkOrderStatus result = SecureDelegator.CreateWorkOrderStatus(_credentials, session, o);
+            return result;
+        }
+
+        public override WorkOrderStatusCollection GetAllWorkOrderStatuses(DBSession session)
+        {
+            WorkOrderStatusCollection result = SecureDelegator.GetAllWorkOrderStatuses(_credentials, session);
+            return result;
+        }
+
+        public override WorkOrderStatusInfoCollection GetAllWorkOrderStatusInfos(DBSession session)
+        {
+            WorkOrderStatusInfoCollection result = SecureDelegator.GetAllWorkOrderStatusInfos(_credentials, session);
+            return result;
+        }
+
+        public override WorkOrderStatusCollection GetAllWorkOrderStatusParents(DBSession session)
+        {
+            WorkOrderStatusCollection result = SecureDelegator.GetAllWorkOrderStatusParents(_credentials, session);
+            return result;
+        }
+
+        public override void PersistWorkOrderStatus(DBSession session, WorkOrderStatus o)
+        {
+            SecureDelegator.PersistWorkOrderStatus(_credentials, session, o);
+        }
+
+        public override void DeleteWorkOrderStatus(DBSession session, WorkOrderStatus o)
+        {
+            SecureDelegator.DeleteWorkOrderStatus(_credentials, session, o);
+        }
+
+        public override WorkOrderStatus Convert(DBSession session, WorkOrderStatusInfo info)
+        {
+            WorkOrderStatus result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+
+        public override WorkOrderStatusInfo GetWorkOrderStatusInfo(DBSession session, object id)
+        {
+            WorkOrderStatusInfo result = SecureDelegator.GetWorkOrderStatusInfo(_credentials, session, id);
+            return result;
+        }
+
+        public override WorkOrderStatusCollection FindWorkOrderStatusByName(DBSession session, string name)
+        {
+            WorkOrderStatusCollection result = SecureDelegator.FindWorkOrderStatusByName(_credentials, session, name);
+            return result;
+        }
+        #endregion
+
+        #region WorkOrderLifecycleState
+        public override void PersistWorkOrderLifecycleState(DBSession session, WorkOrderLifecycleState o)
+        {
+            SecureDelegator.PersistWorkOrderLifecycleState(_credentials, session, o);
+        }
+
+        public override WorkOrderLifecycleState GetWorkOrderLifecycleState(DBSession session, object id)
+        {
+            WorkOrderLifecycleState result = SecureDelegator.GetWorkOrderLifecycleState(_credentials, session, id);
+            return result;
+        }
+        #endregion
+
+        #region WorkOrderLifecyclePolicy
+        public override WorkOrderLifecyclePolicy GetWorkOrderLifecyclePolicy(DBSession session, object id)
+        {
+            WorkOrderLifecyclePolicy result = SecureDelegator.GetWorkOrderLifecyclePolicy(_credentials, session, id);
+            return result;
+        }
+        
+        public override WorkOrderLifecyclePolicyCollection GetAllWorkOrderLifecyclePolicies(DBSession session)
+        {
+            WorkOrderLifecyclePolicyCollection result = SecureDelegator.GetAllWorkOrderLifecyclePolicies(_credentials, session);
+            return result;
+        }
+        #endregion
+
+        #region SkillRoutingPolicy
+        public override SkillRoutingPolicy GetSkillRoutingPolicy(DBSession session, object id)
+        {
+            SkillRoutingPolicy result = SecureDelegator.GetSkillRoutingPolicy(_credentials, session, id);
+            return result;
+        }
+        #endregion
+
+        #region WorkOrderAutoLogEntry
+        public override WorkOrderAutoLogEntryCollection GetAllAutoLogEntries(DBSession session)
+        {
+            WorkOrderAutoLogEntryCollection result = SecureDelegator.GetAllAutoLogEntries(_credentials, session);
+            return result;
+        }
+
+        public override AutoLogEntryCollection GetAllWorkOrderAutoLogEntries(DBSession session, int workOrderId)
+        {
+            AutoLogEntryCollection result = SecureDelegator.GetAllWorkOrderAutoLogEntries(_credentials, session, workOrderId);
+            return result;
+        }
+        #endregion
+
+        #region WorkOrderNote
+
+        public override WorkOrderNote GetWorkOrderNote(DBSession session, object id)
+        {
+            WorkOrderNote result = SecureDelegator.GetWorkOrderNote(_credentials, session, id);
+            return result;
+        }
+
+        public override WorkOrderNoteCollection GetWorkOrderNotes(DBSession session, IdCollection ids)
+        {
+            WorkOrderNoteCollection result = SecureDelegator.GetWorkOrderNotes(_credentials, session, ids);
+            return result;
+        }
+
+        public override WorkOrderNoteCollection GetQueuedMessageNotes(DBSession session)
+        {
+            WorkOrderNoteCollection result = SecureDelegator.GetQueuedMessageNotes(_credentials, session);
+            return result;
+        }
+        #endregion
+
+        #region WorkOrderNoteCategory
+        #region Standard
+
+        public override WorkOrderNoteCategory CreateWorkOrderNoteCategory(DBSession session, WorkOrderNoteCategory o)
+        {
+            WorkOrderNoteCategory result = SecureDelegator.CreateWorkOrderNoteCategory(_credentials, session, o);
+            return result;
+        }
+
+        public override void PersistWorkOrderNoteCategory(DBSession session, WorkOrderNoteCategory o)
+        {
+            SecureDelegator.PersistWorkOrderNoteCategory(_credentials, session, o);
+        }
+
+        public override WorkOrderNoteCategoryCollection GetAllWorkOrderNoteCategories(DBSession session)
+        {
+            WorkOrderNoteCategoryCollection result = SecureDelegator.GetAllWorkOrderNoteCategories(_credentials, session);
+            return result;
+        }
+
+        public override WorkOrderNoteCategory GetWorkOrderNoteCategory(DBSession session, object id)
+        {
+            WorkOrderNoteCategory result = SecureDelegator.GetWorkOrderNoteCategory(_credentials, session, id);
+            return result;
+        }
+
+        public override WorkOrderNoteCategory Convert(DBSession session, WorkOrderNoteCategoryInfo info)
+        {
+            WorkOrderNoteCategory result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+
+        public override WorkOrderNoteCategoryCollection FindWorkOrderNoteCategoriesByName(DBSession session, String desc)
+        {
+            WorkOrderNoteCategoryCollection result = SecureDelegator.FindWorkOrderNoteCategoriesByName(_credentials, session, desc);
+            return result;
+        }
+
+        public override WorkOrderNoteCategoryInfo GetWorkOrderNoteCategoryInfo(DBSession session, object id)
+        {
+            WorkOrderNoteCategoryInfo result = SecureDelegator.GetWorkOrderNoteCategoryInfo(_credentials, session, id);
+            return result;
+        }
+        #endregion
+
+        #region IssueDescription
+        public override IssueDescriptionWorkOrderNoteCategoryCollection GetIssueDescriptionNoteCategories(DBSession session)
+        {
+            IssueDescriptionWorkOrderNoteCategoryCollection result = SecureDelegator.GetIssueDescriptionNoteCategories(_credentials, session);
+            return result;
+        }
+
+        public override IssueDescriptionWorkOrderNoteCategory Convert(DBSession session, IssueDescriptionWorkOrderNoteCategoryInfo info)
+        {
+            IssueDescriptionWorkOrderNoteCategory result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+
+        public override IssueDescriptionWorkOrderNoteCategoryInfo GetIssueDescriptionNoteCategoryInfo(DBSession session, object id)
+        {
+            IssueDescriptionWorkOrderNoteCategoryInfo result = SecureDelegator.GetIssueDescriptionNoteCategoryInfo(_credentials, session, id);
+            return result;
+        }
+
+        public override IssueDescriptionWorkOrderNoteCategory GetIssueDescriptionNoteCategory(DBSession session, object id)
+        {
+            IssueDescriptionWorkOrderNoteCategory result = SecureDelegator.GetIssueDescriptionNoteCategory(_credentials, session, id);
+            return result;
+        }
+
+        public override IssueDescriptionWorkOrderNoteCategoryCollection FindIssueDescriptionWorkOrderNoteCategoriesByName(DBSession session, String desc)
+        {
+            IssueDescriptionWorkOrderNoteCategoryCollection result = SecureDelegator.FindIssueDescriptionWorkOrderNoteCategoriesByName(_credentials, session, desc);
+            return result;
+        }
+
+        public override void DeleteIssueDescriptionWorkOrderNoteCategory(DBSession session, IssueDescriptionWorkOrderNoteCategory o)
+        {
+            SecureDelegator.DeleteIssueDescriptionWorkOrderNoteCategory(_credentials, session, o);
+        }
+        #endregion
+
+        #region Technician
+
+        public override TechnicianWorkOrderNoteCategoryCollection GetTechnicianNoteCategories(DBSession session)
+        {
+            TechnicianWorkOrderNoteCategoryCollection result = SecureDelegator.GetTechnicianNoteCategories(_credentials, session);
+            return result;
+        }
+
+        public override TechnicianWorkOrderNoteCategory Convert(DBSession session, TechnicianWorkOrderNoteCategoryInfo info)
+        {
+            TechnicianWorkOrderNoteCategory result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+
+        public override TechnicianWorkOrderNoteCategoryInfo GetTechnicianNoteCategoryInfo(DBSession session, object id)
+        {
+            TechnicianWorkOrderNoteCategoryInfo result = SecureDelegator.GetTechnicianNoteCategoryInfo(_credentials, session, id);
+            return result;
+        }
+
+        public override TechnicianWorkOrderNoteCategory GetTechnicianNoteCategory(DBSession session, object id)
+        {
+            TechnicianWorkOrderNoteCategory result = SecureDelegator.GetTechnicianNoteCategory(_credentials, session, id);
+            return result;
+        }
+
+        public override TechnicianWorkOrderNoteCategoryCollection FindTechnicianWorkOrderNoteCategoriesByName(DBSession session, String desc)
+        {
+            TechnicianWorkOrderNoteCategoryCollection result = SecureDelegator.FindTechnicianWorkOrderNoteCategoriesByName(_credentials, session, desc);
+            return result;
+        }
+
+        public override void DeleteTechnicianWorkOrderNoteCategory(DBSession session, TechnicianWorkOrderNoteCategory o)
+        {
+            SecureDelegator.DeleteTechnicianWorkOrderNoteCategory(_credentials, session, o);
+        }
+        #endregion
+
+        #region Resolution
+        public override ResolutionWorkOrderNoteCategoryCollection GetResolutionNoteCategories(DBSession session)
+        {
+            ResolutionWorkOrderNoteCategoryCollection result = SecureDelegator.GetResolutionNoteCategories(_credentials, session);
+            return result;
+        }
+
+        public override ResolutionWorkOrderNoteCategory Convert(DBSession session, ResolutionWorkOrderNoteCategoryInfo info)
+        {
+            ResolutionWorkOrderNoteCategory result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+
+        public override ResolutionWorkOrderNoteCategoryInfo GetResolutionNoteCategoryInfo(DBSession session, object id)
+        {
+            ResolutionWorkOrderNoteCategoryInfo result = SecureDelegator.GetResolutionNoteCategoryInfo(_credentials, session, id);
+            return result;
+        }
+
+        public override ResolutionWorkOrderNoteCategory GetResolutionNoteCategory(DBSession session, object id)
+        {
+            ResolutionWorkOrderNoteCategory result = SecureDelegator.GetResolutionNoteCategory(_credentials, session, id);
+            return result;
+        }
+
+        public override ResolutionWorkOrderNoteCategoryCollection FindResolutionWorkOrderNoteCategoriesByName(DBSession session, String desc)
+        {
+            ResolutionWorkOrderNoteCategoryCollection result = SecureDelegator.FindResolutionWorkOrderNoteCategoriesByName(_credentials, session, desc);
+            return result;
+        }
+
+        public override void DeleteResolutionWorkOrderNoteCategory(DBSession session, ResolutionWorkOrderNoteCategory o)
+        {
+            SecureDelegator.DeleteResolutionWorkOrderNoteCategory(_credentials, session, o);
+        }
+        #endregion
+        #endregion 
+
+        #region WorkOrderAsset
+        public override WorkOrderAssetInfo GetWorkOrderAssetInfo(DBSession session, object id)
+        {
+            WorkOrderAssetInfo result = SecureDelegator.GetWorkOrderAssetInfo(_credentials, session, id);
+            return result;
+        }
+        #endregion
+
+        #region EmailMonitorAddress
+        public override EmailMonitorAddress GetEmailMonitorAddress(DBSession session, object id)
+        {
+            EmailMonitorAddress result = SecureDelegator.GetEmailMonitorAddress(_credentials, session, id);
+            return result;
+        }
+
+        public override EmailMonitorAddressInfo GetEmailMonitorAddressInfo(DBSession session, object id)
+        {
+            EmailMonitorAddressInfo result = SecureDelegator.GetEmailMonitorAddressInfo(_credentials, session, id);
+            return result;
+        }
+
+        public override EmailMonitorAddress Convert(DBSession session, EmailMonitorAddressInfo info)
+        {
+            EmailMonitorAddress result = SecureDelegator.Convert(_credentials, session, info);
+            return result;
+        }
+
+        public override void PersistEmailMonitorAddress(DBSession session, EmailMonitorAddress o)
+        {
+            SecureDelegator.PersistEmailMonitorAddress(_credentials, session, o);
+        }
+
+        public override void DeleteEmailMonitorAddress(DBSession session, EmailMonitorAddress o)
+        {
+            SecureDelegator.DeleteEmailMonitorAddress(_credentials, session, o);
+        }
+
+        public override EmailMonitorAddressCollection GetAllEmailMonitorAddresses(DBSession session)
+        {
+            EmailMonitorAddressCollection result = SecureDelegator.GetAllEmailMonitorAddresses(_credentials, session);
+            return result;
+        }
+
+        public override EmailMonitorAddressInfoCollection GetAllEmailMonitorAddressInfos(DBSession session)
+        {
+            EmailMonitorAddressInfoCollection result = SecureDelegator.GetAllEmailMonitorAddressInfos(_credentials, session);
+            return result;
+        }
+
+        public override EmailMonitorAddressCollection FindEmailMonitorAddressesByEmailAddress(DBSession session, string emailAddress)
+        {
+            EmailMonitorAddressCollection result = SecureDelegator.FindEmailMonitorAddressesByEmailAddress(_credentials, session, emailAddress);
+            return result;
+        }
+
+        public override EmailMonitorAddressCollection FindEmailMonitorAddressesByDisplayName(DBSession session, string name)
+        {
+            EmailMonitorAddressCollection result = SecureDelegator.FindEmailMonitorAddressesByDisplayName(_credentials, session, name);
+            return result;
+        }
+        #endregion
+
+        #region EmailRequestPolicy
+        public override EmailRequestPolicy GetEmailRequestPolicy(DBSession session, object id)
+        {
+            EmailRequestPolicy result = SecureDelegator.GetEmailRequestPolicy(_credentials, session, id);
+            return result;
+        }
+
+        public override EmailRequestPolicyCollection FindEmailRequestPoliciesByName(DBSession session, string policyName)
+        {
+            EmailRequestPolicyCollection result = SecureDelegator.FindEmailRequestPoliciesByName(_credentials, session, policyName);
+            return result;
+        }
+
+        public override EmailRequestPolicyCollection FindAllEnabledEmailRequestPolicies(DBSession session)
+        {
+            EmailRequestPolicyCollection result = SecureDelegator.FindAllEnabledEmailRequestPolicies(_credentials, session);
+            return result;
+        }
+        #endregion
+
+        #region OperatingSchedule
+
+        public override OperatingSchedule GetMasterSchedule(DBSession session)
+        {
+            OperatingSchedule result = SecureDelegator.GetMasterSchedule(_credentials, session);
+            return result;
+        }
+        #endregion
+
+        #region Template
+        public override Template GetTemplate(DBSession session, string templateName, int recipientType)
+        {
+            Template result = SecureDelegator.GetTemplate(_credentials, session,templateName, recipientType);
+            return result;
+        }
+        #endregion
+
+        #region Rules
+
+        public override RulesPolicyCollection FindRulesPolicies(DBSession session, string context, string name)
+        {
+            RulesPolicyCollection result = SecureDelegator.FindRulesPolicies(_credentials, session, context, name);
+            return result;
+        }
+        #endregion
+
+        #region TaskBrowse
+        public override int GetTaskBrowseViewCount(DBSession session)
+        {
+            int result = SecureDelegator.GetTaskBrowseViewCount(_credentials, session);
+            return result;
+        }
+
+        public override IList GetTaskBrowseViews(DBSession session, IList parameters, IList orders, int pageSize, int pageNum)
+        {
+            IList result = SecureDelegator.GetTaskBrowseViews(_credentials, session,parameters, orders, pageSize, pageNum);
+            return result;
+        }
+        #endregion
+
+        #region WorkOrderSchedule
+
+        public override WorkOrderSchedule GetWorkOrderSchedule(DBSession session, object id)
+        {
+            WorkOrderSchedule result = SecureDelegator.GetWorkOrderSchedule(_credentials, session, id);
+            return result;
+        }
+
+        public override void DeleteWorkOrderSchedule(DBSession session, WorkOrderSchedule o)
+        {
+            SecureDelegator.DeleteWorkOrderSchedule(_credentials, session, o);
+        }
+
+        public override void PersistWorkOrderSchedule(DBSession session, WorkOrderSchedule o)
+        {
+            SecureDelegator.PersistWorkOrderSchedule(_credentials, session, o);
+        }
+
+        public override WorkOrderScheduleCollection GetAllEnabledWorkOrderSchedules(DBSession session)
+        {
+            WorkOrderScheduleCollection result = SecureDelegator.GetAllEnabledWorkOrderSchedules(_credentials, session);
+            return result;
+        }
+
+        #endregion
+        #endregion Delegates
+
+        #region IManageable Implementation
+        /// <summary>
+        /// Init data must be a SecurityCredentials instance or null. Any other type makes the cast
+        /// throw InvalidCastException. The stored credentials are what every forwarding method
+        /// passes to the delegator, so this must run before those methods are used. Until it does,
+        /// they pass null credentials.
+        /// </summary>
+        public override void OnInit(object initData)
+        {
+            _credentials = (SecurityCredentials)initData;
+        }
+
+        /// <summary>
+        /// Reinit goes only to the delegator. The stored credentials are left unchanged, so new
+        /// init data does not replace the identity this interceptor forwards.
+        /// </summary>
+        public override void OnReinit(object initData)
+        {
+            if (SecureDelegator != null)
+                SecureDelegator.OnReinit(initData);
+        }
+
+        /// <summary>
+        /// Dispose handles exceptions and the null checks itself, so this notification cannot throw
+        /// from the delegator's dispose.
+        /// </summary>
+        public override void OnDispose()
+        {
+            Dispose();
+        }
+
+        /// <summary>
+        /// Registration is skipped when no delegator has been assigned yet, unlike release and
+        /// GetInstanceInformation.
+        /// </summary>
+        public override void OnRegister()
+        {
+            if (SecureDelegator != null)
+                SecureDelegator.OnRegister();
+        }
+
+        /// <summary>
+        /// Release failures are swallowed so a faulty delegator cannot abort the caller's release
+        /// sequence. The static flag makes only the first failure in a run of failures get logged.
+        /// A later successful release re-arms it, so the next new failure is reported again.
+        /// Because the flag is static, the one-warning limit is shared by every interceptor
+        /// instance in the process, not kept per instance.
+        /// </summary>
+        public override void OnRelease()
+        {
+            try
+            {
+                // There is no null check here, unlike the other lifecycle methods. After Dispose
+                // has cleared the delegator, this call throws, and the catch block turns that into
+                // the single logged warning.
+                SecureDelegator.OnRelease();
+                // This is reached only when the release succeeds. Re-enabling logging here means
+                // each separate failure streak produces exactly one warning.
+                _logOnReleaseError = true;
+            }
+            catch (Exception exception)
+            {
+                if (_logOnReleaseError)
+                {
+                    // Only the exception message is logged, not the stack trace. Repeated failures
+                    // after this one are silent until a release succeeds.
+                    Log.Warn(HelpDesk.ServiceLoggingCategory, "Problems releasing Secure Delegator. Details: " + exception.Message);
+                    _logOnReleaseError = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Disposal always leaves the interceptor empty: the finally block clears the delegator,
+        /// credentials and observer whether or not the delegator's own dispose throws. Any later
+        /// forwarding call then fails on the null delegator instead of running with stale
+        /// credentials.
+        /// </summary>
+        public override void Dispose()
+        {
+            try
+            {
+                // A null delegator, for example on a second Dispose or when one was never
+                // assigned, skips the delegator call. The finally block still runs.
+                if (SecureDelegator != null)
+                {
+                    SecureDelegator.OnDispose();
+                    // This re-arms the shared one-time warning only after a dispose that
+                    // completed, matching the pattern used for release failures.
+                    _logOnDisposeError = true;
+                }
+            }
+            catch (Exception exception)
+            {
+                // The dispose-failure flag is separate from the release flag, so a burst of
+                // release failures does not suppress the first dispose failure, and the reverse
+                // also holds.
+                if (_logOnDisposeError)
+                {
+                    Log.Warn(HelpDesk.ServiceLoggingCategory, "Problems disposing Secure Delegator. Details: " + exception.Message);
+                    _logOnDisposeError = false;
+                }
+            }
+            finally
+            {
+                // These references are cleared even when the delegator's dispose threw, so a
+                // failed dispose never leaves a usable interceptor behind.
+                SecureDelegator = null;
+                _credentials = null;
+                _observer = null;
+            }
+        }
+
+        /// <summary>
+        /// This has no null guard and no catch. Calling it after Dispose, or before a delegator is
+        /// set, throws NullReferenceException.
+        /// </summary>
+        public override InstanceInformation GetInstanceInformation()
+        {
+            return SecureDelegator.GetInstanceInformation();
+        }
+        #endregion
+
+        #region Observer
+        /// <summary>
+        /// The observer is kept only locally and is never sent to the delegator. Dispose resets it
+        /// to null.
+        /// </summary>
+        public override AbstractHelpDeskObserver Observer
+        {
+            get
+            {
+                return _observer;
+            }
+
+            set
+            {
+                _observer = value;
+            }
+        }
+        #endregion
+    }
+}
