@@ -1,0 +1,6 @@
+namespace BrariVan.Business.HelpDesk
+{
+    public class HelpDeskConfigurationManager
+    {
+    }
+}

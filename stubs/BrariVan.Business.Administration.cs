@@ -1,0 +1,1 @@
+namespace BrariVan.Business.Administration { public static class NamespacePlaceholder { } }

@@ -1,0 +1,1 @@
+namespace BrariVan.Business.Inventory { public static class NamespacePlaceholder { } }

@@ -1,0 +1,7 @@
+using System;
+using System.Collections.Generic;
+
+namespace BrariVan.Core.BOM.SystemLog
+{
+    public class Context { }
+}

@@ -1,0 +1,1 @@
+namespace BrariVan.Core.DAO.Administration { public static class NamespacePlaceholder { } }

@@ -1,0 +1,1 @@
+namespace BrariVan.Core.DAO.Configuration { public static class NamespacePlaceholder { } }

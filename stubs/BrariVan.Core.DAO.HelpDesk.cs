@@ -1,0 +1,1 @@
+namespace BrariVan.Core.DAO.HelpDesk { public static class NamespacePlaceholder { } }

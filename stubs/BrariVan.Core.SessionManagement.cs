@@ -1,0 +1,1 @@
+namespace BrariVan.Core.SessionManagement { public static class NamespacePlaceholder { } }

@@ -1,0 +1,1 @@
+namespace BrariVan.Core.SystemLog { public static class NamespacePlaceholder { } }

@@ -1,0 +1,1 @@
+namespace BrariVan.Utility.CodeGeneration { public static class NamespacePlaceholder { } }

@@ -1,0 +1,1 @@
+namespace BrariVan.Utility.Common.Logging { public static class NamespacePlaceholder { } }

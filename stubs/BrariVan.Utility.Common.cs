@@ -1,0 +1,1 @@
+namespace BrariVan.Utility.Common { public static class NamespacePlaceholder { } }

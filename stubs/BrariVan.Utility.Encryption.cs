@@ -1,0 +1,1 @@
+namespace BrariVan.Utility.Encryption { public static class NamespacePlaceholder { } }

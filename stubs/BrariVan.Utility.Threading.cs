@@ -1,0 +1,7 @@
+using System;
+using System.Collections.Generic;
+
+namespace BrariVan.Utility.Threading
+{
+    public class ThreadWorker { }
+}

@@ -1,0 +1,7 @@
+using System;
+using System.Collections.Generic;
+
+namespace RightAnswers.KnowledgePaksApi
+{
+    public class KnowledgePaksSearch { }
+}
