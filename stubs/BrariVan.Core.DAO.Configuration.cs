@@ -1,1 +1,104 @@
-namespace BrariVan.Core.DAO.Configuration { public static class NamespacePlaceholder { } }
+// Stand-in for the product's configuration data access objects (BrariVan.Core.DAO.Configuration):
+// the tables of stored settings, their data types and configuration types in the in-memory store.
+using System;
+using System.Collections;
+using System.Linq;
+using BrariVan.Core.BOM.Configuration;
+using BrariVan.Core.DataAccess;
+
+namespace BrariVan.Core.DAO.Configuration
+{
+    public class ConfigurationEntryDAO : DAO<ConfigurationEntry>
+    {
+        private static readonly ConfigurationEntryDAO _instance = new ConfigurationEntryDAO();
+
+        public static ConfigurationEntryDAO Instance()
+        {
+            return _instance;
+        }
+
+        /// <summary>
+        /// The entries whose key is one of the names (compared without regard to case).
+        /// </summary>
+        public ConfigurationEntryCollection FindConfigurationEntriesByKeyName(DBSession session, IList keyNames)
+        {
+            ConfigurationEntryCollection entries = new ConfigurationEntryCollection();
+            entries.AddRange(this.FindAll(session, entry => keyNames.Cast<string>().Any(name => string.Equals(name, entry.Key, StringComparison.OrdinalIgnoreCase))));
+            return entries;
+        }
+
+        /// <summary>
+        /// The entry with the key (compared without regard to case), or null.
+        /// </summary>
+        public ConfigurationEntry GetConfigurationEntryByKeyName(DBSession session, string keyName)
+        {
+            return this.FindAll(session, entry => string.Equals(entry.Key, keyName, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
+        }
+    }
+
+    public class ConfigurationDataTypeDAO : DAO<ConfigurationDataType>
+    {
+        private static readonly ConfigurationDataTypeDAO _instance = new ConfigurationDataTypeDAO();
+
+        public static ConfigurationDataTypeDAO Instance()
+        {
+            return _instance;
+        }
+
+        public ConfigurationDataType GetTextDataType(DBSession session)
+        {
+            return this.GetByName(session, "Text");
+        }
+
+        public ConfigurationDataType GetIntDataType(DBSession session)
+        {
+            return this.GetByName(session, "Int");
+        }
+
+        /// <summary>
+        /// The data type of that name, added on first use.
+        /// </summary>
+        private ConfigurationDataType GetByName(DBSession session, string name)
+        {
+            lock (DataStore.SyncRoot)
+            {
+                ConfigurationDataType dataType = this.FindAll(session, row => row.Name == name).FirstOrDefault();
+                if (dataType == null)
+                {
+                    dataType = new ConfigurationDataType { Name = name };
+                    this.Persist(session, dataType);
+                }
+                return dataType;
+            }
+        }
+    }
+
+    public class ConfigurationTypeDAO : DAO<ConfigurationType>
+    {
+        private const string SLaMTypeName = "SLaM";
+
+        private static readonly ConfigurationTypeDAO _instance = new ConfigurationTypeDAO();
+
+        public static ConfigurationTypeDAO Instance()
+        {
+            return _instance;
+        }
+
+        /// <summary>
+        /// The configuration type of the software license work order templates, added on first use.
+        /// </summary>
+        public ConfigurationType GetSLaMType(DBSession session)
+        {
+            lock (DataStore.SyncRoot)
+            {
+                ConfigurationType type = this.FindAll(session, row => row.Name == SLaMTypeName).FirstOrDefault();
+                if (type == null)
+                {
+                    type = new ConfigurationType { Name = SLaMTypeName };
+                    this.Persist(session, type);
+                }
+                return type;
+            }
+        }
+    }
+}
