@@ -11,7 +11,7 @@ namespace BrariVan.Business.HelpDesk.Tests
             HelpDeskException exception = new WorkOrderLockingException(HelpDeskErrorCode.LockWorkOrderError, "pat");
 
             Assert.Same(HelpDeskErrorCode.LockWorkOrderError, exception.ErrorCode);
-            Assert.Equal("WorkOrder could not be locked. Locked by pat.", exception.Message);
+            Assert.Equal("WorkOrder could not be locked.  Locked by pat.", exception.Message);
             Assert.Equal("Business.HelpDesk.028", exception.ErrorCode.Code);
         }
     }
