@@ -170,14 +170,6 @@ namespace BrariVan.Business.HelpDesk
         }
 
         /// <summary>
-        /// The encrypted password of the end users' account.
-        /// </summary>
-        public string EndUserPassword
-        {
-            get { return HelpDeskConfigurationManager.GetValue(_section, "endUserPassword"); }
-        }
-
-        /// <summary>
         /// The folder of the knowledge base articles, relative to the assembly's folder.
         /// </summary>
         public string ArticleFolder

@@ -1,12 +1,17 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using BrariVan.Core.BOM.HelpDesk;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DAO.HelpDesk;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.Security;
+using BrariVan.Core.SystemNotification;
 using BrariVan.Framework.Component;
 using BrariVan.Framework.ErrorHandling;
+using BrariVan.Utility.Encryption;
+using RightAnswers.KnowledgePaksApi;
 
 namespace BrariVan.Business.HelpDesk
 {
@@ -16,6 +21,25 @@ namespace BrariVan.Business.HelpDesk
     /// </summary>
     public partial class HelpDeskDelegator : IHelpDeskSecureDelegator
     {
+        /// <summary>
+        /// Points the mail service and the knowledge base client at the folders and accounts that
+        /// the settings name; folders are relative to the assembly's folder.
+        /// </summary>
+        static HelpDeskDelegator()
+        {
+            HelpDeskConfigurationManager settings = HelpDesk.ConfigurationManager;
+            Email.OutboxFolder = Path.Combine(AppContext.BaseDirectory, settings.GetSetting("mailOutboxFolder"));
+            Email.QueueFolder = Path.Combine(AppContext.BaseDirectory, settings.GetSetting("mailQueueFolder"));
+            Email.InboxFolder = Path.Combine(AppContext.BaseDirectory, settings.GetSetting("mailInboxFolder"));
+
+            KnowledgeBaseConfiguration knowledgeBase = settings.KnowledgeBaseConfiguration;
+            string password = ComponentEncryption.DecryptData(knowledgeBase.Password);
+            Dictionary<string, string> accounts = new Dictionary<string, string>();
+            accounts[knowledgeBase.TechnicianUserName] = password;
+            accounts[knowledgeBase.EndUserUserName] = password;
+            KnowledgePaksSearch.Configure(Path.Combine(AppContext.BaseDirectory, knowledgeBase.ArticleFolder), accounts);
+        }
+
         #region Component Lifecycle methods
 
         /// <summary>
