@@ -6,6 +6,7 @@ using BrariVan.Core.BOM.HelpDesk;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DAO.HelpDesk;
 using BrariVan.Core.DataAccess;
+using BrariVan.Core.FileStorage;
 using BrariVan.Core.Security;
 using BrariVan.Core.SystemNotification;
 using BrariVan.Framework.Component;
@@ -22,8 +23,8 @@ namespace BrariVan.Business.HelpDesk
     public partial class HelpDeskDelegator : IHelpDeskSecureDelegator
     {
         /// <summary>
-        /// Points the mail service and the knowledge base client at the folders and accounts that
-        /// the settings name; folders are relative to the assembly's folder.
+        /// Points the mail service, the attachment store and the knowledge base client at the
+        /// folders and accounts that the settings name; folders are relative to the assembly's folder.
         /// </summary>
         static HelpDeskDelegator()
         {
@@ -31,6 +32,7 @@ namespace BrariVan.Business.HelpDesk
             Email.OutboxFolder = Path.Combine(AppContext.BaseDirectory, settings.GetSetting("mailOutboxFolder"));
             Email.QueueFolder = Path.Combine(AppContext.BaseDirectory, settings.GetSetting("mailQueueFolder"));
             Email.InboxFolder = Path.Combine(AppContext.BaseDirectory, settings.GetSetting("mailInboxFolder"));
+            FileRepository.Initialize(Path.Combine(AppContext.BaseDirectory, settings.GetSetting("attachmentFolder")));
 
             KnowledgeBaseConfiguration knowledgeBase = settings.KnowledgeBaseConfiguration;
             string password = ComponentEncryption.DecryptData(knowledgeBase.Password);
@@ -63,8 +65,12 @@ namespace BrariVan.Business.HelpDesk
         {
         }
 
+        /// <summary>
+        /// Waits for a running check of the mail monitor before the component goes.
+        /// </summary>
         public void OnDispose()
         {
+            this.StopAndWaitForMailMonitorToCompleteIfRunning(null);
         }
 
         public void OnRelease()

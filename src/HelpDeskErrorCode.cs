@@ -172,6 +172,15 @@ namespace BrariVan.Business.HelpDesk
 		[DefaultErrorMessageAttribute("Work Order {0} could not be found.")]
 		public static readonly HelpDeskErrorCode WorkOrderNotFoundError = new HelpDeskErrorCode("Business.HelpDesk.046");
 
+		[DefaultErrorMessageAttribute("No permissions to view Work Order {0}.")]
+		public static readonly HelpDeskErrorCode WorkOrderViewPermissionError = new HelpDeskErrorCode("Business.HelpDesk.047");
+
+		/// <summary>
+		/// {0} is the operation's display name, {1} the work order being saved.
+		/// </summary>
+		[DefaultErrorMessageAttribute("Missing permission '{0}' while saving Work Order {1}.")]
+		public static readonly HelpDeskErrorCode AddOnTheFlyPermissionError = new HelpDeskErrorCode("Business.HelpDesk.048");
+
 		
 		/// <summary>
 		/// The constructor is private, so the static fields above are the only instances and new

@@ -21,6 +21,11 @@ namespace BrariVan.Core.BOM.Administration
         public string TextMessageAddress { get; set; }
 
         /// <summary>
+        /// The technician's hourly rate, or null to bill at the default technician rate.
+        /// </summary>
+        public double? Rate { get; set; }
+
+        /// <summary>
         /// The longest text message the technician's device takes.
         /// </summary>
         public int TextMessageMaximumLength { get; set; }

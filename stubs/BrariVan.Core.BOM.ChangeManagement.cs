@@ -2,6 +2,7 @@
 // (BrariVan.Core.BOM.ChangeManagement): change management policies and the requests for change
 // raised for work orders, kept in the in-memory store.
 using System;
+using System.Collections.Generic;
 
 namespace BrariVan.Core.BOM.ChangeManagement
 {
@@ -41,6 +42,24 @@ namespace BrariVan.Core.BOM.ChangeManagement
         public DateTime? FinalDecisionDate { get; set; }
     }
 
-    public class ChangeManagementPolicy : BusinessObject { }
-    public class ChangeManagementPoliciesByWorkOrder { }
+    /// <summary>
+    /// How changes to a work order are approved: a request for change raised under the policy
+    /// needs its number of approvals.
+    /// </summary>
+    [Serializable]
+    public class ChangeManagementPolicy : BusinessObject
+    {
+        public string Name { get; set; }
+
+        public string Instructions { get; set; }
+
+        public int RequiredNumberOfApprovals { get; set; }
+    }
+
+    /// <summary>
+    /// The change management policy to apply for each work order, by the work order's id.
+    /// </summary>
+    public class ChangeManagementPoliciesByWorkOrder : Dictionary<int, ChangeManagementPolicy>
+    {
+    }
 }

@@ -5,6 +5,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BrariVan.Core.BOM.Administration;
+using BrariVan.Core.BOM.Inventory;
+using BrariVan.Core.BOM.Rules;
+using BrariVan.Framework.ErrorHandling;
 
 namespace BrariVan.Core.BOM.HelpDesk
 {
@@ -13,7 +16,7 @@ namespace BrariVan.Core.BOM.HelpDesk
     /// table and share its ids.
     /// </summary>
     [Serializable]
-    public class WorkOrder : BusinessObject
+    public class WorkOrder : BusinessObject, IWorkOrderPolicyFields
     {
         /// <summary>
         /// A new work order: created now, an invoice with one line item, no notes, and every
@@ -25,6 +28,8 @@ namespace BrariVan.Core.BOM.HelpDesk
             this.Invoice = new Invoice();
             this.Notes = new BindingCollection<WorkOrderNote>();
             this.Attachments = new List<string>();
+            this.EstimatedHours = new List<double>();
+            this.ActualHours = new List<double>();
             this.UserDefinedFields = new UserDefinedFieldCollection();
             this.UserDefinedFields.AddFields(UserDefinedFieldType.Lookups, 8);
             this.UserDefinedFields.AddFields(UserDefinedFieldType.Text, 6);
@@ -57,6 +62,11 @@ namespace BrariVan.Core.BOM.HelpDesk
         /// The id of the inventory asset the request is about, or null.
         /// </summary>
         public int? AssetId { get; set; }
+
+        /// <summary>
+        /// The knowledge base solution that answered the request, or null.
+        /// </summary>
+        public Solution Solution { get; set; }
 
         public DateTime CreatedDate { get; set; }
 
@@ -91,6 +101,13 @@ namespace BrariVan.Core.BOM.HelpDesk
         /// </summary>
         public BindingCollection<WorkOrderNote> Notes { get; set; }
 
+        /// <summary>
+        /// The hours entries of the work: the estimates and the hours actually worked.
+        /// </summary>
+        public List<double> EstimatedHours { get; set; }
+
+        public List<double> ActualHours { get; set; }
+
         public BindingCollection<IssueDescriptionWorkOrderNote> IssueDescriptionNotes
         {
             get { return this.NotesOf<IssueDescriptionWorkOrderNote>(); }
@@ -116,6 +133,12 @@ namespace BrariVan.Core.BOM.HelpDesk
         /// </summary>
         public List<string> Attachments { get; set; }
 
+        /// <summary>
+        /// The id of the template the work order was made from (an incident template for an
+        /// incident, an assignment template for an assignment), or null.
+        /// </summary>
+        public int? TemplateId { get; set; }
+
         public UserDefinedFieldCollection UserDefinedFields { get; set; }
 
         private BindingCollection<T> NotesOf<T>() where T : WorkOrderNote
@@ -129,6 +152,15 @@ namespace BrariVan.Core.BOM.HelpDesk
     [Serializable]
     public class Incident : WorkOrder
     {
+        public Incident()
+        {
+            this.PendingAssignments = new AssignmentCollection();
+        }
+
+        /// <summary>
+        /// Assignments built for the incident and not saved yet; PersistPendingAssignments saves them.
+        /// </summary>
+        public AssignmentCollection PendingAssignments { get; set; }
     }
 
     /// <summary>
@@ -218,6 +250,14 @@ namespace BrariVan.Core.BOM.HelpDesk
         {
             get { return this.Parent == null; }
         }
+
+        /// <summary>
+        /// The name in the current language; statuses are kept in one language.
+        /// </summary>
+        public string LocalizedName
+        {
+            get { return this.Name; }
+        }
     }
 
     /// <summary>
@@ -279,6 +319,15 @@ namespace BrariVan.Core.BOM.HelpDesk
     [Serializable]
     public class EmailMessageWorkOrderNote : WorkOrderNote
     {
+        /// <summary>
+        /// True while the message waits in the mail queue, not sent yet.
+        /// </summary>
+        public bool IsMessageQueued { get; set; }
+
+        /// <summary>
+        /// Who the message goes to: the requestor or the assigned technician.
+        /// </summary>
+        public Notification.RecipientType RecipientType { get; set; }
     }
 
     /// <summary>
@@ -325,58 +374,363 @@ namespace BrariVan.Core.BOM.HelpDesk
         public bool IsEnabled { get; set; }
 
         public bool IsDefault { get; set; }
+
+        /// <summary>
+        /// The monitored mailbox whose messages the policy takes; the default policy has none.
+        /// </summary>
+        public EmailMonitorAddress EmailMonitorAddress { get; set; }
+
+        /// <summary>
+        /// The type and priority the policy gives the incidents it creates, or null.
+        /// </summary>
+        public WorkOrderType Type { get; set; }
+
+        public PriorityInfo Priority { get; set; }
     }
 
-    public class AssignToIncidentResult { }
+    /// <summary>
+    /// What AssignToIncident did: the work orders it could not assign, each with the error that stopped it.
+    /// </summary>
+    public class AssignToIncidentResult
+    {
+        public AssignToIncidentResult()
+        {
+            this.Failures = new Dictionary<int, BaseException>();
+        }
+
+        public Dictionary<int, BaseException> Failures { get; private set; }
+
+        public bool HasFailures
+        {
+            get { return this.Failures.Count > 0; }
+        }
+    }
     public class AssignmentCollection : List<Assignment> { }
-    public class AssignmentInfo { }
+    /// <summary>
+    /// A light view of an assignment.
+    /// </summary>
+    public class AssignmentInfo : WorkOrderInfo
+    {
+        public AssignmentInfo(Assignment assignment) : base(assignment)
+        {
+            this.ParentIncidentId = assignment.ParentIncidentId;
+        }
+
+        public int ParentIncidentId { get; set; }
+    }
     public class AssignmentInfoCollection : List<AssignmentInfo> { }
     public class AssignmentTemplate : BusinessObject { }
     public class AssignmentTemplateCollection : List<AssignmentTemplate> { }
     public class AssignmentTemplateInfo { }
     public class AssignmentTemplateInfoCollection : List<AssignmentTemplateInfo> { }
-    public class AutoLogEntryCollection { }
-    public class EmailMonitorAddress : BusinessObject { }
+    /// <summary>
+    /// What one save of a work order recorded: who saved it, when, and what it held.
+    /// </summary>
+    [Serializable]
+    public class AutoLogEntry : BusinessObject
+    {
+        public string Description { get; set; }
+
+        public string CreatedBy { get; set; }
+
+        public DateTime CreatedOn { get; set; }
+    }
+
+    /// <summary>
+    /// An auto log entry kept with the id of its work order.
+    /// </summary>
+    [Serializable]
+    public class WorkOrderAutoLogEntry : AutoLogEntry
+    {
+        public int WorkOrderId { get; set; }
+    }
+
+    public class AutoLogEntryCollection : List<AutoLogEntry> { }
+    /// <summary>
+    /// A mailbox the mail monitor reads for e-mail requests.
+    /// </summary>
+    [Serializable]
+    public class EmailMonitorAddress : BusinessObject
+    {
+        public string EmailAddress { get; set; }
+
+        public string DisplayName { get; set; }
+    }
+
     public class EmailMonitorAddressCollection : List<EmailMonitorAddress> { }
-    public class EmailMonitorAddressInfo { }
+    /// <summary>
+    /// A light view of a monitored mailbox.
+    /// </summary>
+    public class EmailMonitorAddressInfo
+    {
+        public EmailMonitorAddressInfo(EmailMonitorAddress address)
+        {
+            this.Id = address.Id;
+            this.EmailAddress = address.EmailAddress;
+            this.DisplayName = address.DisplayName;
+        }
+
+        public int Id { get; set; }
+
+        public string EmailAddress { get; set; }
+
+        public string DisplayName { get; set; }
+    }
+
     public class EmailMonitorAddressInfoCollection : List<EmailMonitorAddressInfo> { }
     public class EmailRequestPolicyCollection : List<EmailRequestPolicy> { }
-    public interface IWorkOrderPolicyFields { }
-    public class IncidentInfo { }
+    /// <summary>
+    /// The fields of a work order that its policies match on and its billing is worked out
+    /// from; the location, department and department number are those of the first invoice
+    /// line item.
+    /// </summary>
+    public interface IWorkOrderPolicyFields
+    {
+        int Id { get; }
+
+        bool IsNew { get; }
+
+        Requestor Requestor { get; }
+
+        WorkOrderType Type { get; }
+
+        WorkOrderType SubType { get; }
+
+        WorkOrderType Category { get; }
+
+        PriorityInfo Priority { get; }
+
+        int? AssetId { get; }
+
+        TechnicianInfo AssignedTechnician { get; }
+
+        Invoice Invoice { get; }
+
+        List<double> EstimatedHours { get; }
+
+        List<double> ActualHours { get; }
+
+        DateTime CreatedDate { get; }
+
+        DateTime? PolicyDueDate { get; set; }
+
+        string WorkOrderLifecyclePolicyName { get; set; }
+
+        string SLAName { get; set; }
+    }
+    /// <summary>
+    /// A light view of an incident.
+    /// </summary>
+    public class IncidentInfo : WorkOrderInfo
+    {
+        public IncidentInfo(Incident incident) : base(incident)
+        {
+        }
+    }
     public class IncidentTemplate : BusinessObject { }
     public class IncidentTemplateCollection : List<IncidentTemplate> { }
     public class IncidentTemplateInfo { }
     public class IncidentTemplateInfoCollection : List<IncidentTemplateInfo> { }
     public class IssueDescriptionWorkOrderNoteCategoryCollection : List<IssueDescriptionWorkOrderNoteCategory> { }
     public class IssueDescriptionWorkOrderNoteCategoryInfo { }
-    public class KnowledgeBaseType : BusinessObject { }
+    /// <summary>
+    /// A knowledge base topic: topics form a tree by Parent (null for a top topic) and hold
+    /// solutions.
+    /// </summary>
+    [Serializable]
+    public class KnowledgeBaseType : BusinessObject
+    {
+        public string Name { get; set; }
+
+        public KnowledgeBaseType Parent { get; set; }
+    }
+
     public class KnowledgeBaseTypeCollection : List<KnowledgeBaseType> { }
-    public class KnowledgeBaseTypeInfo { }
+    /// <summary>
+    /// Names a topic by its id.
+    /// </summary>
+    public class KnowledgeBaseTypeInfo
+    {
+        public int Id { get; set; }
+    }
+
     public class ResolutionWorkOrderNoteCategoryCollection : List<ResolutionWorkOrderNoteCategory> { }
     public class ResolutionWorkOrderNoteCategoryInfo { }
-    public class ServiceLevelAgreement : BusinessObject { }
+    /// <summary>
+    /// A service level agreement: the time within which work orders under it are due, counted
+    /// in the master operating schedule's working hours when it says so.
+    /// </summary>
+    [Serializable]
+    public class ServiceLevelAgreement : BusinessObject
+    {
+        public string Name { get; set; }
+
+        public int ResponseDays { get; set; }
+
+        public int ResponseHours { get; set; }
+
+        public int ResponseMinutes { get; set; }
+
+        public bool ShouldObeyOperatingSchedule { get; set; }
+    }
+
     public class ServiceLevelAgreementCollection : List<ServiceLevelAgreement> { }
     public class ServiceLevelAgreementInfo { }
     public class ServiceLevelAgreementInfoCollection : List<ServiceLevelAgreementInfo> { }
-    public class SkillRoutingPolicy : BusinessObject { }
-    public class Solution : BusinessObject { }
+    /// <summary>
+    /// Routes the work orders its criteria fit to a technician (by name).
+    /// </summary>
+    [Serializable]
+    public class SkillRoutingPolicy : RulesPolicy
+    {
+        public SkillRoutingPolicy()
+        {
+            this.Context = "SkillRouting";
+        }
+
+        public string Technician { get; set; }
+    }
+
+    /// <summary>
+    /// A knowledge base answer under a topic; end users see it only once it is published.
+    /// </summary>
+    [Serializable]
+    public class Solution : BusinessObject
+    {
+        public string Title { get; set; }
+
+        public string Text { get; set; }
+
+        public KnowledgeBaseType Topic { get; set; }
+
+        public SolutionStateType State { get; set; }
+    }
+
     public class SolutionCollection : List<Solution> { }
-    public class SolutionInfo { }
+    /// <summary>
+    /// A light view of a solution.
+    /// </summary>
+    public class SolutionInfo
+    {
+        public SolutionInfo()
+        {
+        }
+
+        public SolutionInfo(Solution solution)
+        {
+            this.Id = solution.Id;
+            this.Title = solution.Title;
+        }
+
+        public int Id { get; set; }
+
+        public string Title { get; set; }
+    }
+
     public class SolutionInfoCollection : List<SolutionInfo> { }
-    public enum SolutionStateType {  }
+    /// <summary>
+    /// A solution is written as a draft that only technicians see, then published for end users.
+    /// </summary>
+    public enum SolutionStateType
+    {
+        Draft,
+        Published
+    }
+
     public class TechnicianWorkOrderNoteCategoryCollection : List<TechnicianWorkOrderNoteCategory> { }
     public class TechnicianWorkOrderNoteCategoryInfo { }
-    public class WorkOrderAssetInfo { }
-    public class WorkOrderAutoLogEntryCollection { }
+    /// <summary>
+    /// The inventory asset a work order is about, read live from the inventory.
+    /// </summary>
+    public class WorkOrderAssetInfo
+    {
+        public WorkOrderAssetInfo(Asset asset)
+        {
+            this.Id = asset.Id;
+            this.Identifier = asset.Identifier;
+            this.Name = asset.Name;
+            this.TypeName = asset.Type == null ? null : asset.Type.LocalizedName;
+        }
+
+        public int Id { get; set; }
+
+        public string Identifier { get; set; }
+
+        public string Name { get; set; }
+
+        public string TypeName { get; set; }
+    }
+
+    public class WorkOrderAutoLogEntryCollection : List<WorkOrderAutoLogEntry> { }
     public class WorkOrderInfoCollection : List<WorkOrderInfo> { }
-    public class WorkOrderLifecyclePolicy : BusinessObject { }
+    /// <summary>
+    /// An event policy: gives the work orders its criteria fit its service level agreement,
+    /// whose response time sets their policy due date.
+    /// </summary>
+    [Serializable]
+    public class WorkOrderLifecyclePolicy : RulesPolicy
+    {
+        public WorkOrderLifecyclePolicy()
+        {
+            this.Context = "WorkOrderLifecycle";
+        }
+
+        public ServiceLevelAgreement ServiceLevelAgreement { get; set; }
+    }
+
     public class WorkOrderLifecyclePolicyCollection : List<WorkOrderLifecyclePolicy> { }
-    public class WorkOrderLifecycleState : BusinessObject { }
+    /// <summary>
+    /// Where a work order stands in its lifecycle, kept under the work order's id: when it was
+    /// last notified as overdue.
+    /// </summary>
+    [Serializable]
+    public class WorkOrderLifecycleState : BusinessObject
+    {
+        public DateTime? LastOverdueNotificationDate { get; set; }
+    }
+
     public class WorkOrderNoteCategoryCollection : List<WorkOrderNoteCategory> { }
     public class WorkOrderNoteCategoryInfo { }
     public class WorkOrderNoteCollection : List<WorkOrderNote> { }
-    public class WorkOrderNoteInfo { }
-    public class WorkOrderPermission { }
+    /// <summary>
+    /// A light view of a note.
+    /// </summary>
+    public class WorkOrderNoteInfo
+    {
+        public WorkOrderNoteInfo(WorkOrderNote note)
+        {
+            this.Id = note.Id;
+            this.WorkOrderId = note.WorkOrderId;
+            this.Text = note.Text;
+            this.CreatedBy = note.CreatedBy;
+            this.CreatedDate = note.CreatedDate;
+        }
+
+        public int Id { get; set; }
+
+        public int WorkOrderId { get; set; }
+
+        public string Text { get; set; }
+
+        public string CreatedBy { get; set; }
+
+        public DateTime CreatedDate { get; set; }
+    }
+
+    /// <summary>
+    /// What the caller may do with one work order; modifying also needs that no other user
+    /// holds its lock.
+    /// </summary>
+    public class WorkOrderPermission
+    {
+        public int WorkOrderId { get; set; }
+
+        public bool CanView { get; set; }
+
+        public bool CanModify { get; set; }
+
+        public bool CanDelete { get; set; }
+    }
     public class WorkOrderPermissionCollection : List<WorkOrderPermission> { }
     public class WorkOrderSchedule : BusinessObject { }
     public class WorkOrderScheduleCollection : List<WorkOrderSchedule> { }

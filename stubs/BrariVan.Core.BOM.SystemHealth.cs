@@ -26,5 +26,11 @@ namespace BrariVan.Core.BOM.SystemHealth
         public HealthStatusType Status { get; set; }
 
         public int? WorkOrderId { get; set; }
+
+        /// <summary>
+        /// True while the system log may still hold the problem, that is until the system log has
+        /// received the item.
+        /// </summary>
+        public bool IsPotentiallyInSystemLog { get; set; }
     }
 }

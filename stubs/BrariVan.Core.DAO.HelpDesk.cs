@@ -29,4 +29,134 @@ namespace BrariVan.Core.DAO.HelpDesk
             return infos;
         }
     }
+
+    /// <summary>
+    /// The Solution table of the knowledge base.
+    /// </summary>
+    public class SolutionDAO : DAO<Solution>
+    {
+        private static readonly SolutionDAO _instance = new SolutionDAO();
+
+        public static SolutionDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
+    /// The KnowledgeBaseType table: the knowledge base topics.
+    /// </summary>
+    public class KnowledgeBaseTypeDAO : DAO<KnowledgeBaseType>
+    {
+        private static readonly KnowledgeBaseTypeDAO _instance = new KnowledgeBaseTypeDAO();
+
+        public static KnowledgeBaseTypeDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
+    /// The WorkOrderLifecycleState table; a work order's state is kept under its id.
+    /// </summary>
+    public class WorkOrderLifecycleStateDAO : DAO<WorkOrderLifecycleState>
+    {
+        private static readonly WorkOrderLifecycleStateDAO _instance = new WorkOrderLifecycleStateDAO();
+
+        public static WorkOrderLifecycleStateDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
+    /// The WorkOrderStatus table.
+    /// </summary>
+    public class WorkOrderStatusDAO : DAO<WorkOrderStatus>
+    {
+        private static readonly WorkOrderStatusDAO _instance = new WorkOrderStatusDAO();
+
+        public static WorkOrderStatusDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
+    /// The WorkOrderNote table: the notes of every kind, each with its work order's id.
+    /// </summary>
+    public class WorkOrderNoteDAO : DAO<WorkOrderNote>
+    {
+        private static readonly WorkOrderNoteDAO _instance = new WorkOrderNoteDAO();
+
+        public static WorkOrderNoteDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
+    /// The WorkOrderAutoLogEntry table: what the saves of the work orders recorded.
+    /// </summary>
+    public class WorkOrderAutoLogEntryDAO : DAO<WorkOrderAutoLogEntry>
+    {
+        private static readonly WorkOrderAutoLogEntryDAO _instance = new WorkOrderAutoLogEntryDAO();
+
+        public static WorkOrderAutoLogEntryDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
+    /// The WorkOrderType table: types, subtypes and categories.
+    /// </summary>
+    public class WorkOrderTypeDAO : DAO<WorkOrderType>
+    {
+        private static readonly WorkOrderTypeDAO _instance = new WorkOrderTypeDAO();
+
+        public static WorkOrderTypeDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
+    /// The WorkOrderNoteCategory table: the note categories of every kind.
+    /// </summary>
+    public class WorkOrderNoteCategoryDAO : DAO<WorkOrderNoteCategory>
+    {
+        private static readonly WorkOrderNoteCategoryDAO _instance = new WorkOrderNoteCategoryDAO();
+
+        public static WorkOrderNoteCategoryDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
+    /// The EmailMonitorAddress table: the mailboxes the mail monitor reads.
+    /// </summary>
+    public class EmailMonitorAddressDAO : DAO<EmailMonitorAddress>
+    {
+        private static readonly EmailMonitorAddressDAO _instance = new EmailMonitorAddressDAO();
+
+        public static EmailMonitorAddressDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
+    /// The EmailRequestPolicy table.
+    /// </summary>
+    public class EmailRequestPolicyDAO : DAO<EmailRequestPolicy>
+    {
+        private static readonly EmailRequestPolicyDAO _instance = new EmailRequestPolicyDAO();
+
+        public static EmailRequestPolicyDAO Instance()
+        {
+            return _instance;
+        }
+    }
 }
