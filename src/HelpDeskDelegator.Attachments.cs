@@ -22,8 +22,8 @@ namespace BrariVan.Business.HelpDesk
         {
             Demand(credentials, HelpDeskSecurableOperations.ModifyWorkOrder, HelpDeskErrorCode.WorkOrderModifyPermissionError, workOrderId);
             WorkOrder workOrder = FindWorkOrder(dbSession, workOrderId);
-            bool locked = !IsLockedByCaller(dbSession, workOrderId);
-            if (locked)
+            bool mustLock = !IsLockedByCaller(dbSession, workOrderId);
+            if (mustLock)
             {
                 LockWorkOrderRow(dbSession, workOrderId);
             }
@@ -42,7 +42,7 @@ namespace BrariVan.Business.HelpDesk
             }
             finally
             {
-                if (locked)
+                if (mustLock)
                 {
                     UnlockWorkOrderRow(dbSession, workOrderId);
                 }
@@ -62,7 +62,7 @@ namespace BrariVan.Business.HelpDesk
 
         public FileContent GetSolutionAttachment(SecurityCredentials credentials, DBSession dbSession, int solutionId, string attachmentName)
         {
-            return ReadAttachment(Path.Combine("Solution", solutionId.ToString()), attachmentName);
+            return ReadAttachment(Path.Combine("Solution", FindSolution(dbSession, solutionId).Id.ToString()), attachmentName);
         }
 
         public void StoreAttachmentsFromTemplate(SecurityCredentials credentials, Incident incident, AssignmentCollection assignments)

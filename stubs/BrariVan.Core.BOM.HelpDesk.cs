@@ -270,6 +270,14 @@ namespace BrariVan.Core.BOM.HelpDesk
         public string Name { get; set; }
 
         public WorkOrderType Parent { get; set; }
+
+        /// <summary>
+        /// The names from the type down to this one, joined by backslashes ("Hardware\Printer").
+        /// </summary>
+        public string FullName
+        {
+            get { return this.Parent == null ? this.Name : this.Parent.FullName + "\\" + this.Name; }
+        }
     }
 
     /// <summary>
@@ -419,9 +427,58 @@ namespace BrariVan.Core.BOM.HelpDesk
         public int ParentIncidentId { get; set; }
     }
     public class AssignmentInfoCollection : List<AssignmentInfo> { }
-    public class AssignmentTemplate : BusinessObject { }
+    /// <summary>
+    /// The fields a template gives the work orders made from it; a field left null gives nothing.
+    /// </summary>
+    [Serializable]
+    public abstract class WorkOrderTemplate : BusinessObject
+    {
+        public string Name { get; set; }
+
+        public string Summary { get; set; }
+
+        public WorkOrderStatus Status { get; set; }
+
+        public WorkOrderType Type { get; set; }
+
+        public WorkOrderType SubType { get; set; }
+
+        public WorkOrderType Category { get; set; }
+
+        public PriorityInfo Priority { get; set; }
+
+        public TechnicianInfo AssignedTechnician { get; set; }
+    }
+
+    /// <summary>
+    /// One assignment of the incidents made from an incident template.
+    /// </summary>
+    [Serializable]
+    public class AssignmentTemplate : WorkOrderTemplate
+    {
+        public int IncidentTemplateId { get; set; }
+    }
+
     public class AssignmentTemplateCollection : List<AssignmentTemplate> { }
-    public class AssignmentTemplateInfo { }
+    /// <summary>
+    /// A light view of an assignment template.
+    /// </summary>
+    public class AssignmentTemplateInfo
+    {
+        public AssignmentTemplateInfo(AssignmentTemplate template)
+        {
+            this.Id = template.Id;
+            this.Name = template.Name;
+            this.IncidentTemplateId = template.IncidentTemplateId;
+        }
+
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+
+        public int IncidentTemplateId { get; set; }
+    }
+
     public class AssignmentTemplateInfoCollection : List<AssignmentTemplateInfo> { }
     /// <summary>
     /// What one save of a work order recorded: who saved it, when, and what it held.
@@ -527,12 +584,40 @@ namespace BrariVan.Core.BOM.HelpDesk
         {
         }
     }
-    public class IncidentTemplate : BusinessObject { }
+    /// <summary>
+    /// A template of incidents; its assignment templates name it by IncidentTemplateId.
+    /// </summary>
+    [Serializable]
+    public class IncidentTemplate : WorkOrderTemplate
+    {
+    }
+
     public class IncidentTemplateCollection : List<IncidentTemplate> { }
-    public class IncidentTemplateInfo { }
+    /// <summary>
+    /// A light view of an incident template.
+    /// </summary>
+    public class IncidentTemplateInfo
+    {
+        public IncidentTemplateInfo(IncidentTemplate template)
+        {
+            this.Id = template.Id;
+            this.Name = template.Name;
+        }
+
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+    }
+
     public class IncidentTemplateInfoCollection : List<IncidentTemplateInfo> { }
     public class IssueDescriptionWorkOrderNoteCategoryCollection : List<IssueDescriptionWorkOrderNoteCategory> { }
-    public class IssueDescriptionWorkOrderNoteCategoryInfo { }
+    public class IssueDescriptionWorkOrderNoteCategoryInfo : WorkOrderNoteCategoryInfo
+    {
+        public IssueDescriptionWorkOrderNoteCategoryInfo(IssueDescriptionWorkOrderNoteCategory category) : base(category)
+        {
+        }
+    }
+
     /// <summary>
     /// A knowledge base topic: topics form a tree by Parent (null for a top topic) and hold
     /// solutions.
@@ -555,7 +640,13 @@ namespace BrariVan.Core.BOM.HelpDesk
     }
 
     public class ResolutionWorkOrderNoteCategoryCollection : List<ResolutionWorkOrderNoteCategory> { }
-    public class ResolutionWorkOrderNoteCategoryInfo { }
+    public class ResolutionWorkOrderNoteCategoryInfo : WorkOrderNoteCategoryInfo
+    {
+        public ResolutionWorkOrderNoteCategoryInfo(ResolutionWorkOrderNoteCategory category) : base(category)
+        {
+        }
+    }
+
     /// <summary>
     /// A service level agreement: the time within which work orders under it are due, counted
     /// in the master operating schedule's working hours when it says so.
@@ -575,7 +666,22 @@ namespace BrariVan.Core.BOM.HelpDesk
     }
 
     public class ServiceLevelAgreementCollection : List<ServiceLevelAgreement> { }
-    public class ServiceLevelAgreementInfo { }
+    /// <summary>
+    /// A light view of a service level agreement.
+    /// </summary>
+    public class ServiceLevelAgreementInfo
+    {
+        public ServiceLevelAgreementInfo(ServiceLevelAgreement agreement)
+        {
+            this.Id = agreement.Id;
+            this.Name = agreement.Name;
+        }
+
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+    }
+
     public class ServiceLevelAgreementInfoCollection : List<ServiceLevelAgreementInfo> { }
     /// <summary>
     /// Routes the work orders its criteria fit to a technician (by name).
@@ -638,7 +744,13 @@ namespace BrariVan.Core.BOM.HelpDesk
     }
 
     public class TechnicianWorkOrderNoteCategoryCollection : List<TechnicianWorkOrderNoteCategory> { }
-    public class TechnicianWorkOrderNoteCategoryInfo { }
+    public class TechnicianWorkOrderNoteCategoryInfo : WorkOrderNoteCategoryInfo
+    {
+        public TechnicianWorkOrderNoteCategoryInfo(TechnicianWorkOrderNoteCategory category) : base(category)
+        {
+        }
+    }
+
     /// <summary>
     /// The inventory asset a work order is about, read live from the inventory.
     /// </summary>
@@ -690,7 +802,22 @@ namespace BrariVan.Core.BOM.HelpDesk
     }
 
     public class WorkOrderNoteCategoryCollection : List<WorkOrderNoteCategory> { }
-    public class WorkOrderNoteCategoryInfo { }
+    /// <summary>
+    /// A light view of a note category.
+    /// </summary>
+    public class WorkOrderNoteCategoryInfo
+    {
+        public WorkOrderNoteCategoryInfo(WorkOrderNoteCategory category)
+        {
+            this.Id = category.Id;
+            this.Description = category.LocalizedDescription;
+        }
+
+        public int Id { get; set; }
+
+        public string Description { get; set; }
+    }
+
     public class WorkOrderNoteCollection : List<WorkOrderNote> { }
     /// <summary>
     /// A light view of a note.
@@ -732,12 +859,50 @@ namespace BrariVan.Core.BOM.HelpDesk
         public bool CanDelete { get; set; }
     }
     public class WorkOrderPermissionCollection : List<WorkOrderPermission> { }
-    public class WorkOrderSchedule : BusinessObject { }
+    /// <summary>
+    /// The schedule of a recurring work order; only enabled schedules run.
+    /// </summary>
+    [Serializable]
+    public class WorkOrderSchedule : BusinessObject
+    {
+        public bool IsEnabled { get; set; }
+    }
+
     public class WorkOrderScheduleCollection : List<WorkOrderSchedule> { }
     public class WorkOrderStatusCollection : List<WorkOrderStatus> { }
-    public class WorkOrderStatusInfo { }
+    /// <summary>
+    /// A light view of a status, named in the current language.
+    /// </summary>
+    public class WorkOrderStatusInfo
+    {
+        public WorkOrderStatusInfo(WorkOrderStatus status)
+        {
+            this.Id = status.Id;
+            this.Name = status.LocalizedName;
+        }
+
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+    }
+
     public class WorkOrderStatusInfoCollection : List<WorkOrderStatusInfo> { }
     public class WorkOrderTypeCollection : List<WorkOrderType> { }
-    public class WorkOrderTypeInfo { }
+    /// <summary>
+    /// A light view of a type, subtype or category.
+    /// </summary>
+    public class WorkOrderTypeInfo
+    {
+        public WorkOrderTypeInfo(WorkOrderType type)
+        {
+            this.Id = type.Id;
+            this.Name = type.Name;
+        }
+
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+    }
+
     public class WorkOrderTypeInfoCollection : List<WorkOrderTypeInfo> { }
 }

@@ -16,4 +16,17 @@ namespace BrariVan.Core.DAO.Administration
             return _instance;
         }
     }
+
+    /// <summary>
+    /// The OperatingSchedule table; the master schedule is a row of the data file.
+    /// </summary>
+    public class OperatingScheduleDAO : DAO<OperatingSchedule>
+    {
+        private static readonly OperatingScheduleDAO _instance = new OperatingScheduleDAO();
+
+        public static OperatingScheduleDAO Instance()
+        {
+            return _instance;
+        }
+    }
 }

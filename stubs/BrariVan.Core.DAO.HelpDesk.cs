@@ -135,6 +135,58 @@ namespace BrariVan.Core.DAO.HelpDesk
     }
 
     /// <summary>
+    /// The IncidentTemplate table.
+    /// </summary>
+    public class IncidentTemplateDAO : DAO<IncidentTemplate>
+    {
+        private static readonly IncidentTemplateDAO _instance = new IncidentTemplateDAO();
+
+        public static IncidentTemplateDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
+    /// The AssignmentTemplate table: the assignment templates of every incident template.
+    /// </summary>
+    public class AssignmentTemplateDAO : DAO<AssignmentTemplate>
+    {
+        private static readonly AssignmentTemplateDAO _instance = new AssignmentTemplateDAO();
+
+        public static AssignmentTemplateDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
+    /// The ServiceLevelAgreement table.
+    /// </summary>
+    public class ServiceLevelAgreementDAO : DAO<ServiceLevelAgreement>
+    {
+        private static readonly ServiceLevelAgreementDAO _instance = new ServiceLevelAgreementDAO();
+
+        public static ServiceLevelAgreementDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
+    /// The WorkOrderSchedule table: the schedules of recurring work orders.
+    /// </summary>
+    public class WorkOrderScheduleDAO : DAO<WorkOrderSchedule>
+    {
+        private static readonly WorkOrderScheduleDAO _instance = new WorkOrderScheduleDAO();
+
+        public static WorkOrderScheduleDAO Instance()
+        {
+            return _instance;
+        }
+    }
+
+    /// <summary>
     /// The EmailMonitorAddress table: the mailboxes the mail monitor reads.
     /// </summary>
     public class EmailMonitorAddressDAO : DAO<EmailMonitorAddress>

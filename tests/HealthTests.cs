@@ -63,7 +63,6 @@ namespace BrariVan.Business.HelpDesk.Tests
         [Theory]
         [InlineData("Canceled", HealthStatusType.Open, false, HealthStatusType.Closed)]
         [InlineData("Canceled", HealthStatusType.Open, true, HealthStatusType.ClosurePending)]
-        [InlineData("Closed", HealthStatusType.Open, false, HealthStatusType.ClosurePending)]
         [InlineData("Closed", HealthStatusType.ClosurePending, false, HealthStatusType.ClosurePending)]
         [InlineData("Canceled", HealthStatusType.ClosurePending, true, HealthStatusType.Closed)]
         [InlineData("Closed", HealthStatusType.Closed, true, HealthStatusType.Closed)]

@@ -40,10 +40,12 @@ namespace BrariVan.Business.HelpDesk.Tests
             return technician;
         }
 
-        private static int CountMessages(string folder, int workOrderId)
+        /// <summary>
+        /// The messages in the folder about this test's work order (its summary is the test's type).
+        /// </summary>
+        private int CountMessages(string folder)
         {
-            return !Directory.Exists(folder) ? 0 : Directory.GetFiles(folder, "*.txt")
-                .Count(path => Email.ReadMessageFile(path).References.Any(reference => reference.Value == workOrderId));
+            return !Directory.Exists(folder) ? 0 : Directory.GetFiles(folder, "*.txt").Count(path => Email.ReadMessageFile(path).Subject.EndsWith(_type));
         }
 
         [Fact]
@@ -69,7 +71,7 @@ namespace BrariVan.Business.HelpDesk.Tests
         {
             WorkOrderLifecyclePolicy policy = new WorkOrderLifecyclePolicy { Name = _type, Type = _type };
             _helpDesk.PersistWorkOrderLifecyclePolicy(_session, policy);
-            WorkOrder workOrder = new Incident { Summary = "Overdue", WorkOrderLifecyclePolicyName = _type, PolicyDueDate = DateTime.Now.AddHours(-1) };
+            WorkOrder workOrder = new Incident { Summary = _type, WorkOrderLifecyclePolicyName = _type, PolicyDueDate = DateTime.Now.AddHours(-1) };
             workOrder.AssignedTechnician = new TechnicianInfo(NewTechnician());
             WorkOrderDAO.Instance().Persist(_session, workOrder);
 
@@ -91,8 +93,8 @@ namespace BrariVan.Business.HelpDesk.Tests
             }
 
             bool isQueued = notificationType == NotificationType.Queued;
-            Assert.Equal(isQueued ? 1 : 0, CountMessages(Email.QueueFolder, workOrder.Id));
-            Assert.Equal(isQueued ? 0 : 1, CountMessages(Email.OutboxFolder, workOrder.Id));
+            Assert.Equal(isQueued ? 1 : 0, CountMessages(Email.QueueFolder));
+            Assert.Equal(isQueued ? 0 : 1, CountMessages(Email.OutboxFolder));
             Assert.NotNull(_helpDesk.GetWorkOrderLifecycleState(_session, workOrder.Id).LastOverdueNotificationDate);
         }
 
