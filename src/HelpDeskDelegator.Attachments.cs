@@ -21,12 +21,9 @@ namespace BrariVan.Business.HelpDesk
         public void AddWorkOrderAttachment(SecurityCredentials credentials, DBSession dbSession, int workOrderId, string attachmentName, FileContent fileContent)
         {
             Demand(credentials, HelpDeskSecurableOperations.ModifyWorkOrder, HelpDeskErrorCode.WorkOrderModifyPermissionError, workOrderId);
-            WorkOrder workOrder = FindWorkOrder(dbSession, workOrderId);
-            bool mustLock = !IsLockedByCaller(dbSession, workOrderId);
-            if (mustLock)
-            {
-                LockWorkOrderRow(dbSession, workOrderId);
-            }
+            WorkOrder workOrder = FindWorkOrder<WorkOrder>(dbSession, workOrderId);
+            List<int> taken = new List<int>();
+            LockWorkOrderRow(dbSession, workOrderId, taken);
             try
             {
                 AttachmentRepository.Store(AttachmentFolder(workOrder), attachmentName, fileContent);
@@ -42,17 +39,14 @@ namespace BrariVan.Business.HelpDesk
             }
             finally
             {
-                if (mustLock)
-                {
-                    UnlockWorkOrderRow(dbSession, workOrderId);
-                }
+                ReleaseWorkOrderLocks(dbSession, taken);
             }
         }
 
         public FileContent GetWorkOrderAttachment(SecurityCredentials credentials, DBSession dbSession, int workOrderId, string attachmentName)
         {
             Demand(credentials, HelpDeskSecurableOperations.ViewWorkOrder, HelpDeskErrorCode.WorkOrderViewPermissionError, workOrderId);
-            WorkOrder workOrder = FindWorkOrder(dbSession, workOrderId);
+            WorkOrder workOrder = FindWorkOrder<WorkOrder>(dbSession, workOrderId);
             if (!workOrder.Attachments.Contains(attachmentName))
             {
                 throw new AttachmentException(HelpDeskErrorCode.GetAttachmentContent, attachmentName);

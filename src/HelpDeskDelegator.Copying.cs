@@ -35,7 +35,7 @@ namespace BrariVan.Business.HelpDesk
                 return false;
             }
             Assignment assignment = sourceWorkOrder as Assignment;
-            Incident parentIncident = assignment == null ? null : (Incident)FindWorkOrder(session, assignment.ParentIncidentId);
+            Incident parentIncident = assignment == null ? null : (Incident)FindWorkOrder<WorkOrder>(session, assignment.ParentIncidentId);
             if (parentIncident != null && IsClosedStatus(parentIncident.Status))
             {
                 copyWorkOrderResult.CopyWorkOrderResultType = CopyWorkOrderResultType.ParentIncidentIsClosed;
@@ -56,7 +56,7 @@ namespace BrariVan.Business.HelpDesk
                     copyWorkOrderResult.UnlockableParentIncident = parentIncident;
                     return false;
                 }
-                List<WorkOrder> assignments = copyAssignments && sourceWorkOrder is Incident ? FindAssignments(session, sourceWorkOrder.Id) : new List<WorkOrder>();
+                AssignmentCollection assignments = copyAssignments && sourceWorkOrder is Incident ? FindAssignmentsOf(session, sourceWorkOrder.Id, false) : new AssignmentCollection();
                 for (int i = 0; i < numberOfCopies; i++)
                 {
                     WorkOrder copy = this.SaveCopy(credentials, session, sourceWorkOrder, 0, copyAttachments, changeManagementPoliciesByWorkOrder);
@@ -80,7 +80,7 @@ namespace BrariVan.Business.HelpDesk
 
         public bool TryCopyWorkOrder(SecurityCredentials credentials, DBSession session, int workOrderId, int numberOfCopies, bool copyAssignments, bool copyAttachments, out IdCollection newWorkOrderIds, out CopyWorkOrderResult copyWorkOrderResult)
         {
-            return this.TryCopyWorkOrder(credentials, session, FindWorkOrder(session, workOrderId), numberOfCopies, copyAssignments, copyAttachments, null, out newWorkOrderIds, out copyWorkOrderResult);
+            return this.TryCopyWorkOrder(credentials, session, FindWorkOrder<WorkOrder>(session, workOrderId), numberOfCopies, copyAssignments, copyAttachments, null, out newWorkOrderIds, out copyWorkOrderResult);
         }
 
         public void DeleteWorkOrders(SecurityCredentials credentials, DBSession session, IdCollection workOrderIds, out DeleteWorkOrdersOutcome outcome)
@@ -99,7 +99,7 @@ namespace BrariVan.Business.HelpDesk
                 {
                     failures[id] = DeleteWorkOrderFailureReason.NotFound;
                 }
-                else if (WithAssignments(session, workOrder).Any(row => IsLockedByOtherUser(session, row.Id)))
+                else if (WithAssignments(session, workOrder).Any(row => IsLockedByOther(WorkOrderDAO.Instance(), session, row.Id)))
                 {
                     failures[id] = DeleteWorkOrderFailureReason.Locked;
                 }
@@ -165,50 +165,6 @@ namespace BrariVan.Business.HelpDesk
         }
 
         /// <summary>
-        /// Locks the work order for the session's user unless that user holds it already, noting
-        /// a lock it takes; false when another user holds it.
-        /// </summary>
-        private static bool TryTakeLock(DBSession session, int workOrderId, List<int> takenLocks)
-        {
-            if (IsLockedByCaller(session, workOrderId))
-            {
-                return true;
-            }
-            if (!WorkOrderDAO.Instance().Lock(session, workOrderId))
-            {
-                return false;
-            }
-            takenLocks.Add(workOrderId);
-            return true;
-        }
-
-        /// <summary>
-        /// True when a user other than the session's holds the lock on the work order.
-        /// </summary>
-        private static bool IsLockedByOtherUser(DBSession session, int workOrderId)
-        {
-            return WorkOrderDAO.Instance().GetLockHolder(session, workOrderId) != null && !IsLockedByCaller(session, workOrderId);
-        }
-
-        /// <summary>
-        /// The assignments of the incident.
-        /// </summary>
-        private static List<WorkOrder> FindAssignments(DBSession session, int incidentId)
-        {
-            return WorkOrderDAO.Instance().FindAll(session, row => row is Assignment && ((Assignment)row).ParentIncidentId == incidentId);
-        }
-
-        /// <summary>
-        /// The work order and, for an incident, its assignments.
-        /// </summary>
-        private static List<WorkOrder> WithAssignments(DBSession session, WorkOrder workOrder)
-        {
-            List<WorkOrder> rows = workOrder is Incident ? FindAssignments(session, workOrder.Id) : new List<WorkOrder>();
-            rows.Insert(0, workOrder);
-            return rows;
-        }
-
-        /// <summary>
         /// Deletes the work order with its notes and attachments and, for an incident, its
         /// assignments with theirs.
         /// </summary>
@@ -217,7 +173,7 @@ namespace BrariVan.Business.HelpDesk
             foreach (WorkOrder row in WithAssignments(session, workOrder))
             {
                 DeleteAttachments(row);
-                WorkOrderNoteDAO.Instance().FindAll(session, note => note.WorkOrderId == row.Id).ForEach(note => WorkOrderNoteDAO.Instance().Delete(session, note));
+                StoredNotes(session, row.Id).ForEach(note => WorkOrderNoteDAO.Instance().Delete(session, note));
                 WorkOrderDAO.Instance().Delete(session, row.Id);
             }
         }

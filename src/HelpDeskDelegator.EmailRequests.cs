@@ -67,9 +67,7 @@ namespace BrariVan.Business.HelpDesk
 
         public EmailMonitorAddressInfoCollection GetAllEmailMonitorAddressInfos(SecurityCredentials credentials, DBSession session)
         {
-            EmailMonitorAddressInfoCollection infos = new EmailMonitorAddressInfoCollection();
-            infos.AddRange(FindEmailMonitorAddresses(session, null).Select(address => new EmailMonitorAddressInfo(address)));
-            return infos;
+            return Collect<EmailMonitorAddressInfoCollection, EmailMonitorAddressInfo>(EmailMonitorAddressDAO.Instance().FindAll(session).Select(address => new EmailMonitorAddressInfo(address)));
         }
 
         /// <summary>
@@ -254,16 +252,12 @@ namespace BrariVan.Business.HelpDesk
 
         private static EmailMonitorAddressCollection FindEmailMonitorAddresses(DBSession session, Func<EmailMonitorAddress, bool> predicate)
         {
-            EmailMonitorAddressCollection addresses = new EmailMonitorAddressCollection();
-            addresses.AddRange(EmailMonitorAddressDAO.Instance().FindAll(session, predicate));
-            return addresses;
+            return Collect<EmailMonitorAddressCollection, EmailMonitorAddress>(EmailMonitorAddressDAO.Instance().FindAll(session, predicate));
         }
 
         private static EmailRequestPolicyCollection FindEmailRequestPolicies(DBSession session, Func<EmailRequestPolicy, bool> predicate)
         {
-            EmailRequestPolicyCollection policies = new EmailRequestPolicyCollection();
-            policies.AddRange(EmailRequestPolicyDAO.Instance().FindAll(session, predicate));
-            return policies;
+            return Collect<EmailRequestPolicyCollection, EmailRequestPolicy>(EmailRequestPolicyDAO.Instance().FindAll(session, predicate));
         }
 
         /// <summary>

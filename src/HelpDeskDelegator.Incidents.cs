@@ -83,9 +83,7 @@ namespace BrariVan.Business.HelpDesk
         {
             using (DBSession session = DBSession.OpenNew(credentials).Connect())
             {
-                IdCollection ids = new IdCollection();
-                ids.AddRange(this.ViewAssignmentsOf(credentials, session, parentIncidentId, true).Select(assignment => assignment.Id));
-                return ids;
+                return Collect<IdCollection, int>(this.ViewAssignmentsOf(credentials, session, parentIncidentId, true).Select(assignment => assignment.Id));
             }
         }
 
@@ -144,9 +142,7 @@ namespace BrariVan.Business.HelpDesk
 
         public AssignmentInfoCollection FindAllAssignmentInfos(SecurityCredentials credentials, DBSession session, int incidentId)
         {
-            AssignmentInfoCollection infos = new AssignmentInfoCollection();
-            infos.AddRange(this.ViewAssignmentsOf(credentials, session, incidentId, false).Select(assignment => new AssignmentInfo(assignment)));
-            return infos;
+            return Collect<AssignmentInfoCollection, AssignmentInfo>(this.ViewAssignmentsOf(credentials, session, incidentId, false).Select(assignment => new AssignmentInfo(assignment)));
         }
 
         /// <summary>
@@ -183,7 +179,7 @@ namespace BrariVan.Business.HelpDesk
             List<int> taken = new List<int>();
             try
             {
-                TakeWorkOrderLocks(session, new WorkOrder[] { incident }, null, taken);
+                LockWorkOrderRow(session, incident.Id, taken);
                 foreach (Assignment assignment in lockedIncident.PendingAssignments)
                 {
                     assignment.ParentIncidentId = incident.Id;
@@ -215,7 +211,7 @@ namespace BrariVan.Business.HelpDesk
             List<int> taken = new List<int>();
             try
             {
-                TakeWorkOrderLocks(session, new WorkOrder[] { lockedAssignment }, null, taken);
+                LockWorkOrderRow(session, lockedAssignment.Id, taken);
                 if (!(WorkOrderDAO.Instance().Find(session, lockedAssignment.Id) is Assignment))
                 {
                     throw new CreateIncidentException(HelpDeskErrorCode.InvalidRowCountWhenUpdatingAssignmentRecordError, 0);
@@ -241,18 +237,18 @@ namespace BrariVan.Business.HelpDesk
             {
                 throw new CreateAssignmentException(HelpDeskErrorCode.AssignWorkOrderToItselfError, lockedIncident.Id);
             }
-            if (!(FindWorkOrder(session, parentIncident.Id) is Incident))
+            if (!(FindWorkOrder<WorkOrder>(session, parentIncident.Id) is Incident))
             {
                 throw new CreateAssignmentException(HelpDeskErrorCode.AssignWorkOrderToAssignmentError, parentIncident.Id);
             }
-            if (FindAssignments(session, lockedIncident.Id).Count > 0)
+            if (FindAssignmentsOf(session, lockedIncident.Id, false).Count > 0)
             {
                 throw new CreateAssignmentException(HelpDeskErrorCode.IncidentHasAssignmentsError);
             }
             List<int> taken = new List<int>();
             try
             {
-                TakeWorkOrderLocks(session, new WorkOrder[] { lockedIncident }, null, taken);
+                LockWorkOrderRow(session, lockedIncident.Id, taken);
                 if (!(WorkOrderDAO.Instance().Find(session, lockedIncident.Id) is Incident))
                 {
                     throw new CreateAssignmentException(HelpDeskErrorCode.InvalidRowCountWhenUpdatingIncidentRecordError, 0);
@@ -290,7 +286,7 @@ namespace BrariVan.Business.HelpDesk
         public AssignToIncidentResult AssignToIncident(SecurityCredentials credentials, DBSession session, IdCollection workOrderIds, int parentIncidentId, TechnicianInfo technicianInfo)
         {
             Demand(credentials, HelpDeskSecurableOperations.ModifyWorkOrder, HelpDeskErrorCode.WorkOrderModifyPermissionError, parentIncidentId);
-            WorkOrder parent = FindWorkOrder(session, parentIncidentId);
+            WorkOrder parent = FindWorkOrder<WorkOrder>(session, parentIncidentId);
             AssignToIncidentResult result = new AssignToIncidentResult();
             foreach (int id in workOrderIds)
             {
@@ -305,7 +301,7 @@ namespace BrariVan.Business.HelpDesk
                     {
                         throw new WorkOrderException(HelpDeskErrorCode.AssignWorkOrderToAssignmentError, parentIncidentId);
                     }
-                    List<WorkOrder> moved = WithAssignments(session, FindWorkOrder(session, id));
+                    List<WorkOrder> moved = WithAssignments(session, FindWorkOrder<WorkOrder>(session, id));
                     TakeWorkOrderLocks(session, moved, null, taken);
                     foreach (Assignment assignment in moved.OfType<Assignment>())
                     {
@@ -332,29 +328,6 @@ namespace BrariVan.Business.HelpDesk
         #endregion Incidents and assignments into each other
 
         #region Incident helpers
-
-        /// <summary>
-        /// The stored work order with the id when it is a T; WorkOrderNotFoundError otherwise.
-        /// </summary>
-        private static T FindWorkOrder<T>(DBSession session, int workOrderId) where T : WorkOrder
-        {
-            T workOrder = WorkOrderDAO.Instance().Find(session, workOrderId) as T;
-            if (workOrder == null)
-            {
-                throw new WorkOrderException(HelpDeskErrorCode.WorkOrderNotFoundError, workOrderId);
-            }
-            return workOrder;
-        }
-
-        /// <summary>
-        /// The incident's assignments, or only its open ones.
-        /// </summary>
-        private static AssignmentCollection FindAssignmentsOf(DBSession session, int incidentId, bool openOnly)
-        {
-            AssignmentCollection assignments = new AssignmentCollection();
-            assignments.AddRange(FindAssignments(session, incidentId).Cast<Assignment>().Where(assignment => !openOnly || !IsClosedStatus(assignment.Status)));
-            return assignments;
-        }
 
         /// <summary>
         /// FindAssignmentsOf for a caller who may view the incident (GetIncident's checks).

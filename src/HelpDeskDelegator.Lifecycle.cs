@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Linq;
 using BrariVan.Business.Administration;
 using BrariVan.Core.BOM.Administration;
@@ -23,14 +22,12 @@ namespace BrariVan.Business.HelpDesk
 
         public WorkOrderLifecyclePolicy GetWorkOrderLifecyclePolicy(SecurityCredentials credentials, DBSession session, object id)
         {
-            return RulesPolicyDAO.Instance().Find(session, System.Convert.ToInt32(id, CultureInfo.InvariantCulture)) as WorkOrderLifecyclePolicy;
+            return RulesPolicyDAO.Instance().Find(session, ToId(id)) as WorkOrderLifecyclePolicy;
         }
 
         public WorkOrderLifecyclePolicyCollection GetAllWorkOrderLifecyclePolicies(SecurityCredentials credentials, DBSession session)
         {
-            WorkOrderLifecyclePolicyCollection policies = new WorkOrderLifecyclePolicyCollection();
-            policies.AddRange(RulesPolicyDAO.Instance().FindAll(session).OfType<WorkOrderLifecyclePolicy>());
-            return policies;
+            return Collect<WorkOrderLifecyclePolicyCollection, WorkOrderLifecyclePolicy>(RulesPolicyDAO.Instance().FindAll(session).OfType<WorkOrderLifecyclePolicy>());
         }
 
         /// <summary>
@@ -69,7 +66,7 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public WorkOrderLifecycleState GetWorkOrderLifecycleState(SecurityCredentials credentials, DBSession session, object id)
         {
-            return WorkOrderLifecycleStateDAO.Instance().Find(session, System.Convert.ToInt32(id, CultureInfo.InvariantCulture));
+            return WorkOrderLifecycleStateDAO.Instance().Find(session, ToId(id));
         }
 
         /// <summary>
@@ -113,7 +110,7 @@ namespace BrariVan.Business.HelpDesk
 
         public SkillRoutingPolicy GetSkillRoutingPolicy(SecurityCredentials credentials, DBSession session, object id)
         {
-            return RulesPolicyDAO.Instance().Find(session, System.Convert.ToInt32(id, CultureInfo.InvariantCulture)) as SkillRoutingPolicy;
+            return RulesPolicyDAO.Instance().Find(session, ToId(id)) as SkillRoutingPolicy;
         }
 
         /// <summary>

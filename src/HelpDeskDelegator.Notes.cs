@@ -35,16 +35,14 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public WorkOrderNoteCollection GetWorkOrderNotes(SecurityCredentials credentials, DBSession session, IdCollection ids)
         {
-            WorkOrderNoteCollection notes = new WorkOrderNoteCollection();
-            notes.AddRange(ids.Select(id => WorkOrderNoteDAO.Instance().Find(session, id)).Where(note => note != null));
+            WorkOrderNoteCollection notes = Collect<WorkOrderNoteCollection, WorkOrderNote>(ids.Select(id => WorkOrderNoteDAO.Instance().Find(session, id)).Where(note => note != null));
             DemandView(credentials, notes.Select(note => note.WorkOrderId));
             return notes;
         }
 
         public WorkOrderNoteCollection GetQueuedMessageNotes(SecurityCredentials credentials, DBSession session)
         {
-            WorkOrderNoteCollection notes = new WorkOrderNoteCollection();
-            notes.AddRange(WorkOrderNoteDAO.Instance().FindAll(session, note => note is EmailMessageWorkOrderNote && ((EmailMessageWorkOrderNote)note).IsMessageQueued));
+            WorkOrderNoteCollection notes = Collect<WorkOrderNoteCollection, WorkOrderNote>(WorkOrderNoteDAO.Instance().FindAll(session, note => note is EmailMessageWorkOrderNote && ((EmailMessageWorkOrderNote)note).IsMessageQueued));
             DemandView(credentials, notes.Select(note => note.WorkOrderId));
             return notes;
         }
@@ -66,7 +64,7 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public WorkOrderNoteInfo FindWorkOrderDescription(SecurityCredentials credentials, DBSession dbSession, int workOrderId)
         {
-            DemandView(credentials, new[] { FindWorkOrder(dbSession, workOrderId).Id });
+            DemandView(credentials, new[] { FindWorkOrder<WorkOrder>(dbSession, workOrderId).Id });
             WorkOrderNote note = StoredNotes(dbSession, workOrderId).OfType<IssueDescriptionWorkOrderNote>().FirstOrDefault();
             return note == null ? null : new WorkOrderNoteInfo(note);
         }
@@ -76,15 +74,14 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public WorkOrderNoteInfo FindLastWorkOrderNote(SecurityCredentials credentials, DBSession dbSession, int workOrderId)
         {
-            DemandView(credentials, new[] { FindWorkOrder(dbSession, workOrderId).Id });
+            DemandView(credentials, new[] { FindWorkOrder<WorkOrder>(dbSession, workOrderId).Id });
             WorkOrderNote note = StoredNotes(dbSession, workOrderId).LastOrDefault();
             return note == null ? null : new WorkOrderNoteInfo(note);
         }
 
         public WorkOrderAutoLogEntryCollection GetAllAutoLogEntries(SecurityCredentials credentials, DBSession session)
         {
-            WorkOrderAutoLogEntryCollection entries = new WorkOrderAutoLogEntryCollection();
-            entries.AddRange(WorkOrderAutoLogEntryDAO.Instance().FindAll(session));
+            WorkOrderAutoLogEntryCollection entries = Collect<WorkOrderAutoLogEntryCollection, WorkOrderAutoLogEntry>(WorkOrderAutoLogEntryDAO.Instance().FindAll(session));
             DemandView(credentials, entries.Select(entry => entry.WorkOrderId));
             return entries;
         }
@@ -95,10 +92,8 @@ namespace BrariVan.Business.HelpDesk
         public AutoLogEntryCollection GetAllWorkOrderAutoLogEntries(SecurityCredentials credentials, DBSession session, int workOrderId)
         {
             DemandView(credentials, new[] { workOrderId });
-            AutoLogEntryCollection entries = new AutoLogEntryCollection();
-            entries.AddRange(WorkOrderAutoLogEntryDAO.Instance().FindAll(session, entry => entry.WorkOrderId == workOrderId)
+            return Collect<AutoLogEntryCollection, AutoLogEntry>(WorkOrderAutoLogEntryDAO.Instance().FindAll(session, entry => entry.WorkOrderId == workOrderId)
                 .OrderByDescending(entry => entry.CreatedOn).ThenByDescending(entry => entry.Id));
-            return entries;
         }
 
         #endregion Notes and the work order log

@@ -77,7 +77,7 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public void SendWorkOrderMessageNoteNotification(SecurityCredentials credentials, DBSession session, EmailMessageWorkOrderNote note)
         {
-            WorkOrder workOrder = FindWorkOrder(session, note.WorkOrderId);
+            WorkOrder workOrder = FindWorkOrder<WorkOrder>(session, note.WorkOrderId);
             this.RefreshWorkOrderNotes(credentials, session, workOrder);
             Message message = this.BuildManualNotificationMessageFromTemplate(credentials, session, workOrder, note);
             int invalidAddressMessageId = note.RecipientType == RecipientType.AssignedTechnician ? HelpDeskConstants.InvalidTechnicianEmailMetadataId : HelpDeskConstants.InvalidUserEmailMetadataId;

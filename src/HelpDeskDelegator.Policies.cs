@@ -220,10 +220,8 @@ namespace BrariVan.Business.HelpDesk
 
         public RulesPolicyCollection FindRulesPolicies(SecurityCredentials credentials, DBSession session, string context, string name)
         {
-            RulesPolicyCollection policies = new RulesPolicyCollection();
-            policies.AddRange(RulesPolicyDAO.Instance().FindAll(session, policy => policy.Context == context
+            return Collect<RulesPolicyCollection, RulesPolicy>(RulesPolicyDAO.Instance().FindAll(session, policy => policy.Context == context
                 && string.Equals(policy.Name, name, StringComparison.OrdinalIgnoreCase)));
-            return policies;
         }
 
         /// <summary>

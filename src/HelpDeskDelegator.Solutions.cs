@@ -6,7 +6,6 @@ using System.Net;
 using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.HelpDesk;
 using BrariVan.Core.Credential;
-using BrariVan.Core.DAO;
 using BrariVan.Core.DAO.HelpDesk;
 using BrariVan.Core.DataAccess;
 
@@ -45,7 +44,7 @@ namespace BrariVan.Business.HelpDesk
 
         public Solution GetSolution(SecurityCredentials credentials, DBSession session, object id, bool obtainLock)
         {
-            Solution solution = SolutionDAO.Instance().Find(session, System.Convert.ToInt32(id, CultureInfo.InvariantCulture));
+            Solution solution = SolutionDAO.Instance().Find(session, ToId(id));
             if (solution != null && obtainLock)
             {
                 this.LockSolution(credentials, session, solution);
@@ -66,16 +65,12 @@ namespace BrariVan.Business.HelpDesk
 
         public SolutionInfoCollection GetAllSolutionInfos(SecurityCredentials credentials, DBSession session)
         {
-            SolutionInfoCollection infos = new SolutionInfoCollection();
-            infos.AddRange(SolutionDAO.Instance().FindAll(session).Select(row => new SolutionInfo(row)));
-            return infos;
+            return Collect<SolutionInfoCollection, SolutionInfo>(SolutionDAO.Instance().FindAll(session).Select(row => new SolutionInfo(row)));
         }
 
         public SolutionCollection GetAllSolutions(SecurityCredentials credentials, DBSession session)
         {
-            SolutionCollection solutions = new SolutionCollection();
-            solutions.AddRange(SolutionDAO.Instance().FindAll(session));
-            return solutions;
+            return Collect<SolutionCollection, Solution>(SolutionDAO.Instance().FindAll(session));
         }
 
         public bool LockSolution(SecurityCredentials credentials, DBSession session, Solution lockableObject)
@@ -195,7 +190,7 @@ namespace BrariVan.Business.HelpDesk
 
         public KnowledgeBaseType GetKnowledgeBaseType(SecurityCredentials credentials, DBSession session, object id, bool obtainLock)
         {
-            KnowledgeBaseType topic = KnowledgeBaseTypeDAO.Instance().Find(session, System.Convert.ToInt32(id, CultureInfo.InvariantCulture));
+            KnowledgeBaseType topic = KnowledgeBaseTypeDAO.Instance().Find(session, ToId(id));
             if (topic != null && obtainLock)
             {
                 this.LockKnowledgeBaseType(credentials, session, topic);
@@ -210,9 +205,7 @@ namespace BrariVan.Business.HelpDesk
 
         public KnowledgeBaseTypeCollection GetAllKnowledgeBaseTypes(SecurityCredentials credentials, DBSession session)
         {
-            KnowledgeBaseTypeCollection topics = new KnowledgeBaseTypeCollection();
-            topics.AddRange(KnowledgeBaseTypeDAO.Instance().FindAll(session));
-            return topics;
+            return Collect<KnowledgeBaseTypeCollection, KnowledgeBaseType>(KnowledgeBaseTypeDAO.Instance().FindAll(session));
         }
 
         public bool LockKnowledgeBaseType(SecurityCredentials credentials, DBSession session, KnowledgeBaseType lockableObject)
@@ -323,49 +316,6 @@ namespace BrariVan.Business.HelpDesk
         {
             HashSet<int> topicIds = new HashSet<int>(topics.Select(row => row.Id));
             return SolutionDAO.Instance().FindAll(session, row => row.Topic != null && topicIds.Contains(row.Topic.Id));
-        }
-
-        /// <summary>
-        /// True when a user other than the session's holds the lock on the row.
-        /// </summary>
-        private static bool IsLockedByOther<T>(DAO<T> dao, DBSession session, int id) where T : BusinessObject
-        {
-            string holder = dao.GetLockHolder(session, id);
-            return holder != null && !string.Equals(holder, session.UserName, StringComparison.OrdinalIgnoreCase);
-        }
-
-        /// <summary>
-        /// Raises the lock error code naming the holder when another user holds the lock on the row.
-        /// </summary>
-        private static void DemandNoOtherLock<T>(DAO<T> dao, DBSession session, int id, HelpDeskErrorCode code) where T : BusinessObject
-        {
-            if (IsLockedByOther(dao, session, id))
-            {
-                throw new HelpDeskException(code, dao.GetLockHolder(session, id));
-            }
-        }
-
-        /// <summary>
-        /// Locks the stored row for the session's user; false when it is not stored, the lock error
-        /// code naming the holder when another user holds it.
-        /// </summary>
-        private static bool LockRow<T>(DAO<T> dao, DBSession session, int id, HelpDeskErrorCode code) where T : BusinessObject
-        {
-            DemandNoOtherLock(dao, session, id, code);
-            return dao.Find(session, id) != null && dao.Lock(session, id);
-        }
-
-        /// <summary>
-        /// Releases the session user's lock on the row; false when it held none, the unlock error
-        /// code with the id when another user holds it.
-        /// </summary>
-        private static bool UnlockRow<T>(DAO<T> dao, DBSession session, int id, HelpDeskErrorCode code) where T : BusinessObject
-        {
-            if (IsLockedByOther(dao, session, id))
-            {
-                throw new HelpDeskException(code, id);
-            }
-            return dao.GetLockHolder(session, id) != null && dao.Unlock(session, id);
         }
 
         #endregion Knowledge base helpers

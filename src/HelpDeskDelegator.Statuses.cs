@@ -30,7 +30,7 @@ namespace BrariVan.Business.HelpDesk
 
         public void ChangeWorkOrderStatus(SecurityCredentials credentials, DBSession session, int workOrderId, Technician technician, WorkOrderStatus newStatus, WorkOrderNote note, DateTime? enteredCompletionDate)
         {
-            this.ChangeWorkOrderStatus(credentials, session, FindWorkOrder(session, workOrderId), ToTechnicianInfo(technician), newStatus, note, enteredCompletionDate);
+            this.ChangeWorkOrderStatus(credentials, session, FindWorkOrder<WorkOrder>(session, workOrderId), ToTechnicianInfo(technician), newStatus, note, enteredCompletionDate);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace BrariVan.Business.HelpDesk
             List<int> taken = new List<int>();
             try
             {
-                TakeWorkOrderLocks(session, new WorkOrder[] { lockedWorkOrder }, null, taken);
+                LockWorkOrderRow(session, lockedWorkOrder.Id, taken);
                 this.SaveStatus(credentials, session, lockedWorkOrder, newStatus, note, technicianInfo, enteredCompletionDate ?? DateTime.Now, enteredCompletionDate);
             }
             finally
@@ -79,7 +79,7 @@ namespace BrariVan.Business.HelpDesk
 
         public void ChangeWorkOrderStatus(SecurityCredentials credentials, DBSession session, int workOrderId, TechnicianInfo technicianInfo, WorkOrderStatus newStatus, WorkOrderNote note, DateTime? enteredCompletionDate)
         {
-            this.ChangeWorkOrderStatus(credentials, session, FindWorkOrder(session, workOrderId), technicianInfo, newStatus, note, enteredCompletionDate);
+            this.ChangeWorkOrderStatus(credentials, session, FindWorkOrder<WorkOrder>(session, workOrderId), technicianInfo, newStatus, note, enteredCompletionDate);
         }
 
         public void CloseIncident(SecurityCredentials credentials, DBSession session, Incident lockedIncident, WorkOrderStatus status, DateTime? enteredCompletionDate, Technician technician, WorkOrderNote note)
@@ -100,7 +100,7 @@ namespace BrariVan.Business.HelpDesk
         public void CloseIncident(SecurityCredentials credentials, DBSession session, Incident lockedIncident, WorkOrderStatus status, DateTime? enteredCompletionDate, TechnicianInfo technicianInfo, WorkOrderNote note)
         {
             Demand(credentials, HelpDeskSecurableOperations.ModifyWorkOrder, HelpDeskErrorCode.WorkOrderModifyPermissionError, lockedIncident.Id);
-            DemandClosedStatus(status);
+            DemandStatusUnder(status, ClosedStatusName, HelpDeskErrorCode.InvalidClosedWorkOrderStatusError);
             AssignmentCollection assignments = FindAssignmentsOf(session, lockedIncident.Id, true);
             DateTime completed = enteredCompletionDate ?? DateTime.Now;
             List<int> taken = new List<int>();
@@ -144,7 +144,7 @@ namespace BrariVan.Business.HelpDesk
         public void CloseAssignment(SecurityCredentials credentials, DBSession session, Assignment lockedAssignment, WorkOrderStatus status, DateTime? enteredCompletionDate, TechnicianInfo technicianInfo, WorkOrderNote note, bool closeParent)
         {
             Demand(credentials, HelpDeskSecurableOperations.ModifyWorkOrder, HelpDeskErrorCode.WorkOrderModifyPermissionError, lockedAssignment.Id);
-            DemandClosedStatus(status);
+            DemandStatusUnder(status, ClosedStatusName, HelpDeskErrorCode.InvalidClosedWorkOrderStatusError);
             Incident parent = null;
             if (closeParent)
             {
@@ -191,7 +191,7 @@ namespace BrariVan.Business.HelpDesk
         public void ReopenIncident(SecurityCredentials credentials, DBSession session, Incident lockedIncident, WorkOrderStatus status, WorkOrderNote note, bool reopenAssignments)
         {
             Demand(credentials, HelpDeskSecurableOperations.ModifyWorkOrder, HelpDeskErrorCode.WorkOrderModifyPermissionError, lockedIncident.Id);
-            DemandOpenStatus(status);
+            DemandStatusUnder(status, OpenStatusName, HelpDeskErrorCode.InvalidOpenWorkOrderStatusError);
             List<Assignment> assignments = new List<Assignment>();
             if (reopenAssignments && lockedIncident.CompletedStatusDate != null)
             {
@@ -227,15 +227,15 @@ namespace BrariVan.Business.HelpDesk
         public void ReopenAssignment(SecurityCredentials credentials, DBSession session, Assignment lockedAssignment, WorkOrderStatus status, WorkOrderNote note)
         {
             Demand(credentials, HelpDeskSecurableOperations.ModifyWorkOrder, HelpDeskErrorCode.WorkOrderModifyPermissionError, lockedAssignment.Id);
-            DemandOpenStatus(status);
-            if (IsClosedStatus(FindWorkOrder(session, lockedAssignment.ParentIncidentId).Status))
+            DemandStatusUnder(status, OpenStatusName, HelpDeskErrorCode.InvalidOpenWorkOrderStatusError);
+            if (IsClosedStatus(FindWorkOrder<WorkOrder>(session, lockedAssignment.ParentIncidentId).Status))
             {
                 throw new WorkOrderStatusChangeException(HelpDeskErrorCode.AssignmentCouldNotBeReopenedError);
             }
             List<int> taken = new List<int>();
             try
             {
-                TakeWorkOrderLocks(session, new WorkOrder[] { lockedAssignment }, null, taken);
+                LockWorkOrderRow(session, lockedAssignment.Id, taken);
                 this.SaveStatus(credentials, session, lockedAssignment, status, note, null, DateTime.Now, null);
             }
             finally
@@ -282,26 +282,14 @@ namespace BrariVan.Business.HelpDesk
         }
 
         /// <summary>
-        /// WorkOrderStatusChangeException with InvalidClosedWorkOrderStatusError unless the status
-        /// is a closed one.
+        /// WorkOrderStatusChangeException with the error code unless the status is the parent
+        /// status of the name or one of its children.
         /// </summary>
-        private static void DemandClosedStatus(WorkOrderStatus status)
+        private static void DemandStatusUnder(WorkOrderStatus status, string parentName, HelpDeskErrorCode code)
         {
-            if (!IsClosedStatus(status))
+            if (status == null || (status.IsParent ? status : status.Parent).Name != parentName)
             {
-                throw new WorkOrderStatusChangeException(HelpDeskErrorCode.InvalidClosedWorkOrderStatusError);
-            }
-        }
-
-        /// <summary>
-        /// WorkOrderStatusChangeException with InvalidOpenWorkOrderStatusError unless the status is
-        /// the Open parent status or one of its children.
-        /// </summary>
-        private static void DemandOpenStatus(WorkOrderStatus status)
-        {
-            if (status == null || (status.IsParent ? status : status.Parent).Name != OpenStatusName)
-            {
-                throw new WorkOrderStatusChangeException(HelpDeskErrorCode.InvalidOpenWorkOrderStatusError);
+                throw new WorkOrderStatusChangeException(code);
             }
         }
 
@@ -329,32 +317,6 @@ namespace BrariVan.Business.HelpDesk
                 workOrder.Notes.Add(note);
             }
             this.PersistWorkOrder(credentials, session, workOrder);
-        }
-
-        /// <summary>
-        /// Locks each work order the session's user does not hold yet, noting the locks it takes.
-        /// When another user holds one: CloseWorkOrderException with closeError and the id, or
-        /// LockWorkOrderError naming the holder when closeError is null.
-        /// </summary>
-        private static void TakeWorkOrderLocks(DBSession session, IEnumerable<WorkOrder> workOrders, HelpDeskErrorCode closeError, List<int> takenLocks)
-        {
-            foreach (WorkOrder workOrder in workOrders)
-            {
-                if (!TryTakeLock(session, workOrder.Id, takenLocks))
-                {
-                    throw closeError == null
-                        ? new WorkOrderLockingException(HelpDeskErrorCode.LockWorkOrderError, WorkOrderDAO.Instance().GetLockHolder(session, workOrder.Id))
-                        : (HelpDeskException)new CloseWorkOrderException(closeError, workOrder.Id);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Releases the locks TakeWorkOrderLocks took.
-        /// </summary>
-        private static void ReleaseWorkOrderLocks(DBSession session, List<int> takenLocks)
-        {
-            takenLocks.ForEach(id => WorkOrderDAO.Instance().Unlock(session, id));
         }
 
         #endregion Status helpers

@@ -31,7 +31,7 @@ namespace BrariVan.Business.HelpDesk
         public WorkOrder GetWorkOrder(SecurityCredentials credentials, DBSession session, int workOrderId, bool lockWorkOrder)
         {
             Demand(credentials, HelpDeskSecurableOperations.ViewWorkOrder, HelpDeskErrorCode.WorkOrderViewPermissionError, workOrderId);
-            WorkOrder workOrder = FindWorkOrder(session, workOrderId);
+            WorkOrder workOrder = FindWorkOrder<WorkOrder>(session, workOrderId);
             if (lockWorkOrder)
             {
                 LockWorkOrderRow(session, workOrderId);
@@ -125,15 +125,11 @@ namespace BrariVan.Business.HelpDesk
                 {
                     return;
                 }
-                string holder = WorkOrderDAO.Instance().GetLockHolder(session, lockedWorkOrder.Id);
-                if (holder == null)
+                if (WorkOrderDAO.Instance().GetLockHolder(session, lockedWorkOrder.Id) == null)
                 {
                     throw new WorkOrderException(HelpDeskErrorCode.PersistWorkOrder);
                 }
-                if (!IsLockedByCaller(session, lockedWorkOrder.Id))
-                {
-                    throw new WorkOrderLockingException(HelpDeskErrorCode.LockWorkOrderError, holder);
-                }
+                LockWorkOrderRow(session, lockedWorkOrder.Id);
             }
             PersistAddedOnTheFly(credentials, session, lockedWorkOrder);
             WorkOrderDAO.Instance().Persist(session, lockedWorkOrder);
@@ -172,9 +168,7 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public IdCollection BatchLockWorkOrders(SecurityCredentials credentials, DBSession session, IdCollection ids)
         {
-            IdCollection failed = new IdCollection();
-            failed.AddRange(ids.Where(id => WorkOrderDAO.Instance().Find(session, id) == null || !WorkOrderDAO.Instance().Lock(session, id)).ToList());
-            return failed;
+            return Collect<IdCollection, int>(ids.Where(id => WorkOrderDAO.Instance().Find(session, id) == null || !WorkOrderDAO.Instance().Lock(session, id)));
         }
 
         /// <summary>
@@ -182,9 +176,7 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public IdCollection BatchUnlockWorkOrders(SecurityCredentials credentials, DBSession session, IdCollection ids)
         {
-            IdCollection failed = new IdCollection();
-            failed.AddRange(ids.Where(id => !WorkOrderDAO.Instance().Unlock(session, id)).ToList());
-            return failed;
+            return Collect<IdCollection, int>(ids.Where(id => !WorkOrderDAO.Instance().Unlock(session, id)));
         }
 
         /// <summary>
@@ -194,7 +186,7 @@ namespace BrariVan.Business.HelpDesk
         {
             int workOrderId = ToId(id);
             Demand(credentials, HelpDeskSecurableOperations.ViewWorkOrder, HelpDeskErrorCode.WorkOrderViewPermissionError, workOrderId);
-            return ToInfo(FindWorkOrder(session, workOrderId));
+            return ToInfo(FindWorkOrder<WorkOrder>(session, workOrderId));
         }
 
         /// <summary>
@@ -203,9 +195,7 @@ namespace BrariVan.Business.HelpDesk
         public WorkOrderInfoCollection GetWorkOrderInfos(SecurityCredentials credentials, DBSession session, IdCollection ids)
         {
             Demand(credentials, HelpDeskSecurableOperations.ViewWorkOrder, HelpDeskErrorCode.WorkOrderViewPermissionError, string.Join(", ", ids));
-            WorkOrderInfoCollection infos = new WorkOrderInfoCollection();
-            infos.AddRange(ids.Select(id => WorkOrderDAO.Instance().Find(session, id)).Where(row => row != null).Select(ToInfo));
-            return infos;
+            return Collect<WorkOrderInfoCollection, WorkOrderInfo>(ids.Select(id => WorkOrderDAO.Instance().Find(session, id)).Where(row => row != null).Select(ToInfo));
         }
 
         public WorkOrder Convert(SecurityCredentials credentials, DBSession session, WorkOrderInfo info)
@@ -215,7 +205,7 @@ namespace BrariVan.Business.HelpDesk
 
         public WorkOrderPermission GetWorkOrderPermission(SecurityCredentials credentials, DBSession session, object id)
         {
-            return PermissionOf(credentials, session, FindWorkOrder(session, ToId(id)).Id);
+            return PermissionOf(credentials, session, FindWorkOrder<WorkOrder>(session, ToId(id)).Id);
         }
 
         /// <summary>
@@ -223,9 +213,7 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public WorkOrderPermissionCollection GetWorkOrderPermissions(SecurityCredentials credentials, DBSession session, IdCollection ids)
         {
-            WorkOrderPermissionCollection permissions = new WorkOrderPermissionCollection();
-            permissions.AddRange(ids.Where(id => WorkOrderDAO.Instance().Find(session, id) != null).Select(id => PermissionOf(credentials, session, id)));
-            return permissions;
+            return Collect<WorkOrderPermissionCollection, WorkOrderPermission>(ids.Where(id => WorkOrderDAO.Instance().Find(session, id) != null).Select(id => PermissionOf(credentials, session, id)));
         }
 
         public bool VerifyOpenWorkOrderAction(SecurityCredentials credentials, DBSession dbSession, int workOrderId, out OpenWorkOrderFailureReason failureReason)
@@ -243,7 +231,7 @@ namespace BrariVan.Business.HelpDesk
         public string GetWorkOrderPreview(SecurityCredentials credentials, DBSession dbSession, int workOrderId)
         {
             Demand(credentials, HelpDeskSecurableOperations.ViewWorkOrder, HelpDeskErrorCode.WorkOrderViewPermissionError, workOrderId);
-            WorkOrder workOrder = FindWorkOrder(dbSession, workOrderId);
+            WorkOrder workOrder = FindWorkOrder<WorkOrder>(dbSession, workOrderId);
             ILocalizer localizer = Localization.GetDefaultLocalizer();
             StringBuilder html = new StringBuilder("<div class=\"workOrderPreview\">");
             html.AppendFormat("<h1>{0} {1}: {2}</h1><table>", WebUtility.HtmlEncode(localizer[workOrder is Assignment ? 5041 : 5040]), workOrderId, WebUtility.HtmlEncode(workOrder.Summary));
@@ -337,14 +325,6 @@ namespace BrariVan.Business.HelpDesk
 
         #region Work order helpers
 
-        /// <summary>
-        /// An id handed over as an object (an int or its text).
-        /// </summary>
-        private static int ToId(object id)
-        {
-            return System.Convert.ToInt32(id, CultureInfo.InvariantCulture);
-        }
-
         private static WorkOrderInfo ToInfo(WorkOrder workOrder)
         {
             if (workOrder is Assignment)
@@ -360,7 +340,7 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         private static WorkOrderPermission PermissionOf(SecurityCredentials credentials, DBSession session, int workOrderId)
         {
-            bool free = WorkOrderDAO.Instance().GetLockHolder(session, workOrderId) == null || IsLockedByCaller(session, workOrderId);
+            bool free = !IsLockedByOther(WorkOrderDAO.Instance(), session, workOrderId);
             WorkOrderPermission permission = new WorkOrderPermission();
             permission.WorkOrderId = workOrderId;
             permission.CanView = IsGranted(credentials, HelpDeskSecurableOperations.ViewWorkOrder);

@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.HelpDesk;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DAO.HelpDesk;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.FileStorage;
@@ -106,12 +110,19 @@ namespace BrariVan.Business.HelpDesk
         }
 
         /// <summary>
-        /// The stored work order, incident or assignment with the id; WorkOrderNotFoundError when
-        /// there is none.
+        /// An id handed over as an object (an int or its text).
         /// </summary>
-        private static WorkOrder FindWorkOrder(DBSession session, int workOrderId)
+        private static int ToId(object id)
         {
-            WorkOrder workOrder = WorkOrderDAO.Instance().Find(session, workOrderId);
+            return System.Convert.ToInt32(id, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The stored work order with the id when it is a T; WorkOrderNotFoundError otherwise.
+        /// </summary>
+        private static T FindWorkOrder<T>(DBSession session, int workOrderId) where T : WorkOrder
+        {
+            T workOrder = WorkOrderDAO.Instance().Find(session, workOrderId) as T;
             if (workOrder == null)
             {
                 throw new WorkOrderException(HelpDeskErrorCode.WorkOrderNotFoundError, workOrderId);
@@ -120,35 +131,128 @@ namespace BrariVan.Business.HelpDesk
         }
 
         /// <summary>
-        /// Locks the work order for the session's user; LockWorkOrderError naming the holder when
-        /// another user holds it.
+        /// The incident's assignments, or only its open ones.
         /// </summary>
-        private static void LockWorkOrderRow(DBSession session, int workOrderId)
+        private static AssignmentCollection FindAssignmentsOf(DBSession session, int incidentId, bool openOnly)
         {
+            AssignmentCollection assignments = new AssignmentCollection();
+            assignments.AddRange(WorkOrderDAO.Instance().FindAll(session, row => row is Assignment && ((Assignment)row).ParentIncidentId == incidentId)
+                .Cast<Assignment>().Where(assignment => !openOnly || !IsClosedStatus(assignment.Status)));
+            return assignments;
+        }
+
+        /// <summary>
+        /// The work order and, for an incident, its assignments.
+        /// </summary>
+        private static List<WorkOrder> WithAssignments(DBSession session, WorkOrder workOrder)
+        {
+            List<WorkOrder> rows = new List<WorkOrder> { workOrder };
+            if (workOrder is Incident)
+            {
+                rows.AddRange(FindAssignmentsOf(session, workOrder.Id, false));
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// True when a user other than the session's holds the lock on the row.
+        /// </summary>
+        private static bool IsLockedByOther<T>(DAO<T> dao, DBSession session, int id) where T : BusinessObject
+        {
+            string holder = dao.GetLockHolder(session, id);
+            return holder != null && !string.Equals(holder, session.UserName, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Raises the lock error code naming the holder when another user holds the lock on the row.
+        /// </summary>
+        private static void DemandNoOtherLock<T>(DAO<T> dao, DBSession session, int id, HelpDeskErrorCode code) where T : BusinessObject
+        {
+            if (IsLockedByOther(dao, session, id))
+            {
+                throw new HelpDeskException(code, dao.GetLockHolder(session, id));
+            }
+        }
+
+        /// <summary>
+        /// Locks the stored row for the session's user; false when it is not stored, the lock error
+        /// code naming the holder when another user holds it.
+        /// </summary>
+        private static bool LockRow<T>(DAO<T> dao, DBSession session, int id, HelpDeskErrorCode code) where T : BusinessObject
+        {
+            DemandNoOtherLock(dao, session, id, code);
+            return dao.Find(session, id) != null && dao.Lock(session, id);
+        }
+
+        /// <summary>
+        /// Releases the session user's lock on the row; false when it held none, the unlock error
+        /// code with the id when another user holds it.
+        /// </summary>
+        private static bool UnlockRow<T>(DAO<T> dao, DBSession session, int id, HelpDeskErrorCode code) where T : BusinessObject
+        {
+            if (IsLockedByOther(dao, session, id))
+            {
+                throw new HelpDeskException(code, id);
+            }
+            return dao.GetLockHolder(session, id) != null && dao.Unlock(session, id);
+        }
+
+        /// <summary>
+        /// Locks the work order for the session's user unless that user holds it already, noting
+        /// a lock it takes; false when another user holds it.
+        /// </summary>
+        private static bool TryTakeLock(DBSession session, int workOrderId, List<int> takenLocks)
+        {
+            bool held = WorkOrderDAO.Instance().GetLockHolder(session, workOrderId) != null;
             if (!WorkOrderDAO.Instance().Lock(session, workOrderId))
+            {
+                return false;
+            }
+            if (!held)
+            {
+                takenLocks.Add(workOrderId);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Locks the work order as TryTakeLock does, noting a lock it takes in takenLocks when they
+        /// are given; LockWorkOrderError naming the holder when another user holds it.
+        /// </summary>
+        private static void LockWorkOrderRow(DBSession session, int workOrderId, List<int> takenLocks = null)
+        {
+            if (!TryTakeLock(session, workOrderId, takenLocks ?? new List<int>()))
             {
                 throw new WorkOrderLockingException(HelpDeskErrorCode.LockWorkOrderError, WorkOrderDAO.Instance().GetLockHolder(session, workOrderId));
             }
         }
 
         /// <summary>
-        /// Releases the session user's lock on the work order; UnlockWorkOrderError when another
-        /// user holds it.
+        /// Locks each work order the session's user does not hold yet, noting the locks it takes.
+        /// When another user holds one: CloseWorkOrderException with closeError and the id, or
+        /// LockWorkOrderError naming the holder when closeError is null.
         /// </summary>
-        private static void UnlockWorkOrderRow(DBSession session, int workOrderId)
+        private static void TakeWorkOrderLocks(DBSession session, IEnumerable<WorkOrder> workOrders, HelpDeskErrorCode closeError, List<int> takenLocks)
         {
-            if (!WorkOrderDAO.Instance().Unlock(session, workOrderId))
+            foreach (WorkOrder workOrder in workOrders)
             {
-                throw new WorkOrderLockingException(HelpDeskErrorCode.UnlockWorkOrderError, workOrderId);
+                if (closeError == null)
+                {
+                    LockWorkOrderRow(session, workOrder.Id, takenLocks);
+                }
+                else if (!TryTakeLock(session, workOrder.Id, takenLocks))
+                {
+                    throw new CloseWorkOrderException(closeError, workOrder.Id);
+                }
             }
         }
 
         /// <summary>
-        /// True when the session's user holds the lock on the work order.
+        /// Releases the locks TakeWorkOrderLocks, TryTakeLock and LockWorkOrderRow noted.
         /// </summary>
-        private static bool IsLockedByCaller(DBSession session, int workOrderId)
+        private static void ReleaseWorkOrderLocks(DBSession session, List<int> takenLocks)
         {
-            return string.Equals(WorkOrderDAO.Instance().GetLockHolder(session, workOrderId), session.UserName, StringComparison.OrdinalIgnoreCase);
+            takenLocks.ForEach(id => WorkOrderDAO.Instance().Unlock(session, id));
         }
 
         #endregion Shared helpers
