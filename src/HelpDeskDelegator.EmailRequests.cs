@@ -83,7 +83,7 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public EmailMonitorAddressCollection FindEmailMonitorAddressesByDisplayName(SecurityCredentials credentials, DBSession session, string name)
         {
-            return FindEmailMonitorAddresses(session, address => string.Equals(address.DisplayName, name, StringComparison.OrdinalIgnoreCase));
+            return FindEmailMonitorAddresses(session, address => IsSameName(address.DisplayName, name));
         }
 
         #endregion EmailMonitorAddress
@@ -103,7 +103,7 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public EmailRequestPolicyCollection FindEmailRequestPoliciesByName(SecurityCredentials credentials, DBSession session, string policyName)
         {
-            return FindEmailRequestPolicies(session, policy => string.Equals(policy.Name, policyName, StringComparison.OrdinalIgnoreCase));
+            return FindEmailRequestPolicies(session, policy => IsSameName(policy.Name, policyName));
         }
 
         public EmailRequestPolicyCollection FindAllEnabledEmailRequestPolicies(SecurityCredentials credentials, DBSession session)

@@ -45,8 +45,7 @@ namespace BrariVan.Business.HelpDesk
         public void DeleteWorkOrderLifecyclePolicy(SecurityCredentials credentials, DBSession dbSession, WorkOrderLifecyclePolicy workOrderLifecyclePolicy)
         {
             RulesPolicyDAO.Instance().Delete(dbSession, workOrderLifecyclePolicy);
-            foreach (WorkOrder workOrder in WorkOrderDAO.Instance().FindAll(dbSession, row =>
-                string.Equals(row.WorkOrderLifecyclePolicyName, workOrderLifecyclePolicy.Name, StringComparison.OrdinalIgnoreCase)))
+            foreach (WorkOrder workOrder in WorkOrderDAO.Instance().FindAll(dbSession, row => IsSameName(row.WorkOrderLifecyclePolicyName, workOrderLifecyclePolicy.Name)))
             {
                 workOrder.WorkOrderLifecyclePolicyName = null;
                 WorkOrderDAO.Instance().Persist(dbSession, workOrder);
@@ -79,7 +78,7 @@ namespace BrariVan.Business.HelpDesk
         {
             WorkOrderLifecycleConfiguration configuration = HelpDesk.ConfigurationManager.WorkOrderLifecycleConfiguration;
             WorkOrderLifecyclePolicy policy = RulesPolicyDAO.Instance().FindAll(dbSession).OfType<WorkOrderLifecyclePolicy>()
-                .FirstOrDefault(row => string.Equals(row.Name, workOrder.WorkOrderLifecyclePolicyName, StringComparison.OrdinalIgnoreCase));
+                .FirstOrDefault(row => IsSameName(row.Name, workOrder.WorkOrderLifecyclePolicyName));
             bool isOverdue = workOrder.CompletedStatusDate == null && workOrder.PolicyDueDate < DateTime.Now;
             if (policy == null || !isOverdue || !configuration.EnableNotifications)
             {
@@ -151,8 +150,8 @@ namespace BrariVan.Business.HelpDesk
         {
             bool isRouted = this.TryGetSkillRoutingTechnician(credentials, dbSession, requestor, department, location, type, subType, category, priority, out newSkillRoutingTechnician);
             bool isFree = string.IsNullOrEmpty(assignedTechnician)
-                || (isWorkOrderNewAndUnsaved && hasSkillRoutingExecuted && string.Equals(assignedTechnician, lastSkillRoutingTechnician, StringComparison.OrdinalIgnoreCase));
-            return isRouted && isFree && !string.Equals(newSkillRoutingTechnician, assignedTechnician, StringComparison.OrdinalIgnoreCase);
+                || (isWorkOrderNewAndUnsaved && hasSkillRoutingExecuted && IsSameName(assignedTechnician, lastSkillRoutingTechnician));
+            return isRouted && isFree && !IsSameName(newSkillRoutingTechnician, assignedTechnician);
         }
 
         /// <summary>

@@ -220,8 +220,7 @@ namespace BrariVan.Business.HelpDesk
 
         public RulesPolicyCollection FindRulesPolicies(SecurityCredentials credentials, DBSession session, string context, string name)
         {
-            return Collect<RulesPolicyCollection, RulesPolicy>(RulesPolicyDAO.Instance().FindAll(session, policy => policy.Context == context
-                && string.Equals(policy.Name, name, StringComparison.OrdinalIgnoreCase)));
+            return Collect<RulesPolicyCollection, RulesPolicy>(RulesPolicyDAO.Instance().FindAll(session, policy => policy.Context == context && IsSameName(policy.Name, name)));
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace BrariVan.Business.HelpDesk
 
         public ServiceLevelAgreement GetServiceLevelAgreement(SecurityCredentials credentials, DBSession session, object id)
         {
-            return FindRow(ServiceLevelAgreementDAO.Instance(), session, id, false);
+            return FindRow(ServiceLevelAgreementDAO.Instance(), session, id);
         }
 
         public ServiceLevelAgreement Convert(SecurityCredentials credentials, DBSession session, ServiceLevelAgreementInfo info)
@@ -61,7 +61,7 @@ namespace BrariVan.Business.HelpDesk
 
         public ServiceLevelAgreementInfo GetServiceLevelAgreementInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            ServiceLevelAgreement agreement = FindRow(ServiceLevelAgreementDAO.Instance(), session, id, false);
+            ServiceLevelAgreement agreement = FindRow(ServiceLevelAgreementDAO.Instance(), session, id);
             return agreement == null ? null : new ServiceLevelAgreementInfo(agreement);
         }
 
@@ -124,7 +124,7 @@ namespace BrariVan.Business.HelpDesk
 
         public WorkOrderSchedule GetWorkOrderSchedule(SecurityCredentials credentials, DBSession session, object id)
         {
-            return FindRow(WorkOrderScheduleDAO.Instance(), session, id, false);
+            return FindRow(WorkOrderScheduleDAO.Instance(), session, id);
         }
 
         public void DeleteWorkOrderSchedule(SecurityCredentials credentials, DBSession session, WorkOrderSchedule o)

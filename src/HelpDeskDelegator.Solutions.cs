@@ -33,8 +33,7 @@ namespace BrariVan.Business.HelpDesk
 
         public void PersistSolution(SecurityCredentials credentials, DBSession session, Solution o)
         {
-            DemandNoOtherLock(SolutionDAO.Instance(), session, o.Id, HelpDeskErrorCode.LockSolutionError);
-            SolutionDAO.Instance().Persist(session, o);
+            PersistLockable(SolutionDAO.Instance(), session, o, HelpDeskErrorCode.LockSolutionError);
         }
 
         public Solution GetSolution(SecurityCredentials credentials, DBSession session, object id)
@@ -44,12 +43,7 @@ namespace BrariVan.Business.HelpDesk
 
         public Solution GetSolution(SecurityCredentials credentials, DBSession session, object id, bool obtainLock)
         {
-            Solution solution = SolutionDAO.Instance().Find(session, ToId(id));
-            if (solution != null && obtainLock)
-            {
-                this.LockSolution(credentials, session, solution);
-            }
-            return solution;
+            return FindRow(SolutionDAO.Instance(), session, id, obtainLock, HelpDeskErrorCode.LockSolutionError);
         }
 
         public SolutionInfo GetSolutionInfo(SecurityCredentials credentials, DBSession session, object id)
@@ -162,8 +156,7 @@ namespace BrariVan.Business.HelpDesk
 
         public void PersistKnowledgeBaseType(SecurityCredentials credentials, DBSession session, KnowledgeBaseType o)
         {
-            DemandNoOtherLock(KnowledgeBaseTypeDAO.Instance(), session, o.Id, HelpDeskErrorCode.LockTopicError);
-            KnowledgeBaseTypeDAO.Instance().Persist(session, o);
+            PersistLockable(KnowledgeBaseTypeDAO.Instance(), session, o, HelpDeskErrorCode.LockTopicError);
         }
 
         /// <summary>
@@ -190,12 +183,7 @@ namespace BrariVan.Business.HelpDesk
 
         public KnowledgeBaseType GetKnowledgeBaseType(SecurityCredentials credentials, DBSession session, object id, bool obtainLock)
         {
-            KnowledgeBaseType topic = KnowledgeBaseTypeDAO.Instance().Find(session, ToId(id));
-            if (topic != null && obtainLock)
-            {
-                this.LockKnowledgeBaseType(credentials, session, topic);
-            }
-            return topic;
+            return FindRow(KnowledgeBaseTypeDAO.Instance(), session, id, obtainLock, HelpDeskErrorCode.LockTopicError);
         }
 
         public KnowledgeBaseType Convert(SecurityCredentials credentials, DBSession session, KnowledgeBaseTypeInfo info)

@@ -18,7 +18,7 @@ namespace BrariVan.Business.HelpDesk
 
         public WorkOrderStatus GetWorkOrderStatus(SecurityCredentials credentials, DBSession session, object id)
         {
-            return FindRow(WorkOrderStatusDAO.Instance(), session, id, false);
+            return FindRow(WorkOrderStatusDAO.Instance(), session, id);
         }
 
         public WorkOrderStatus CreateWorkOrderStatus(SecurityCredentials credentials, DBSession session, WorkOrderStatus o)
@@ -65,7 +65,7 @@ namespace BrariVan.Business.HelpDesk
 
         public WorkOrderStatusInfo GetWorkOrderStatusInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            WorkOrderStatus status = FindRow(WorkOrderStatusDAO.Instance(), session, id, false);
+            WorkOrderStatus status = FindRow(WorkOrderStatusDAO.Instance(), session, id);
             return status == null ? null : new WorkOrderStatusInfo(status);
         }
 
@@ -153,7 +153,7 @@ namespace BrariVan.Business.HelpDesk
 
         public WorkOrderTypeInfo GetWorkOrderTypeInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            WorkOrderType type = FindRow(WorkOrderTypeDAO.Instance(), session, id, false);
+            WorkOrderType type = FindRow(WorkOrderTypeDAO.Instance(), session, id);
             return type == null ? null : new WorkOrderTypeInfo(type);
         }
 

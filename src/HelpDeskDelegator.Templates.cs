@@ -1,12 +1,9 @@
-using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Linq;
 using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.HelpDesk;
 using BrariVan.Core.Credential;
-using BrariVan.Core.DAO;
 using BrariVan.Core.DAO.HelpDesk;
 using BrariVan.Core.DataAccess;
 
@@ -14,9 +11,7 @@ namespace BrariVan.Business.HelpDesk
 {
     /// <summary>
     /// Incident templates and their assignment templates. Templates lock like work orders: a
-    /// template another user holds is not changed (LockWorkOrderError naming the holder). Also the
-    /// helpers shared by the stored kinds of the templates, statuses, types, note categories and
-    /// service levels files.
+    /// template another user holds is not changed (LockWorkOrderError naming the holder).
     /// </summary>
     public partial class HelpDeskDelegator
     {
@@ -34,7 +29,7 @@ namespace BrariVan.Business.HelpDesk
 
         public void PersistIncidentTemplate(SecurityCredentials credentials, DBSession session, IncidentTemplate o)
         {
-            PersistLockable(IncidentTemplateDAO.Instance(), session, o);
+            PersistLockable(IncidentTemplateDAO.Instance(), session, o, HelpDeskErrorCode.LockWorkOrderError);
         }
 
         /// <summary>
@@ -49,17 +44,17 @@ namespace BrariVan.Business.HelpDesk
 
         public IncidentTemplate GetIncidentTemplate(SecurityCredentials credentials, DBSession session, object id)
         {
-            return FindRow(IncidentTemplateDAO.Instance(), session, id, false);
+            return FindRow(IncidentTemplateDAO.Instance(), session, id);
         }
 
         public IncidentTemplate GetIncidentTemplate(SecurityCredentials credentials, DBSession session, object id, bool obtainLock)
         {
-            return FindRow(IncidentTemplateDAO.Instance(), session, id, obtainLock);
+            return FindRow(IncidentTemplateDAO.Instance(), session, id, obtainLock, HelpDeskErrorCode.LockWorkOrderError);
         }
 
         public IncidentTemplateInfo GetIncidentTemplateInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            IncidentTemplate template = FindRow(IncidentTemplateDAO.Instance(), session, id, false);
+            IncidentTemplate template = FindRow(IncidentTemplateDAO.Instance(), session, id);
             return template == null ? null : new IncidentTemplateInfo(template);
         }
 
@@ -97,13 +92,9 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public void ApplyIncidentTemplate(SecurityCredentials credentials, DBSession session, Incident lockedIncident, IncidentTemplate incidentTemplate, TechnicianInfo loggedInTechnician, bool applyAllTemplateFields)
         {
-            if (lockedIncident.IsNew)
+            DemandAddOrModify(credentials, lockedIncident);
+            if (!lockedIncident.IsNew)
             {
-                Demand(credentials, HelpDeskSecurableOperations.AddWorkOrder, HelpDeskErrorCode.CreateWorkOrder);
-            }
-            else
-            {
-                Demand(credentials, HelpDeskSecurableOperations.ModifyWorkOrder, HelpDeskErrorCode.WorkOrderModifyPermissionError, lockedIncident.Id);
                 LockWorkOrderRow(session, lockedIncident.Id);
             }
             ApplyTemplateFields(incidentTemplate, lockedIncident, applyAllTemplateFields);
@@ -132,7 +123,7 @@ namespace BrariVan.Business.HelpDesk
 
         public void PersistAssignmentTemplate(SecurityCredentials credentials, DBSession session, AssignmentTemplate o)
         {
-            PersistLockable(AssignmentTemplateDAO.Instance(), session, o);
+            PersistLockable(AssignmentTemplateDAO.Instance(), session, o, HelpDeskErrorCode.LockWorkOrderError);
         }
 
         public void DeleteAssignmentTemplate(SecurityCredentials credentials, DBSession session, AssignmentTemplate o)
@@ -143,12 +134,12 @@ namespace BrariVan.Business.HelpDesk
 
         public AssignmentTemplate GetAssignmentTemplate(SecurityCredentials credentials, DBSession session, object id)
         {
-            return FindRow(AssignmentTemplateDAO.Instance(), session, id, false);
+            return FindRow(AssignmentTemplateDAO.Instance(), session, id);
         }
 
         public AssignmentTemplate GetAssignmentTemplate(SecurityCredentials credentials, DBSession session, object id, bool obtainLock)
         {
-            return FindRow(AssignmentTemplateDAO.Instance(), session, id, obtainLock);
+            return FindRow(AssignmentTemplateDAO.Instance(), session, id, obtainLock, HelpDeskErrorCode.LockWorkOrderError);
         }
 
         public bool LockAssignmentTemplate(SecurityCredentials credentials, DBSession session, AssignmentTemplate lockableObject)
@@ -204,55 +195,7 @@ namespace BrariVan.Business.HelpDesk
 
         #endregion AssignmentTemplate Methods
 
-        #region Stored kinds helpers
-
-        /// <summary>
-        /// Stores the row as a new one, giving it the table's next id.
-        /// </summary>
-        private static T CreateRow<T>(DAO<T> dao, DBSession session, T row) where T : BusinessObject
-        {
-            row.Id = 0;
-            dao.Persist(session, row);
-            return row;
-        }
-
-        /// <summary>
-        /// The stored row with the id, or null; with obtainLock locked for the caller
-        /// (LockWorkOrderError naming the holder when another user holds it).
-        /// </summary>
-        private static T FindRow<T>(DAO<T> dao, DBSession session, object id, bool obtainLock) where T : BusinessObject
-        {
-            T row = dao.Find(session, ToId(id));
-            if (row != null && obtainLock)
-            {
-                LockRow(dao, session, row.Id, HelpDeskErrorCode.LockWorkOrderError);
-            }
-            return row;
-        }
-
-        /// <summary>
-        /// Saves the row unless another user holds its lock (LockWorkOrderError naming the holder).
-        /// </summary>
-        private static void PersistLockable<T>(DAO<T> dao, DBSession session, T row) where T : BusinessObject
-        {
-            DemandNoOtherLock(dao, session, row.Id, HelpDeskErrorCode.LockWorkOrderError);
-            dao.Persist(session, row);
-        }
-
-        private static TCollection Collect<TCollection, T>(IEnumerable<T> rows) where TCollection : List<T>, new()
-        {
-            TCollection collection = new TCollection();
-            collection.AddRange(rows);
-            return collection;
-        }
-
-        /// <summary>
-        /// True when the names are the same, ignoring case.
-        /// </summary>
-        private static bool IsSameName(string name, string other)
-        {
-            return string.Equals(name, other, StringComparison.OrdinalIgnoreCase);
-        }
+        #region Template helpers
 
         /// <summary>
         /// Gives the work order each field the template sets: all of them when overwrite, else only
@@ -279,6 +222,6 @@ namespace BrariVan.Business.HelpDesk
             return fromTemplate != null && (overwrite || current == null || string.Empty.Equals(current)) ? fromTemplate : current;
         }
 
-        #endregion Stored kinds helpers
+        #endregion Template helpers
     }
 }

@@ -114,13 +114,9 @@ namespace BrariVan.Business.HelpDesk
         public void PersistWorkOrder(SecurityCredentials credentials, DBSession session, WorkOrder lockedWorkOrder)
         {
             bool isNew = lockedWorkOrder.IsNew;
-            if (isNew)
+            DemandAddOrModify(credentials, lockedWorkOrder);
+            if (!isNew)
             {
-                Demand(credentials, HelpDeskSecurableOperations.AddWorkOrder, HelpDeskErrorCode.CreateWorkOrder);
-            }
-            else
-            {
-                Demand(credentials, HelpDeskSecurableOperations.ModifyWorkOrder, HelpDeskErrorCode.WorkOrderModifyPermissionError, lockedWorkOrder.Id);
                 if (WorkOrderDAO.Instance().Find(session, lockedWorkOrder.Id) == null)
                 {
                     return;

@@ -110,11 +110,75 @@ namespace BrariVan.Business.HelpDesk
         }
 
         /// <summary>
+        /// Raises CreateWorkOrder when the caller may not add the work order (a new one),
+        /// WorkOrderModifyPermissionError when the caller may not modify it (a saved one).
+        /// </summary>
+        private static void DemandAddOrModify(SecurityCredentials credentials, WorkOrder workOrder)
+        {
+            if (workOrder.IsNew)
+            {
+                Demand(credentials, HelpDeskSecurableOperations.AddWorkOrder, HelpDeskErrorCode.CreateWorkOrder);
+            }
+            else
+            {
+                Demand(credentials, HelpDeskSecurableOperations.ModifyWorkOrder, HelpDeskErrorCode.WorkOrderModifyPermissionError, workOrder.Id);
+            }
+        }
+
+        /// <summary>
         /// An id handed over as an object (an int or its text).
         /// </summary>
         private static int ToId(object id)
         {
             return System.Convert.ToInt32(id, CultureInfo.InvariantCulture);
+        }
+
+        private static TCollection Collect<TCollection, T>(IEnumerable<T> rows) where TCollection : List<T>, new()
+        {
+            TCollection collection = new TCollection();
+            collection.AddRange(rows);
+            return collection;
+        }
+
+        /// <summary>
+        /// True when the names are the same, ignoring case.
+        /// </summary>
+        private static bool IsSameName(string name, string other)
+        {
+            return string.Equals(name, other, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Stores the row as a new one, giving it the table's next id.
+        /// </summary>
+        private static T CreateRow<T>(DAO<T> dao, DBSession session, T row) where T : BusinessObject
+        {
+            row.Id = 0;
+            dao.Persist(session, row);
+            return row;
+        }
+
+        /// <summary>
+        /// The stored row with the id, or null; with obtainLock locked for the caller (the lock
+        /// error code naming the holder when another user holds it).
+        /// </summary>
+        private static T FindRow<T>(DAO<T> dao, DBSession session, object id, bool obtainLock = false, HelpDeskErrorCode lockError = null) where T : BusinessObject
+        {
+            T row = dao.Find(session, ToId(id));
+            if (row != null && obtainLock)
+            {
+                LockRow(dao, session, row.Id, lockError);
+            }
+            return row;
+        }
+
+        /// <summary>
+        /// Saves the row unless another user holds its lock (the lock error code naming the holder).
+        /// </summary>
+        private static void PersistLockable<T>(DAO<T> dao, DBSession session, T row, HelpDeskErrorCode lockError) where T : BusinessObject
+        {
+            DemandNoOtherLock(dao, session, row.Id, lockError);
+            dao.Persist(session, row);
         }
 
         /// <summary>
@@ -135,10 +199,8 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         private static AssignmentCollection FindAssignmentsOf(DBSession session, int incidentId, bool openOnly)
         {
-            AssignmentCollection assignments = new AssignmentCollection();
-            assignments.AddRange(WorkOrderDAO.Instance().FindAll(session, row => row is Assignment && ((Assignment)row).ParentIncidentId == incidentId)
+            return Collect<AssignmentCollection, Assignment>(WorkOrderDAO.Instance().FindAll(session, row => row is Assignment && ((Assignment)row).ParentIncidentId == incidentId)
                 .Cast<Assignment>().Where(assignment => !openOnly || !IsClosedStatus(assignment.Status)));
-            return assignments;
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace BrariVan.Business.Administration
     {
         public static Administration GetInstance(SecurityCredentials credentials)
         {
-            return new Administration(credentials);
+            return new Administration();
         }
     }
 
@@ -25,18 +25,7 @@ namespace BrariVan.Business.Administration
     /// </summary>
     public class Administration : IDisposable
     {
-        private readonly SecurityCredentials _credentials;
         private bool _disposed;
-
-        public Administration(SecurityCredentials credentials)
-        {
-            _credentials = credentials;
-        }
-
-        public SecurityCredentials Credentials
-        {
-            get { return _credentials; }
-        }
 
         /// <summary>
         /// The technician with the name (ignoring case); ObjectNotFoundException when there is none.

@@ -15,7 +15,7 @@ namespace BrariVan.Business.Inventory
     {
         public static Inventory GetInstance(SecurityCredentials credentials)
         {
-            return new Inventory(credentials);
+            return new Inventory();
         }
     }
 
@@ -24,18 +24,7 @@ namespace BrariVan.Business.Inventory
     /// </summary>
     public class Inventory : IDisposable
     {
-        private readonly SecurityCredentials _credentials;
         private bool _disposed;
-
-        public Inventory(SecurityCredentials credentials)
-        {
-            _credentials = credentials;
-        }
-
-        public SecurityCredentials Credentials
-        {
-            get { return _credentials; }
-        }
 
         /// <summary>
         /// The asset with the id; ObjectNotFoundException when there is none.

@@ -104,7 +104,6 @@ namespace BrariVan.Core.BOM.Administration
     [Flags]
     public enum WorkingDays
     {
-        None = 0,
         Sunday = 1,
         Monday = 2,
         Tuesday = 4,

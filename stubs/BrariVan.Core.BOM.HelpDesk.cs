@@ -177,10 +177,6 @@ namespace BrariVan.Core.BOM.HelpDesk
     /// </summary>
     public class WorkOrderInfo
     {
-        public WorkOrderInfo()
-        {
-        }
-
         public WorkOrderInfo(WorkOrder workOrder)
         {
             this.Identifier = workOrder.IsNew ? (int?)null : workOrder.Id;
@@ -407,11 +403,6 @@ namespace BrariVan.Core.BOM.HelpDesk
         }
 
         public Dictionary<int, BaseException> Failures { get; private set; }
-
-        public bool HasFailures
-        {
-            get { return this.Failures.Count > 0; }
-        }
     }
     public class AssignmentCollection : List<Assignment> { }
     /// <summary>
@@ -421,10 +412,7 @@ namespace BrariVan.Core.BOM.HelpDesk
     {
         public AssignmentInfo(Assignment assignment) : base(assignment)
         {
-            this.ParentIncidentId = assignment.ParentIncidentId;
         }
-
-        public int ParentIncidentId { get; set; }
     }
     public class AssignmentInfoCollection : List<AssignmentInfo> { }
     /// <summary>
@@ -468,13 +456,10 @@ namespace BrariVan.Core.BOM.HelpDesk
         public AssignmentTemplateInfo(AssignmentTemplate template)
         {
             this.Id = template.Id;
-            this.Name = template.Name;
             this.IncidentTemplateId = template.IncidentTemplateId;
         }
 
         public int Id { get; set; }
-
-        public string Name { get; set; }
 
         public int IncidentTemplateId { get; set; }
     }
@@ -523,15 +508,9 @@ namespace BrariVan.Core.BOM.HelpDesk
         public EmailMonitorAddressInfo(EmailMonitorAddress address)
         {
             this.Id = address.Id;
-            this.EmailAddress = address.EmailAddress;
-            this.DisplayName = address.DisplayName;
         }
 
         public int Id { get; set; }
-
-        public string EmailAddress { get; set; }
-
-        public string DisplayName { get; set; }
     }
 
     public class EmailMonitorAddressInfoCollection : List<EmailMonitorAddressInfo> { }
@@ -718,19 +697,12 @@ namespace BrariVan.Core.BOM.HelpDesk
     /// </summary>
     public class SolutionInfo
     {
-        public SolutionInfo()
-        {
-        }
-
         public SolutionInfo(Solution solution)
         {
             this.Id = solution.Id;
-            this.Title = solution.Title;
         }
 
         public int Id { get; set; }
-
-        public string Title { get; set; }
     }
 
     public class SolutionInfoCollection : List<SolutionInfo> { }
@@ -826,22 +798,10 @@ namespace BrariVan.Core.BOM.HelpDesk
     {
         public WorkOrderNoteInfo(WorkOrderNote note)
         {
-            this.Id = note.Id;
-            this.WorkOrderId = note.WorkOrderId;
             this.Text = note.Text;
-            this.CreatedBy = note.CreatedBy;
-            this.CreatedDate = note.CreatedDate;
         }
 
-        public int Id { get; set; }
-
-        public int WorkOrderId { get; set; }
-
         public string Text { get; set; }
-
-        public string CreatedBy { get; set; }
-
-        public DateTime CreatedDate { get; set; }
     }
 
     /// <summary>
@@ -871,19 +831,16 @@ namespace BrariVan.Core.BOM.HelpDesk
     public class WorkOrderScheduleCollection : List<WorkOrderSchedule> { }
     public class WorkOrderStatusCollection : List<WorkOrderStatus> { }
     /// <summary>
-    /// A light view of a status, named in the current language.
+    /// A light view of a status.
     /// </summary>
     public class WorkOrderStatusInfo
     {
         public WorkOrderStatusInfo(WorkOrderStatus status)
         {
             this.Id = status.Id;
-            this.Name = status.LocalizedName;
         }
 
         public int Id { get; set; }
-
-        public string Name { get; set; }
     }
 
     public class WorkOrderStatusInfoCollection : List<WorkOrderStatusInfo> { }
@@ -896,12 +853,9 @@ namespace BrariVan.Core.BOM.HelpDesk
         public WorkOrderTypeInfo(WorkOrderType type)
         {
             this.Id = type.Id;
-            this.Name = type.Name;
         }
 
         public int Id { get; set; }
-
-        public string Name { get; set; }
     }
 
     public class WorkOrderTypeInfoCollection : List<WorkOrderTypeInfo> { }

@@ -1,7 +1,5 @@
 // Stand-in for the product's system log business objects (BrariVan.Core.BOM.SystemLog): the
 // context a system log entry is written in, handed through by the help desk.
-using System;
-using System.Collections.Generic;
 
 namespace BrariVan.Core.BOM.SystemLog
 {

@@ -342,7 +342,7 @@ namespace BrariVan.Core.Configuration
         public ParameterAttribute GetAttribute(string name)
         {
             XmlAttribute attribute = name == "name" ? null : _element.GetAttributeNode(name);
-            return attribute == null ? null : new ParameterAttribute(attribute.Name, attribute.Value);
+            return attribute == null ? null : new ParameterAttribute(attribute.Value);
         }
     }
 
@@ -371,13 +371,10 @@ namespace BrariVan.Core.Configuration
 
     public class ParameterAttribute
     {
-        public ParameterAttribute(string name, string value)
+        public ParameterAttribute(string value)
         {
-            this.Name = name;
             this.Value = value;
         }
-
-        public string Name { get; private set; }
 
         public string Value { get; private set; }
     }

@@ -35,11 +35,6 @@ namespace BrariVan.Core.Credential
             _grantedOperations.Add(operation.Key);
         }
 
-        public void Revoke(SecurableOperation operation)
-        {
-            _grantedOperations.Remove(operation.Key);
-        }
-
         /// <summary>
         /// True when the operation was granted, or when its default permission allows it.
         /// </summary>

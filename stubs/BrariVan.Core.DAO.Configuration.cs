@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Linq;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Configuration;
 using BrariVan.Core.DataAccess;
 
@@ -60,16 +61,7 @@ namespace BrariVan.Core.DAO.Configuration
         /// </summary>
         private ConfigurationDataType GetByName(DBSession session, string name)
         {
-            lock (DataStore.SyncRoot)
-            {
-                ConfigurationDataType dataType = this.FindAll(session, row => row.Name == name).FirstOrDefault();
-                if (dataType == null)
-                {
-                    dataType = new ConfigurationDataType { Name = name };
-                    this.Persist(session, dataType);
-                }
-                return dataType;
-            }
+            return FirstUse.FindOrAdd(this, session, row => row.Name == name, () => new ConfigurationDataType { Name = name });
         }
     }
 
@@ -89,15 +81,26 @@ namespace BrariVan.Core.DAO.Configuration
         /// </summary>
         public ConfigurationType GetSLaMType(DBSession session)
         {
+            return FirstUse.FindOrAdd(this, session, row => row.Name == SLaMTypeName, () => new ConfigurationType { Name = SLaMTypeName });
+        }
+    }
+
+    internal static class FirstUse
+    {
+        /// <summary>
+        /// The first row that matches, or a new row from create, saved, when none does.
+        /// </summary>
+        internal static T FindOrAdd<T>(DAO<T> dao, DBSession session, Func<T, bool> match, Func<T> create) where T : BusinessObject
+        {
             lock (DataStore.SyncRoot)
             {
-                ConfigurationType type = this.FindAll(session, row => row.Name == SLaMTypeName).FirstOrDefault();
-                if (type == null)
+                T row = dao.FindAll(session, match).FirstOrDefault();
+                if (row == null)
                 {
-                    type = new ConfigurationType { Name = SLaMTypeName };
-                    this.Persist(session, type);
+                    row = create();
+                    dao.Persist(session, row);
                 }
-                return type;
+                return row;
             }
         }
     }

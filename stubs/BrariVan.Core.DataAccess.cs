@@ -47,11 +47,6 @@ namespace BrariVan.Core.DataAccess
             get { return _credentials == null || _credentials.UserName == null ? string.Empty : _credentials.UserName; }
         }
 
-        public bool IsOpen
-        {
-            get { return _isOpen; }
-        }
-
         public DBSession Connect()
         {
             _isOpen = true;
@@ -231,19 +226,6 @@ namespace BrariVan.Core.DataAccess
             }
         }
 
-        /// <summary>
-        /// Empties the store; the next use loads the data file again.
-        /// </summary>
-        public static void Reset()
-        {
-            lock (_sync)
-            {
-                _tables = null;
-                _locks = null;
-                _lastIds = null;
-            }
-        }
-
         private static void EnsureLoaded()
         {
             if (_tables == null)
@@ -290,13 +272,7 @@ namespace BrariVan.Core.DataAccess
                     }
                     property.SetValue(row, ConvertValue(attribute.Value, property.PropertyType, element.Name));
                 }
-                SortedDictionary<int, BusinessObject> table;
-                if (!_tables.TryGetValue(type, out table))
-                {
-                    table = new SortedDictionary<int, BusinessObject>();
-                    _tables[type] = table;
-                }
-                table[row.Id] = row;
+                Table(type)[row.Id] = row;
             }
         }
 

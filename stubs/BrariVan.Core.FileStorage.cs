@@ -1,7 +1,6 @@
 // Stand-in for the product's file storage service (BrariVan.Core.FileStorage). Each named
 // repository is a folder under the root folder that FileRepository.Initialize names; a repository
 // keeps an item's files in a sub folder of its own (for example "WorkOrder/12").
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

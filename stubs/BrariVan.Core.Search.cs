@@ -17,10 +17,9 @@ namespace BrariVan.Core.Search
         private volatile int _searchResultsCount;
         private SearchResults _results = new SearchResults();
 
-        /// <param name="searchContext">What the search runs against (for example a session); null when the handler needs nothing.</param>
+        /// <param name="searchContext">What the search runs against (for example a session); nothing here reads it.</param>
         protected SearchHandler(object searchContext)
         {
-            this.SearchContext = searchContext;
         }
 
         /// <summary>
@@ -29,8 +28,6 @@ namespace BrariVan.Core.Search
         public event EventHandler<SearchCompletedEventArgs> SearchCompleted;
 
         public abstract string SearchTerms { get; set; }
-
-        protected object SearchContext { get; private set; }
 
         public bool CurrentlySearching
         {
@@ -104,15 +101,12 @@ namespace BrariVan.Core.Search
     }
 
     /// <summary>
-    /// Carries the handler whose search has ended.
+    /// Raised with the handler whose search has ended as the sender.
     /// </summary>
     public class SearchCompletedEventArgs : EventArgs
     {
         public SearchCompletedEventArgs(SearchHandler searchHandler)
         {
-            this.SearchHandler = searchHandler;
         }
-
-        public SearchHandler SearchHandler { get; private set; }
     }
 }

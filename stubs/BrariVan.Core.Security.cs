@@ -81,11 +81,6 @@ namespace BrariVan.Core.Security
             get { return Localization.Localization.GetDefaultLocalizer(); }
         }
 
-        public IList<SecurableOperation> Operations
-        {
-            get { return _operations.AsReadOnly(); }
-        }
-
         protected void AddOperation(SecurableOperation operation)
         {
             _operations.Add(operation);

@@ -259,7 +259,7 @@ namespace BrariVan.Core.SystemNotification
         /// </summary>
         public static string SendClientSideMapiMailMessage(Message message)
         {
-            return Write(message, OutboxFolder, null);
+            return Send(message);
         }
 
         /// <summary>

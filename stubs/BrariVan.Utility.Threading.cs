@@ -1,6 +1,7 @@
 // Stand-in for the product's threading utilities (BrariVan.Utility.Threading): a piece of work
-// run on a background thread of its own, which may be asked to abort and then ends itself.
+// run on a background thread of its own, which is asked to abort when a wait for it times out.
 using System;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 
 namespace BrariVan.Utility.Threading
@@ -15,6 +16,7 @@ namespace BrariVan.Utility.Threading
         private Thread _thread;
         private volatile bool _isAbortRequested;
         private volatile bool _isAborted;
+        private ExceptionDispatchInfo _error;
 
         public ThreadWorker(Action<ThreadWorker> work)
         {
@@ -22,25 +24,12 @@ namespace BrariVan.Utility.Threading
         }
 
         /// <summary>
-        /// True once RequestAbort was called.
+        /// True once a Join timed out before the work ended.
         /// </summary>
         public bool IsAbortRequested
         {
             get { return _isAbortRequested; }
         }
-
-        /// <summary>
-        /// True when the work ended early on request.
-        /// </summary>
-        public bool IsAborted
-        {
-            get { return _isAborted; }
-        }
-
-        /// <summary>
-        /// The exception the work ended with, or null.
-        /// </summary>
-        public Exception Error { get; private set; }
 
         /// <summary>
         /// Starts the work on a new background thread.
@@ -53,19 +42,19 @@ namespace BrariVan.Utility.Threading
         }
 
         /// <summary>
-        /// Waits until the work has ended; false when the time ran out first.
+        /// Waits until the work has ended and throws again the exception it ended with. True when
+        /// the work ran to its end; false when it ended early on request, or when the time ran out
+        /// first, which asks the work to end early.
         /// </summary>
         public bool Join(TimeSpan timeout)
         {
-            return _thread == null || _thread.Join(timeout);
-        }
-
-        /// <summary>
-        /// Asks the work to end early.
-        /// </summary>
-        public void RequestAbort()
-        {
-            _isAbortRequested = true;
+            if (_thread != null && !_thread.Join(timeout))
+            {
+                _isAbortRequested = true;
+                return false;
+            }
+            _error?.Throw();
+            return !_isAborted;
         }
 
         /// <summary>
@@ -84,7 +73,7 @@ namespace BrariVan.Utility.Threading
             }
             catch (Exception exception)
             {
-                this.Error = exception;
+                _error = ExceptionDispatchInfo.Capture(exception);
             }
         }
     }
