@@ -814,10 +814,10 @@ namespace BrariVan.Business.HelpDesk
             // The sort direction is read from the help desk notes configuration on every call. It
             // is not captured when the map is built.
             bool sortAscending = (HelpDesk.ConfigurationManager.NotesConfiguration.NotesSort == System.ComponentModel.ListSortDirection.Ascending);
-            // Private notes are dropped only when the recipient is RecipientType.Assignee. Every
-            // other recipient type, the requestor included, gets both private and public notes.
+            // Private notes are dropped only when the recipient is the requestor. Every other
+            // recipient type gets both private and public notes.
             var notesAsStrings = from note in workOrderNotes 
-                                 where !note.IsPrivate || _recipientType != RecipientType.Assignee
+                                 where !note.IsPrivate || _recipientType != RecipientType.Requestor
                                  orderby (sortAscending) ? note.CreatedDate : DateTime.MinValue,
                                  (sortAscending) ? DateTime.MinValue : note.CreatedDate descending
                                  select BuildNote(note);

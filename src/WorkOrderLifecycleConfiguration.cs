@@ -108,8 +108,6 @@ namespace BrariVan.Business.HelpDesk
             }
             set
             {
-                // Sets a flag that SaveChangesCore never checks, so this value is not written
-                // during the save.
                 _workOrderLifecycleConfig.SetParameterAttributeValue(NotificationsParameterName, "enable", value.ToString());
                 ConfigurationUpdateFlags[NotificationsParameterName] = true;
             }
@@ -190,6 +188,10 @@ namespace BrariVan.Business.HelpDesk
             }
 
             // Notification properties
+            if (ConfigurationUpdateFlags[NotificationsParameterName])
+            {
+                workOrderLifecycleConfig.SetParameterAttributeValue(NotificationsParameterName, "enable", EnableNotifications.ToString());
+            }
             if (ConfigurationUpdateFlags[NotificationsTypeAttributName])
             {
                 workOrderLifecycleConfig.SetParameterAttributeValue(NotificationsParameterName, NotificationsTypeAttributName, MessageNotificationType.ToString());

@@ -15,8 +15,7 @@ namespace BrariVan.Core.BOM.Notification
     {
         Requestor,
         AssignedTechnician,
-        Technician,
-        Assignee
+        Technician
     }
 
     /// <summary>

@@ -38,6 +38,27 @@ namespace BrariVan.Business.HelpDesk.Tests
         }
 
         [Fact]
+        public void EnableNotificationsIsSavedAndReadBack()
+        {
+            using (ConfigurationFactory.GetInstance())
+            {
+                WorkOrderLifecycleConfiguration configuration = HelpDesk.ConfigurationManager.WorkOrderLifecycleConfiguration;
+                try
+                {
+                    configuration.EnableNotifications = false;
+                    configuration.SaveChanges();
+
+                    Assert.False(HelpDesk.ConfigurationManager.WorkOrderLifecycleConfiguration.EnableNotifications);
+                }
+                finally
+                {
+                    configuration.EnableNotifications = true;
+                    configuration.SaveChanges();
+                }
+            }
+        }
+
+        [Fact]
         public void NotificationFrequencyIsDefaultForAnEventTheSettingsLack()
         {
             WorkOrderLifecycleConfiguration configuration = HelpDesk.ConfigurationManager.WorkOrderLifecycleConfiguration;

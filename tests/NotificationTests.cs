@@ -69,6 +69,18 @@ namespace BrariVan.Business.HelpDesk.Tests
         }
 
         [Fact]
+        public void RequestorEmailLeavesOutPrivateNotes()
+        {
+            Incident incident = SavedIncident("robin@example.com", new ResolutionWorkOrderNote { Text = "Rebooted" }, new ResolutionWorkOrderNote { Text = "Admin password reset", IsPrivate = true });
+
+            _helpDesk.SendRequestorManualEmail(_session, incident, null);
+
+            Message message = Assert.Single(SentMessages(incident.Summary));
+            Assert.Contains("Rebooted", message.Body);
+            Assert.DoesNotContain("Admin password reset", message.Body);
+        }
+
+        [Fact]
         public void TechnicianGetsTheEmailAndATextMessageCutToItsDevice()
         {
             Incident incident = SavedIncident("robin@example.com");
