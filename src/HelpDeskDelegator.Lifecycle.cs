@@ -92,8 +92,7 @@ namespace BrariVan.Business.HelpDesk
                 return;
             }
 
-            FromAddress fromAddress = new FromAddress(HelpDesk.ConfigurationManager.GetSetting("notificationFromAddress"), null);
-            WorkOrderOverdueNotifier notifier = new WorkOrderOverdueNotifier(dbSession, fromAddress,
+            WorkOrderOverdueNotifier notifier = new WorkOrderOverdueNotifier(dbSession, Email.DefaultFromAddress,
                 configuration.MessageNotificationType == NotificationType.Queued, new Context(), policy, workOrder);
             notifier.Notify();
             if (notifier.IsNotified)

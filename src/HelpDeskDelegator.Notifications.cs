@@ -3,6 +3,7 @@ using BrariVan.Core.BOM.ChangeManagement;
 using BrariVan.Core.BOM.HelpDesk;
 using BrariVan.Core.BOM.Notification;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO.HelpDesk;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.SystemLog;
 using BrariVan.Core.SystemNotification;
@@ -73,7 +74,7 @@ namespace BrariVan.Business.HelpDesk
         /// <summary>
         /// Refreshes the notes of the note's work order, then sends the note's recipient the
         /// ManualNotification e-mail about it. A message without a valid recipient address is not
-        /// sent; the address is logged.
+        /// sent; the address is logged. A sent note is no longer queued.
         /// </summary>
         public void SendWorkOrderMessageNoteNotification(SecurityCredentials credentials, DBSession session, EmailMessageWorkOrderNote note)
         {
@@ -89,6 +90,8 @@ namespace BrariVan.Business.HelpDesk
             }
             message.AddReference(NotificationReferenceType.WorkOrder, workOrder.Id);
             Email.Send(message);
+            note.IsMessageQueued = false;
+            WorkOrderNoteDAO.Instance().Persist(session, note);
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public Solution CreateSolution(SecurityCredentials credentials, DBSession session, Solution o)
         {
-            SolutionDAO.Instance().Persist(session, o);
+            CreateRow(SolutionDAO.Instance(), session, o);
             this.LockSolution(credentials, session, o);
             return o;
         }
@@ -149,7 +149,7 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public KnowledgeBaseType CreateKnowledgeBaseType(SecurityCredentials credentials, DBSession session, KnowledgeBaseType o)
         {
-            KnowledgeBaseTypeDAO.Instance().Persist(session, o);
+            CreateRow(KnowledgeBaseTypeDAO.Instance(), session, o);
             this.LockKnowledgeBaseType(credentials, session, o);
             return o;
         }

@@ -38,7 +38,9 @@ namespace BrariVan.Business.HelpDesk
         public void DeleteIncidentTemplate(SecurityCredentials credentials, DBSession session, IncidentTemplate o)
         {
             DemandNoOtherLock(IncidentTemplateDAO.Instance(), session, o.Id, HelpDeskErrorCode.LockWorkOrderError);
-            this.FindAllAssignmentTemplates(credentials, session, o.Id).ForEach(row => AssignmentTemplateDAO.Instance().Delete(session, row));
+            AssignmentTemplateCollection assignmentTemplates = this.FindAllAssignmentTemplates(credentials, session, o.Id);
+            assignmentTemplates.ForEach(row => DemandNoOtherLock(AssignmentTemplateDAO.Instance(), session, row.Id, HelpDeskErrorCode.LockWorkOrderError));
+            assignmentTemplates.ForEach(row => AssignmentTemplateDAO.Instance().Delete(session, row));
             IncidentTemplateDAO.Instance().Delete(session, o);
         }
 

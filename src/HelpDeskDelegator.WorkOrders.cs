@@ -152,11 +152,12 @@ namespace BrariVan.Business.HelpDesk
         }
 
         /// <summary>
-        /// False when the work order is not saved yet or another user holds its lock.
+        /// False when the work order is not saved yet, holds no lock or another user holds its lock.
         /// </summary>
         public bool UnlockWorkOrder(SecurityCredentials credentials, DBSession session, WorkOrder lockableObject)
         {
-            return !lockableObject.IsNew && WorkOrderDAO.Instance().Unlock(session, lockableObject.Id);
+            return !lockableObject.IsNew && WorkOrderDAO.Instance().GetLockHolder(session, lockableObject.Id) != null
+                && WorkOrderDAO.Instance().Unlock(session, lockableObject.Id);
         }
 
         /// <summary>

@@ -36,6 +36,7 @@ namespace BrariVan.Business.HelpDesk
             Email.OutboxFolder = Path.Combine(AppContext.BaseDirectory, settings.GetSetting("mailOutboxFolder"));
             Email.QueueFolder = Path.Combine(AppContext.BaseDirectory, settings.GetSetting("mailQueueFolder"));
             Email.InboxFolder = Path.Combine(AppContext.BaseDirectory, settings.GetSetting("mailInboxFolder"));
+            Email.DefaultFromAddress = new FromAddress(settings.GetSetting("notificationFromAddress"), null);
             FileRepository.Initialize(Path.Combine(AppContext.BaseDirectory, settings.GetSetting("attachmentFolder")));
 
             KnowledgeBaseConfiguration knowledgeBase = settings.KnowledgeBaseConfiguration;

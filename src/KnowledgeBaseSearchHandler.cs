@@ -87,6 +87,7 @@ namespace BrariVan.Business.HelpDesk
           currentPage++;
           results.Merge(this._kbSearch.Search(this.SearchTerms, currentPage));
         }
+        this.SearchResultsCount = results.Count;
 
         this.CurrentlySearching = false;
         this.IsCompleted = true;

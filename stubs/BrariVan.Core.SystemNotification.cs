@@ -175,12 +175,12 @@ namespace BrariVan.Core.SystemNotification
         }
 
         /// <summary>
-        /// The message; with no sender given, its From is left for the mail client to fill.
+        /// The message; with no sender given, its From is the mail service's default sender.
         /// </summary>
         public override Message BuildMessage()
         {
             Message message = new Message();
-            message.FromAddress = _fromAddress;
+            message.FromAddress = _fromAddress ?? Email.DefaultFromAddress;
             if (_toAddresses != null)
             {
                 message.ToAddresses.AddRange(_toAddresses);
@@ -245,6 +245,11 @@ namespace BrariVan.Core.SystemNotification
         /// The mailbox read by ReceiveMessages; set it from the settings at start.
         /// </summary>
         public static string InboxFolder { get; set; } = Path.Combine(MailRoot, "Inbox");
+
+        /// <summary>
+        /// The sender of a message built with none given; set it from the settings at start.
+        /// </summary>
+        public static FromAddress DefaultFromAddress { get; set; }
 
         /// <summary>
         /// Sends the message: writes it into the outbox folder and returns the file's path.

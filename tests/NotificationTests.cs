@@ -113,5 +113,17 @@ namespace BrariVan.Business.HelpDesk.Tests
             Assert.All(messages, message => Assert.Contains("Please restart the printer", message.Body));
             Assert.All(messages, message => Assert.Equal(incident.Id, message.References.Single().Value));
         }
+
+        [Fact]
+        public void QueuedMessageNoteIsSentFromTheHelpDeskAndLeavesTheQueue()
+        {
+            EmailMessageWorkOrderNote note = new EmailMessageWorkOrderNote { Text = "Queued reply", RecipientType = RecipientType.Requestor, IsMessageQueued = true };
+            Incident incident = SavedIncident("robin@example.com", note);
+
+            _helpDesk.SendWorkOrderMessageNoteNotification(_session, note);
+
+            Assert.Equal(HelpDesk.ConfigurationManager.GetSetting("notificationFromAddress"), SentMessages(incident.Summary).Single().FromAddress.Address);
+            Assert.DoesNotContain(note, _helpDesk.GetQueuedMessageNotes(_session));
+        }
     }
 }

@@ -129,9 +129,11 @@ namespace BrariVan.Business.HelpDesk.Tests
             HelpDesk helpDesk = HelpDeskFactory.GetInstance(Viewer);
             using (DBSession session = DBSession.OpenNew(Viewer).Connect())
             {
-                DataSet results = helpDesk.GetKnowledgeBaseSearchResults2(session, helpDesk.SearchKnowledgeBase2(session, word));
+                KnowledgeBaseSearchHandler searchHandler = helpDesk.SearchKnowledgeBase2(session, word);
+                DataSet results = helpDesk.GetKnowledgeBaseSearchResults2(session, searchHandler);
 
                 Assert.Equal(limit, results.Tables["SearchResults"].Rows.Count);
+                Assert.Equal(limit, searchHandler.SearchResultsCount);
             }
         }
 

@@ -79,6 +79,25 @@ namespace BrariVan.Business.HelpDesk.Tests
         }
 
         [Fact]
+        public void CreatingFromACopyGivesANewIdAndLeavesTheOriginal()
+        {
+            HelpDesk helpDesk = HelpDeskFactory.GetInstance(Editor);
+            using (DBSession session = DBSession.OpenNew(Editor).Connect())
+            {
+                KnowledgeBaseType topic = NewTopic(helpDesk, session, null);
+                Solution original = NewSolution(helpDesk, session, topic);
+
+                KnowledgeBaseType topicCopy = helpDesk.CreateKnowledgeBaseType(session, new KnowledgeBaseType { Id = topic.Id, Name = "Copied topic" });
+                Solution solutionCopy = helpDesk.CreateSolution(session, new Solution { Id = original.Id, Title = "Copied answer", Topic = topic });
+
+                Assert.NotEqual(topic.Id, topicCopy.Id);
+                Assert.NotEqual(original.Id, solutionCopy.Id);
+                Assert.Equal("Topic", helpDesk.GetKnowledgeBaseType(session, topic.Id).Name);
+                Assert.Equal("Answer", helpDesk.GetSolution(session, original.Id).Title);
+            }
+        }
+
+        [Fact]
         public void RowsLockedByAnotherUserAreNotChanged()
         {
             HelpDesk helpDesk = HelpDeskFactory.GetInstance(Editor);

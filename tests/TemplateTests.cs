@@ -75,6 +75,21 @@ namespace BrariVan.Business.HelpDesk.Tests
             Assert.True(otherDesk.LockIncidentTemplate(otherSession, template));
         }
 
+        [Fact]
+        public void IncidentTemplateIsNotDeletedWhileAnotherUserHoldsOneOfItsAssignmentTemplates()
+        {
+            IncidentTemplate template = NewTemplate("Held assignment", null, null);
+            AssignmentTemplate held = _helpDesk.FindAllAssignmentTemplates(_session, template.Id)[1];
+            SecurityCredentials other = new SecurityCredentials("tmpl.holder");
+            Assert.True(HelpDeskFactory.GetInstance(other).LockAssignmentTemplate(DBSession.OpenNew(other).Connect(), held));
+
+            HelpDeskException error = Assert.ThrowsAny<HelpDeskException>(() => _helpDesk.DeleteIncidentTemplate(_session, template));
+
+            Assert.Equal("WorkOrder could not be locked.  Locked by tmpl.holder.", error.Message);
+            Assert.Equal(2, _helpDesk.GetAssignmentTemplateCount(_session, template.Id));
+            Assert.NotNull(_helpDesk.GetIncidentTemplate(_session, template.Id));
+        }
+
         [Theory]
         [InlineData(true, "Printer jam", "Hardware")]
         [InlineData(false, "My printer", "Network")]

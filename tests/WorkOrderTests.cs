@@ -71,6 +71,16 @@ namespace BrariVan.Business.HelpDesk.Tests
         }
 
         [Fact]
+        public void UnlockingWhatHoldsNoLockAnswersFalse()
+        {
+            Incident incident = SavedIncident("Unlocked twice");
+            _helpDesk.LockIncident(_session, incident);
+
+            Assert.True(_helpDesk.UnlockIncident(_session, incident));
+            Assert.False(_helpDesk.UnlockIncident(_session, incident));
+        }
+
+        [Fact]
         public void SavingWithoutTheLockFails()
         {
             Incident incident = SavedIncident("No lock");
