@@ -171,8 +171,9 @@ namespace BrariVan.Business.HelpDesk
                     helpDesk.OnInit(credentials);
                     if (_observerClassType != null) 
                     {
-                        // Creating the observer lazily is not locked, so two calls at once can
-                        // each create one; the last one assigned wins.
+                        // The observer is created lazily under the lock, so two calls at once
+                        // share the one instance.
+                        lock (FactoryInitializationLock)
                         if (Observer == null)
                         {
                             Observer = (AbstractHelpDeskObserver)Activator.CreateInstance(_observerClassType);

@@ -211,7 +211,7 @@ namespace BrariVan.Business.HelpDesk
     }
 
     /// <summary>
-    /// Returns false if the work order has no assigned technician name, or if loading it throws
+    /// Returns false if the work order has no assigned technician name, if the lookup finds none, or if loading it throws
     /// DataAccessException; that error is logged, not rethrown. Other exception types propagate.
     /// Throws if workOrder is null.
     /// </summary>
@@ -229,9 +229,8 @@ namespace BrariVan.Business.HelpDesk
           try
           {
             technician = administration.GetTechnicianByName(dbSession, workOrder.AssignedTechnician.Name);
-            // Set after the lookup returns, so a null result from GetTechnicianByName still counts
-            // as found.
-            found = true;
+            // A null result from GetTechnicianByName counts as not found.
+            found = technician != null;
           }
           catch (DataAccessException ex)
           {

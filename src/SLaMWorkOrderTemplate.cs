@@ -20,6 +20,8 @@ namespace BrariVan.Business.HelpDesk
         {
         }
 
+        private static object KeysLock = new object();
+
         /// <summary>
         /// Stays null until the first read of AssetLicenseRevokedKeys, which fills it once.
         /// </summary>
@@ -32,8 +34,9 @@ namespace BrariVan.Business.HelpDesk
         {
             get
             {
-                // The null check and fill are not locked, so two threads reading at once can each
-                // build a list; the last one assigned is kept.
+                // The null check and fill are locked, so two threads reading at once see one
+                // list, only once it is full.
+                lock (KeysLock)
                 if (SLaMWorkOrderTemplate._assetLicenseRevokedKeys == null)
                 {
                     SLaMWorkOrderTemplate._assetLicenseRevokedKeys = new StringCollection();
@@ -66,6 +69,7 @@ namespace BrariVan.Business.HelpDesk
         {
             get
             {
+                lock (KeysLock)
                 if (SLaMWorkOrderTemplate._unauthorizedInstallKeys == null)
                 {
                     SLaMWorkOrderTemplate._unauthorizedInstallKeys = new StringCollection();
@@ -95,6 +99,7 @@ namespace BrariVan.Business.HelpDesk
         {
             get
             {
+                lock (KeysLock)
                 if (SLaMWorkOrderTemplate._licenseDeletedKeys == null)
                 {
                     SLaMWorkOrderTemplate._licenseDeletedKeys = new StringCollection();
@@ -123,6 +128,7 @@ namespace BrariVan.Business.HelpDesk
         {
             get
             {
+                lock (KeysLock)
                 if (SLaMWorkOrderTemplate._licenseExpiredKeys == null)
                 {
                     SLaMWorkOrderTemplate._licenseExpiredKeys = new System.Collections.Specialized.StringCollection();
@@ -152,6 +158,7 @@ namespace BrariVan.Business.HelpDesk
         {
             get
             {
+                lock (KeysLock)
                 if (SLaMWorkOrderTemplate._licenseExpiringKeys == null)
                 {
                     SLaMWorkOrderTemplate._licenseExpiringKeys = new StringCollection();
@@ -182,6 +189,7 @@ namespace BrariVan.Business.HelpDesk
         {
             get
             {
+                lock (KeysLock)
                 if (SLaMWorkOrderTemplate._licenseRetiredKeys == null)
                 {
                     SLaMWorkOrderTemplate._licenseRetiredKeys = new StringCollection();
@@ -210,6 +218,7 @@ namespace BrariVan.Business.HelpDesk
         {
             get
             {
+                lock (KeysLock)
                 if (SLaMWorkOrderTemplate._licenseUsageKeys == null)
                 {
                     SLaMWorkOrderTemplate._licenseUsageKeys = new StringCollection();
@@ -240,6 +249,7 @@ namespace BrariVan.Business.HelpDesk
         {
             get
             {
+                lock (KeysLock)
                 if (SLaMWorkOrderTemplate._underLicenseTitleKeys == null)
                 {
                     SLaMWorkOrderTemplate._underLicenseTitleKeys = new StringCollection();

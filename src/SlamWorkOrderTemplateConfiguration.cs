@@ -344,7 +344,8 @@ namespace BrariVan.Business.HelpDesk
 			_dbSession = DBSession.OpenNew( credentials );
 			_activeLicenseKey = slamWorkOrderTemplate[ActiveLicenseKey];
 
-			// With conditional retrieval, only the active flag is read first, and the other eleven
+			// With conditional retrieval, only the active flag is read first (and created as "0" when
+			// missing, so a later save finds it), and the other eleven
 			// keys are loaded only if it holds a nonzero integer. Otherwise those key fields stay
 			// null, the properties keep their defaults, and their update flags are indexed by a
 			// null key.
@@ -357,6 +358,8 @@ namespace BrariVan.Business.HelpDesk
 					// throws on text like "true", and any nonzero number reads as enabled.
 					if( _activeLicenseEntry != null )
 						_isWorkOrderGenerationEnabled = Convert.ToBoolean( Convert.ToInt32( _activeLicenseEntry.Value ) );
+					else
+						CreateConfigurationEntryObject( _activeLicenseKey, false );
 				}
 
 				if( _isWorkOrderGenerationEnabled )

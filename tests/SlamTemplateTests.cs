@@ -108,7 +108,7 @@ namespace BrariVan.Business.HelpDesk.Tests
         {
             Clear(keys);
             new SlamWorkOrderTemplateConfiguration(Credentials, keys, true);
-            Assert.Empty(Stored(keys));
+            Assert.Equal(new[] { keys[0] }, Stored(keys).Select(entry => entry.Key));
 
             SlamWorkOrderTemplateConfiguration template = new SlamWorkOrderTemplateConfiguration(Credentials, keys);
             template.WorkOrderSummary = "Kept";
@@ -124,6 +124,13 @@ namespace BrariVan.Business.HelpDesk.Tests
             SlamWorkOrderTemplateConfiguration on = new SlamWorkOrderTemplateConfiguration(Credentials, keys, true);
             Assert.True(on.IsWorkOrderGenerationEnabled);
             Assert.Equal("Kept", on.WorkOrderSummary);
+
+            // Switched on from a conditional load of a list that has nothing stored yet.
+            Clear(keys);
+            SlamWorkOrderTemplateConfiguration first = new SlamWorkOrderTemplateConfiguration(Credentials, keys, true);
+            first.IsWorkOrderGenerationEnabled = true;
+            first.SaveChanges();
+            Assert.Equal("1", Stored(keys)[keys[0]].Value);
         }
     }
 }
