@@ -211,8 +211,9 @@ namespace BrariVan.Business.HelpDesk
     }
 
     /// <summary>
-    /// Returns false if the work order has no assigned technician name, if the lookup finds none, or if loading it throws
-    /// DataAccessException; that error is logged, not rethrown. Other exception types propagate.
+    /// Returns false if the work order has no assigned technician name, if the lookup finds none,
+    /// or if loading it throws DataAccessException; that error is logged, not rethrown. Other
+    /// exception types propagate.
     /// Throws if workOrder is null.
     /// </summary>
     public static bool TryGetTechnician(DBSession dbSession, WorkOrder workOrder, out Technician technician)
