@@ -95,32 +95,27 @@ namespace BrariVan.Business.HelpDesk
         #region Work Orders
         public override BrariVan.Core.BOM.HelpDesk.WorkOrder GetWorkOrder(DBSession session, int workOrderId, bool lockWorkOrder)
         {
-            WorkOrder result = SecureDelegator.GetWorkOrder(_credentials, session, workOrderId, lockWorkOrder);
-            return result;
+            return SecureDelegator.GetWorkOrder(_credentials, session, workOrderId, lockWorkOrder);
         }
 
         public override BrariVan.Core.BOM.HelpDesk.WorkOrder GetWorkOrder(DBSession session, int workOrderId)
         {
-            WorkOrder result = SecureDelegator.GetWorkOrder(_credentials, session, workOrderId);
-            return result;
+            return SecureDelegator.GetWorkOrder(_credentials, session, workOrderId);
         }
 
         public override BrariVan.Core.BOM.HelpDesk.WorkOrder BuildWorkOrder(WorkOrder workOrder, TechnicianInfo technicianInfo)
         {
-            WorkOrder result = SecureDelegator.BuildWorkOrder(_credentials,workOrder, technicianInfo);
-            return result;
+            return SecureDelegator.BuildWorkOrder(_credentials,workOrder, technicianInfo);
         }
 
         public override BrariVan.Core.BOM.HelpDesk.WorkOrder BuildWorkOrder(WorkOrder workOrder, TechnicianInfo technicianInfo, bool useMetadataDefaultValues)
         {
-            WorkOrder result = SecureDelegator.BuildWorkOrder(_credentials, workOrder, technicianInfo, useMetadataDefaultValues);
-            return result;
+            return SecureDelegator.BuildWorkOrder(_credentials, workOrder, technicianInfo, useMetadataDefaultValues);
         }
 
         public override bool TrySetWorkOrderStatusByLocalizedName(DBSession session, WorkOrder workOrder, string localizedStatusName)
         {
-            bool result = SecureDelegator.TrySetWorkOrderStatusByLocalizedName(_credentials, session, workOrder, localizedStatusName);
-            return result;
+            return SecureDelegator.TrySetWorkOrderStatusByLocalizedName(_credentials, session, workOrder, localizedStatusName);
         }
 
         public override void PersistWorkOrder(DBSession session, WorkOrder lockedWorkOrder, ChangeManagementPolicy changeManagementPolicy)
@@ -143,14 +138,12 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public override bool TryCopyWorkOrder(DBSession session, WorkOrder sourceWorkOrder, int numberOfCopies, bool copyAssignments, bool copyAttachments, ChangeManagementPoliciesByWorkOrder changeManagementPoliciesByWorkOrder, out IdCollection newWorkOrderIds, out CopyWorkOrderResult copyWorkOrderResult)
         {
-            bool result = SecureDelegator.TryCopyWorkOrder(_credentials, session, sourceWorkOrder, numberOfCopies, copyAssignments, copyAttachments, changeManagementPoliciesByWorkOrder, out newWorkOrderIds, out copyWorkOrderResult);
-            return result;
+            return SecureDelegator.TryCopyWorkOrder(_credentials, session, sourceWorkOrder, numberOfCopies, copyAssignments, copyAttachments, changeManagementPoliciesByWorkOrder, out newWorkOrderIds, out copyWorkOrderResult);
         }
 
         public override bool TryCopyWorkOrder(DBSession session, int workOrderId, int numberOfCopies, bool copyAssignments, bool copyAttachments, out IdCollection newWorkOrderIds, out CopyWorkOrderResult copyWorkOrderResult)
         {
-            bool result = SecureDelegator.TryCopyWorkOrder(_credentials, session, workOrderId, numberOfCopies, copyAssignments, copyAttachments, out newWorkOrderIds, out copyWorkOrderResult);
-            return result;
+            return SecureDelegator.TryCopyWorkOrder(_credentials, session, workOrderId, numberOfCopies, copyAssignments, copyAttachments, out newWorkOrderIds, out copyWorkOrderResult);
         }
 
         public override void DeleteWorkOrders(DBSession session, IdCollection workOrderIds, out DeleteWorkOrdersOutcome outcome)
@@ -168,20 +161,17 @@ namespace BrariVan.Business.HelpDesk
         }
         public override Incident PromoteAssignment(DBSession session, int assignmentId)
         {
-            Incident result = SecureDelegator.PromoteAssignment(_credentials, session, assignmentId);
-            return result;
+            return SecureDelegator.PromoteAssignment(_credentials, session, assignmentId);
         }
 
         public override bool IsLastOpenAssignment(DBSession session, Assignment assignment)
         {
-            bool result = SecureDelegator.IsLastOpenAssignment(_credentials, session, assignment);
-            return result;
+            return SecureDelegator.IsLastOpenAssignment(_credentials, session, assignment);
         }
 
         public override IdCollection GetAllOpenAssignmentIds(int parentIncidentId)
         {
-            IdCollection result = SecureDelegator.GetAllOpenAssignmentIds(_credentials, parentIncidentId);
-            return result;
+            return SecureDelegator.GetAllOpenAssignmentIds(_credentials, parentIncidentId);
         }
 
         public override void ChangeWorkOrderStatus(DBSession session, WorkOrder lockedWorkOrder,
@@ -297,29 +287,24 @@ namespace BrariVan.Business.HelpDesk
         }
         public override string GetAssignToIncidentSummary(DBSession session,int incidentId)
         {
-            string result = SecureDelegator.GetAssignToIncidentSummary(_credentials, session, incidentId);
-            return result;
+            return SecureDelegator.GetAssignToIncidentSummary(_credentials, session, incidentId);
         }
 
         public override AssignToIncidentResult AssignToIncident(DBSession session, IdCollection workOrderIds, int parentIncidentId, TechnicianInfo technicianInfo)
         {
-            AssignToIncidentResult result = SecureDelegator.AssignToIncident(_credentials, session, workOrderIds, parentIncidentId, technicianInfo);
-            return result;
+            return SecureDelegator.AssignToIncident(_credentials, session, workOrderIds, parentIncidentId, technicianInfo);
         }
         public override Assignment ConvertIncidentToAssignment(DBSession session, Incident lockedIncident, Incident parentIncident)
         {
-            Assignment result = SecureDelegator.ConvertIncidentToAssignment(_credentials, session, lockedIncident, parentIncident);
-            return result;
+            return SecureDelegator.ConvertIncidentToAssignment(_credentials, session, lockedIncident, parentIncident);
         }
         public override Incident CreateIncidentFromAssignment(DBSession session, Assignment lockedAssignment)
         {
-            Incident result = SecureDelegator.CreateIncidentFromAssignment(_credentials, session, lockedAssignment);
-            return result;
+            return SecureDelegator.CreateIncidentFromAssignment(_credentials, session, lockedAssignment);
         }
         public override Assignment BuildAssignment(Incident parentIncident)
         {
-            Assignment result = SecureDelegator.BuildAssignment(_credentials,parentIncident);
-            return result;
+            return SecureDelegator.BuildAssignment(_credentials,parentIncident);
         }
         public override void ApplyIncidentTemplate(DBSession session, Incident lockedIncident, IncidentTemplate incidentTemplate, TechnicianInfo loggedInTechnician, bool applyAllTemplateFields)
         {
@@ -539,22 +524,19 @@ namespace BrariVan.Business.HelpDesk
          #region IsValidTypeCombination
         public override bool IsValidTypeCombination(DBSession dbSession, WorkOrder workOrder)
         {
-            bool result = SecureDelegator.IsValidTypeCombination(_credentials, dbSession, workOrder);
-            return result;
+            return SecureDelegator.IsValidTypeCombination(_credentials, dbSession, workOrder);
         }
         #endregion
 
         #region Notification
         public override Message BuildManualNotificationMessageFromTemplate(DBSession session, WorkOrder workOrder, EmailMessageWorkOrderNote note)
         {
-            Message result = SecureDelegator.BuildManualNotificationMessageFromTemplate(_credentials, session, workOrder, note);
-            return result;
+            return SecureDelegator.BuildManualNotificationMessageFromTemplate(_credentials, session, workOrder, note);
         }
 
         public override Template GetManualNotificationTemplate(DBSession session, RecipientType recipientType)
         {
-            Template result = SecureDelegator.GetManualNotificationTemplate(_credentials, session,recipientType);
-            return result;
+            return SecureDelegator.GetManualNotificationTemplate(_credentials, session,recipientType);
         }
         public override void SendWorkOrderMessageNoteNotification(DBSession session, EmailMessageWorkOrderNote note)
         {
@@ -565,62 +547,52 @@ namespace BrariVan.Business.HelpDesk
         #region Search
         public override SearchHandler SearchHelpDesk(DBSession session, String searchTerms)
         {
-            SearchHandler result = SecureDelegator.SearchHelpDesk(_credentials, session, searchTerms);
-            return result;
+            return SecureDelegator.SearchHelpDesk(_credentials, session, searchTerms);
         }
 
         public override DataSet GetHelpDeskSearchResults(DBSession session, SearchHandler searchHandler)
         {
-            DataSet result = SecureDelegator.GetHelpDeskSearchResults(_credentials, session, searchHandler);
-            return result;
+            return SecureDelegator.GetHelpDeskSearchResults(_credentials, session, searchHandler);
         }
         public override SearchHandler SearchIncidents(DBSession session, String searchTerms)
         {
-            SearchHandler result = SecureDelegator.SearchIncidents(_credentials, session, searchTerms);
-            return result;
+            return SecureDelegator.SearchIncidents(_credentials, session, searchTerms);
         }
 
         public override DataSet GetIncidentSearchResults(DBSession session, SearchHandler searchHandler)
         {
-            DataSet result = SecureDelegator.GetIncidentSearchResults(_credentials, session, searchHandler);
-            return result;
+            return SecureDelegator.GetIncidentSearchResults(_credentials, session, searchHandler);
         }
         public override SearchHandler SearchSolutions(DBSession session, String searchTerms)
         {
-            SearchHandler result = SecureDelegator.SearchSolutions(_credentials, session, searchTerms);
-            return result;
+            return SecureDelegator.SearchSolutions(_credentials, session, searchTerms);
         }       
 
         public override DataSet GetSolutionSearchResults(DBSession session, SearchHandler searchHandler)
         {
-            DataSet result = SecureDelegator.GetSolutionSearchResults(_credentials, session, searchHandler);
-            return result;
+            return SecureDelegator.GetSolutionSearchResults(_credentials, session, searchHandler);
         }
 
         public override DataSet GetEndUserSolutionSearchResults(DBSession session, SearchHandler searchHandler)
         {
-            DataSet result = SecureDelegator.GetEndUserSolutionSearchResults(_credentials, session, searchHandler);
-            return result;
+            return SecureDelegator.GetEndUserSolutionSearchResults(_credentials, session, searchHandler);
         }
         #endregion
 
         #region Knowledge Base
         public override bool DeleteTopicsInBatch(DBSession dbSession, KnowledgeBaseType topic)
         {
-            bool result = SecureDelegator.DeleteTopicsInBatch(_credentials, dbSession, topic);
-            return result;
+            return SecureDelegator.DeleteTopicsInBatch(_credentials, dbSession, topic);
         }
 
         public override bool EnumerateTopicsChildren(DBSession dbSession, KnowledgeBaseType topic, out IdCollection topics, out IdCollection solutions)
         {
-            bool result = SecureDelegator.EnumerateTopicsChildren(_credentials, dbSession, topic, out topics, out solutions);
-            return result;
+            return SecureDelegator.EnumerateTopicsChildren(_credentials, dbSession, topic, out topics, out solutions);
         }
 
         public override bool SetSolutionStateForTopic(DBSession dbSession, int topicId, SolutionStateType solutionStateType)
         {
-            bool result = SecureDelegator.SetSolutionStateForTopic(_credentials, dbSession, topicId, solutionStateType);
-            return result;
+            return SecureDelegator.SetSolutionStateForTopic(_credentials, dbSession, topicId, solutionStateType);
         }
 
         public override void SetSolutionState(DBSession dbSession, int solutionId, SolutionStateType solutionStateType)
@@ -658,14 +630,12 @@ namespace BrariVan.Business.HelpDesk
 
         public override FileContent GetWorkOrderAttachment(DBSession dbSession, int workOrderId, string attachmentName)
         {
-            FileContent result = SecureDelegator.GetWorkOrderAttachment(_credentials, dbSession, workOrderId, attachmentName);
-            return result;
+            return SecureDelegator.GetWorkOrderAttachment(_credentials, dbSession, workOrderId, attachmentName);
         }
 
         public override FileContent GetSolutionAttachment(DBSession dbSession, int solutionId, string attachmentName)
         {
-            FileContent result = SecureDelegator.GetSolutionAttachment(_credentials, dbSession, solutionId, attachmentName);
-            return result;
+            return SecureDelegator.GetSolutionAttachment(_credentials, dbSession, solutionId, attachmentName);
         }
 
         /// <summary>
@@ -704,21 +674,18 @@ namespace BrariVan.Business.HelpDesk
         #region Technicians
         public override bool TryGetSkillRoutingTechnician(DBSession dbSession, string requestor, string department, string location, string type, string subType, string category, string priority, out string skillRoutingTechnician)
         {
-            bool result = SecureDelegator.TryGetSkillRoutingTechnician(_credentials, dbSession, requestor, department, location,type, subType, category, priority, out skillRoutingTechnician);
-            return result;
+            return SecureDelegator.TryGetSkillRoutingTechnician(_credentials, dbSession, requestor, department, location,type, subType, category, priority, out skillRoutingTechnician);
         }
 
         public override bool ShouldApplySkillRoutingPolicy(DBSession dbSession, string requestor, string department, string location, string type, string subType, string category, string priority,
                                              bool isWorkOrderNewAndUnsaved, bool hasSkillRoutingExecuted, string lastSkillRoutingTechnician, string assignedTechnician, out string newSkillRoutingTechnician)
         {
-            bool result = SecureDelegator.ShouldApplySkillRoutingPolicy(_credentials, dbSession, requestor, department, location, type, subType, category, priority, isWorkOrderNewAndUnsaved, hasSkillRoutingExecuted, lastSkillRoutingTechnician, assignedTechnician, out newSkillRoutingTechnician);
-            return result;
+            return SecureDelegator.ShouldApplySkillRoutingPolicy(_credentials, dbSession, requestor, department, location, type, subType, category, priority, isWorkOrderNewAndUnsaved, hasSkillRoutingExecuted, lastSkillRoutingTechnician, assignedTechnician, out newSkillRoutingTechnician);
         }
 
         public override double? GetTechnicianRate(DBSession session, TechnicianInfo technicianInfo)
         {
-            double? result = SecureDelegator.GetTechnicianRate(_credentials, session, technicianInfo);
-            return result;
+            return SecureDelegator.GetTechnicianRate(_credentials, session, technicianInfo);
         }
         #endregion
 
@@ -726,14 +693,12 @@ namespace BrariVan.Business.HelpDesk
 
         public override bool IsDuplicatePolicyCriteria(DBSession dbSession, RulesPolicy policy, out RulesPolicy duplicatePolicy)
         {
-            bool result = SecureDelegator.IsDuplicatePolicyCriteria(_credentials, dbSession, policy, out duplicatePolicy);
-            return result;
+            return SecureDelegator.IsDuplicatePolicyCriteria(_credentials, dbSession, policy, out duplicatePolicy);
         }
 
         public override bool IsDuplicatePolicyName(DBSession dbSession, RulesPolicy policy)
         {
-            bool result = SecureDelegator.IsDuplicatePolicyName(_credentials, dbSession, policy);
-            return result;
+            return SecureDelegator.IsDuplicatePolicyName(_credentials, dbSession, policy);
         }
         #endregion
 
@@ -744,14 +709,12 @@ namespace BrariVan.Business.HelpDesk
         /// </summary>
         public override KnowledgeBaseSearchHandler SearchKnowledgeBase(string searchTerms, bool isTechnician)
         {
-            KnowledgeBaseSearchHandler result = SecureDelegator.SearchKnowledgeBase(_credentials, searchTerms, isTechnician);
-            return result;
+            return SecureDelegator.SearchKnowledgeBase(_credentials, searchTerms, isTechnician);
         }
 
         public override object GetKnowledgeBaseSearchResults(KnowledgeBaseSearchHandler searchHandler)
         {
-            object result = SecureDelegator.GetKnowledgeBaseSearchResults(_credentials, searchHandler);
-            return result;
+            return SecureDelegator.GetKnowledgeBaseSearchResults(_credentials, searchHandler);
         }
         #endregion
 
@@ -759,8 +722,7 @@ namespace BrariVan.Business.HelpDesk
 
         public override bool TryGetPolicy(DBSession session, Message message, out EmailRequestPolicy matchingEmailRequestPolicy)
         {
-            bool result = SecureDelegator.TryGetPolicy(_credentials, session, message, out matchingEmailRequestPolicy);
-            return result;
+            return SecureDelegator.TryGetPolicy(_credentials, session, message, out matchingEmailRequestPolicy);
         }
 
         public override void ExecuteEmailRequestPolicy(DBSession session, Message message)
@@ -770,8 +732,7 @@ namespace BrariVan.Business.HelpDesk
 
         public override string BuildLocalizedEmailSummary(DBSession session, Message message)
         {
-            string result = SecureDelegator.BuildLocalizedEmailSummary(_credentials, session, message);
-            return result;
+            return SecureDelegator.BuildLocalizedEmailSummary(_credentials, session, message);
         }
 
         public override void CheckEmailRequestMessages(DBSession session)
@@ -805,36 +766,31 @@ namespace BrariVan.Business.HelpDesk
         #region OperatingSchedule
         public override DateTime AddTimeToDateTime(DBSession dbSession, DateTime dateTime, int days, int hours, int minutes, bool shouldObeyOperatingSchedule)
         {
-            DateTime result = SecureDelegator.AddTimeToDateTime(_credentials, dbSession, dateTime, days, hours, minutes, shouldObeyOperatingSchedule);
-            return result;
+            return SecureDelegator.AddTimeToDateTime(_credentials, dbSession, dateTime, days, hours, minutes, shouldObeyOperatingSchedule);
         }
         #endregion
 
         #region WorkOrderTypeInfoCollection
         public override WorkOrderTypeInfoCollection GetAllParentWorkOrderTypeInfos(DBSession dbSession)
         {
-            WorkOrderTypeInfoCollection result = SecureDelegator.GetAllParentWorkOrderTypeInfos(_credentials, dbSession);
-            return result;
+            return SecureDelegator.GetAllParentWorkOrderTypeInfos(_credentials, dbSession);
         }
 
         public override WorkOrderTypeInfoCollection GetAllWorkOrderSubTypeInfos(DBSession dbSession)
         {
-            WorkOrderTypeInfoCollection result = SecureDelegator.GetAllWorkOrderSubTypeInfos(_credentials, dbSession);
-            return result;
+            return SecureDelegator.GetAllWorkOrderSubTypeInfos(_credentials, dbSession);
         }
 
         public override WorkOrderTypeInfoCollection GetAllWorkOrderCategoryInfos(DBSession dbSession)
         {
-            WorkOrderTypeInfoCollection result = SecureDelegator.GetAllWorkOrderCategoryInfos(_credentials, dbSession);
-            return result;
+            return SecureDelegator.GetAllWorkOrderCategoryInfos(_credentials, dbSession);
         }
         #endregion
 
         #region ParentIncident
         public override IdCollection GetParentIncidents(DBSession session, IdCollection workOrderIds)
         {
-            IdCollection result = SecureDelegator.GetParentIncidents(_credentials, session, workOrderIds);
-            return result;
+            return SecureDelegator.GetParentIncidents(_credentials, session, workOrderIds);
         }
         #endregion
 
@@ -858,14 +814,12 @@ namespace BrariVan.Business.HelpDesk
 
         public override WorkOrderNoteInfo FindWorkOrderDescription(DBSession dbSession, int workOrderId)
         {
-            WorkOrderNoteInfo result = SecureDelegator.FindWorkOrderDescription(_credentials, dbSession, workOrderId);
-            return result;
+            return SecureDelegator.FindWorkOrderDescription(_credentials, dbSession, workOrderId);
         }
 
         public override WorkOrderNoteInfo FindLastWorkOrderNote(DBSession dbSession, int workOrderId)
         {
-            WorkOrderNoteInfo result = SecureDelegator.FindLastWorkOrderNote(_credentials, dbSession, workOrderId);
-            return result;
+            return SecureDelegator.FindLastWorkOrderNote(_credentials, dbSession, workOrderId);
         }
         #endregion
 
@@ -873,8 +827,7 @@ namespace BrariVan.Business.HelpDesk
 
         public override bool VerifyOpenWorkOrderAction(DBSession dbSession, int workOrderId, out OpenWorkOrderFailureReason failureReason)
         {
-            bool result = SecureDelegator.VerifyOpenWorkOrderAction(_credentials, dbSession, workOrderId, out failureReason);
-            return result;
+            return SecureDelegator.VerifyOpenWorkOrderAction(_credentials, dbSession, workOrderId, out failureReason);
         }
         #endregion
         
@@ -882,14 +835,12 @@ namespace BrariVan.Business.HelpDesk
 
         public override string GetWorkOrderPreview(DBSession dbSession, int workOrderId)
         {
-            string result = SecureDelegator.GetWorkOrderPreview(_credentials, dbSession, workOrderId);
-            return result;
+            return SecureDelegator.GetWorkOrderPreview(_credentials, dbSession, workOrderId);
         }
 
         public override string GetSolutionPreview(DBSession dbSession, int solutionId)
         {
-            string result = SecureDelegator.GetSolutionPreview(_credentials, dbSession, solutionId);
-            return result;
+            return SecureDelegator.GetSolutionPreview(_credentials, dbSession, solutionId);
         }
 
         #endregion
@@ -897,20 +848,17 @@ namespace BrariVan.Business.HelpDesk
         #region KPAs
         public override KnowledgeBaseSearchHandler SearchKnowledgeBase2(DBSession session, string searchTerms)
         {
-            KnowledgeBaseSearchHandler result = SecureDelegator.SearchKnowledgeBase2(_credentials, session, searchTerms);
-            return result;
+            return SecureDelegator.SearchKnowledgeBase2(_credentials, session, searchTerms);
         }
 
         public override DataSet GetKnowledgeBaseSearchResults2(DBSession session, KnowledgeBaseSearchHandler searchHandler)
         {
-            DataSet result = SecureDelegator.GetKnowledgeBaseSearchResults2(_credentials, session, searchHandler);
-            return result;
+            return SecureDelegator.GetKnowledgeBaseSearchResults2(_credentials, session, searchHandler);
         }
 
         public override string GetEventPolicyAndSlaName(DBSession session, WorkOrder workOrder)
         {
-            string result = SecureDelegator.GetEventPolicyAndSlaName(_credentials, session, workOrder);
-            return result;
+            return SecureDelegator.GetEventPolicyAndSlaName(_credentials, session, workOrder);
         }
         #endregion
 
@@ -924,57 +872,48 @@ namespace BrariVan.Business.HelpDesk
 
         public override Incident GetIncident(DBSession session, object id)
         {
-            Incident result = SecureDelegator.GetIncident(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetIncident(_credentials, session, id);
         }
 
         public override Incident GetIncident(DBSession session, object id, bool obtainLock)
         {
-            Incident result = SecureDelegator.GetIncident(_credentials, session, id, obtainLock);
-            return result;
+            return SecureDelegator.GetIncident(_credentials, session, id, obtainLock);
         }
 
         public override bool LockIncident(DBSession session, Incident lockableObject)
         {
-            bool result = SecureDelegator.LockIncident(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.LockIncident(_credentials, session, lockableObject);
         }
 
         
         public override bool UnlockIncident(DBSession session, Incident lockableObject)
         {
-            bool result = SecureDelegator.UnlockIncident(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.UnlockIncident(_credentials, session, lockableObject);
         }
 
         public override Incident Convert(DBSession session, IncidentInfo info)
         {
-            Incident result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
 
         public override int GetAssignmentsCount(DBSession session, int incidentId)
         {
-            int result = SecureDelegator.GetAssignmentsCount(_credentials, session, incidentId);
-            return result;
+            return SecureDelegator.GetAssignmentsCount(_credentials, session, incidentId);
         }
 
         public override int GetOpenAssignmentsCount(DBSession session, int incidentId)
         {
-            int result = SecureDelegator.GetOpenAssignmentsCount(_credentials, session, incidentId);
-            return result;
+            return SecureDelegator.GetOpenAssignmentsCount(_credentials, session, incidentId);
         }
 
         public override AssignmentCollection FindOpenAssignments(DBSession session, int incidentId)
         {
-            AssignmentCollection result = SecureDelegator.FindOpenAssignments(_credentials, session, incidentId);
-            return result;
+            return SecureDelegator.FindOpenAssignments(_credentials, session, incidentId);
         }
 
         public override IList FindAssignmentSummaries(DBSession session, int parentId)
         {
-            IList result = SecureDelegator.FindAssignmentSummaries(_credentials, session, parentId);
-            return result;
+            return SecureDelegator.FindAssignmentSummaries(_credentials, session, parentId);
         }
         #endregion
 
@@ -987,50 +926,42 @@ namespace BrariVan.Business.HelpDesk
 
         public override Assignment GetAssignment(DBSession session, object id)
         {
-            Assignment result = SecureDelegator.GetAssignment(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetAssignment(_credentials, session, id);
         }
 
         public override Assignment GetAssignment(DBSession session, object id, bool obtainLock)
         {
-            Assignment result = SecureDelegator.GetAssignment(_credentials, session, id, obtainLock);
-            return result;
+            return SecureDelegator.GetAssignment(_credentials, session, id, obtainLock);
         }
 
         public override bool LockAssignment(DBSession session, Assignment lockableObject)
         {
-            bool result = SecureDelegator.LockAssignment(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.LockAssignment(_credentials, session, lockableObject);
         }
         
         public override AssignmentInfo GetAssignmentInfo(DBSession session, object id)
         {
-            AssignmentInfo result = SecureDelegator.GetAssignmentInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetAssignmentInfo(_credentials, session, id);
         }
 
         public override bool UnlockAssignment(DBSession session, Assignment lockableObject)
         {
-            bool result = SecureDelegator.UnlockAssignment(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.UnlockAssignment(_credentials, session, lockableObject);
         }
 
         public override Assignment Convert(DBSession session, AssignmentInfo info)
         {
-            Assignment result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
 
         public override AssignmentCollection FindAllAssignments(DBSession session, int incidentId)
         {
-            AssignmentCollection result = SecureDelegator.FindAllAssignments(_credentials, session, incidentId);
-            return result;
+            return SecureDelegator.FindAllAssignments(_credentials, session, incidentId);
         }
 
         public override AssignmentInfoCollection FindAllAssignmentInfos(DBSession session, int incidentId)
         {
-            AssignmentInfoCollection result = SecureDelegator.FindAllAssignmentInfos(_credentials, session, incidentId);
-            return result;
+            return SecureDelegator.FindAllAssignmentInfos(_credentials, session, incidentId);
         }
         #endregion
 
@@ -1038,8 +969,7 @@ namespace BrariVan.Business.HelpDesk
 
         public override IncidentTemplate CreateIncidentTemplate(DBSession session, IncidentTemplate o)
         {
-            IncidentTemplate result = SecureDelegator.CreateIncidentTemplate(_credentials, session, o);
-            return result;
+            return SecureDelegator.CreateIncidentTemplate(_credentials, session, o);
         }
 
         public override void PersistIncidentTemplate(DBSession session, IncidentTemplate o)
@@ -1054,50 +984,42 @@ namespace BrariVan.Business.HelpDesk
 
         public override IncidentTemplate GetIncidentTemplate(DBSession session, object id)
         {
-            IncidentTemplate result = SecureDelegator.GetIncidentTemplate(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetIncidentTemplate(_credentials, session, id);
         }
 
         public override IncidentTemplate GetIncidentTemplate(DBSession session, object id, bool obtainLock)
         {
-            IncidentTemplate result = SecureDelegator.GetIncidentTemplate(_credentials, session, id, obtainLock);
-            return result;
+            return SecureDelegator.GetIncidentTemplate(_credentials, session, id, obtainLock);
         }
 
         public override IncidentTemplateInfo GetIncidentTemplateInfo(DBSession session, object id)
         {
-            IncidentTemplateInfo result = SecureDelegator.GetIncidentTemplateInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetIncidentTemplateInfo(_credentials, session, id);
         }
 
         public override bool LockIncidentTemplate(DBSession session, IncidentTemplate lockableObject)
         {
-            bool result = SecureDelegator.LockIncidentTemplate(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.LockIncidentTemplate(_credentials, session, lockableObject);
         }
 
         public override bool UnlockIncidentTemplate(DBSession session, IncidentTemplate lockableObject)
         {
-            bool result = SecureDelegator.UnlockIncidentTemplate(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.UnlockIncidentTemplate(_credentials, session, lockableObject);
         }
 
         public override IncidentTemplate ConvertTemplate(DBSession session, IncidentTemplateInfo info)
         {
-            IncidentTemplate result = SecureDelegator.ConvertTemplate(_credentials, session, info);
-            return result;
+            return SecureDelegator.ConvertTemplate(_credentials, session, info);
         }
 
         public override IncidentTemplateCollection GetAllIncidentTemplates(DBSession session)
         {
-            IncidentTemplateCollection result = SecureDelegator.GetAllIncidentTemplates(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllIncidentTemplates(_credentials, session);
         }
 
         public override IncidentTemplateInfoCollection GetAllIncidentTemplateInfos(DBSession session)
         {
-            IncidentTemplateInfoCollection result = SecureDelegator.GetAllIncidentTemplateInfos(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllIncidentTemplateInfos(_credentials, session);
         }
         #endregion
 
@@ -1105,8 +1027,7 @@ namespace BrariVan.Business.HelpDesk
 
         public override AssignmentTemplate CreateAssignmentTemplate(DBSession session, AssignmentTemplate o)
         {
-            AssignmentTemplate result = SecureDelegator.CreateAssignmentTemplate(_credentials, session, o);
-            return result;
+            return SecureDelegator.CreateAssignmentTemplate(_credentials, session, o);
         }
 
         public override void PersistAssignmentTemplate(DBSession session, AssignmentTemplate o)
@@ -1121,62 +1042,52 @@ namespace BrariVan.Business.HelpDesk
 
         public override AssignmentTemplate GetAssignmentTemplate(DBSession session, object id)
         {
-            AssignmentTemplate result = SecureDelegator.GetAssignmentTemplate(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetAssignmentTemplate(_credentials, session, id);
         }
 
         public override AssignmentTemplate GetAssignmentTemplate(DBSession session, object id, bool obtainLock)
         {
-            AssignmentTemplate result = SecureDelegator.GetAssignmentTemplate(_credentials, session, id, obtainLock);
-            return result;
+            return SecureDelegator.GetAssignmentTemplate(_credentials, session, id, obtainLock);
         }
 
         public override bool LockAssignmentTemplate(DBSession session, AssignmentTemplate lockableObject)
         {
-            bool result = SecureDelegator.LockAssignmentTemplate(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.LockAssignmentTemplate(_credentials, session, lockableObject);
         }
 
         public override bool UnlockAssignmentTemplate(DBSession session, AssignmentTemplate lockableObject)
         {
-            bool result = SecureDelegator.UnlockAssignmentTemplate(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.UnlockAssignmentTemplate(_credentials, session, lockableObject);
         }
 
         public override AssignmentTemplate ConvertTemplate(DBSession session, AssignmentTemplateInfo info)
         {
-            AssignmentTemplate result = SecureDelegator.ConvertTemplate(_credentials, session, info);
-            return result;
+            return SecureDelegator.ConvertTemplate(_credentials, session, info);
         }
 
         public override AssignmentTemplateCollection GetAllAssignmentTemplates(DBSession session)
         {
-            AssignmentTemplateCollection result = SecureDelegator.GetAllAssignmentTemplates(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllAssignmentTemplates(_credentials, session);
         }
 
         public override AssignmentTemplateInfoCollection GetAllAssignmentTemplateInfos(DBSession session)
         {
-            AssignmentTemplateInfoCollection result = SecureDelegator.GetAllAssignmentTemplateInfos(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllAssignmentTemplateInfos(_credentials, session);
         }
 
         public override AssignmentTemplateCollection FindAllAssignmentTemplates(DBSession session, int incidentTemplateId)
         {
-            AssignmentTemplateCollection result = SecureDelegator.FindAllAssignmentTemplates(_credentials, session, incidentTemplateId);
-            return result;
+            return SecureDelegator.FindAllAssignmentTemplates(_credentials, session, incidentTemplateId);
         }
 
         public override int GetAssignmentTemplateCount(DBSession session, int incidentTemplateId)
         {
-            int result = SecureDelegator.GetAssignmentTemplateCount(_credentials, session, incidentTemplateId);
-            return result;
+            return SecureDelegator.GetAssignmentTemplateCount(_credentials, session, incidentTemplateId);
         }
 
         public override int GetOpenAssignmentTemplateCount(DBSession session, int incidentTemplateId)
         {
-            int result = SecureDelegator.GetOpenAssignmentTemplateCount(_credentials, session, incidentTemplateId);
-            return result;
+            return SecureDelegator.GetOpenAssignmentTemplateCount(_credentials, session, incidentTemplateId);
         }
 
         #endregion
@@ -1185,33 +1096,28 @@ namespace BrariVan.Business.HelpDesk
  
         public override WorkOrderInfo GetWorkOrderInfo(DBSession session, object id)
         {
-            WorkOrderInfo result = SecureDelegator.GetWorkOrderInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetWorkOrderInfo(_credentials, session, id);
         }
 
 
         public override WorkOrderInfoCollection GetWorkOrderInfos(DBSession session, IdCollection ids)
         {
-            WorkOrderInfoCollection result = SecureDelegator.GetWorkOrderInfos(_credentials, session, ids);
-            return result;
+            return SecureDelegator.GetWorkOrderInfos(_credentials, session, ids);
         }
 
         public override WorkOrder Convert(DBSession session, WorkOrderInfo info)
         {
-            WorkOrder result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
 
         public override bool LockWorkOrder(DBSession session, WorkOrder lockableObject)
         {
-            bool result = SecureDelegator.LockWorkOrder(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.LockWorkOrder(_credentials, session, lockableObject);
         }
 
         public override bool UnlockWorkOrder(DBSession session, WorkOrder lockableObject)
         {
-            bool result = SecureDelegator.UnlockWorkOrder(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.UnlockWorkOrder(_credentials, session, lockableObject);
         }
 
         #endregion
@@ -1219,14 +1125,12 @@ namespace BrariVan.Business.HelpDesk
         #region Assignment
         public override IList GetAssignmentsForIncidentList(DBSession session, IdCollection ids)
         {
-            IList result = SecureDelegator.GetAssignmentsForIncidentList(_credentials, session, ids);
-            return result;
+            return SecureDelegator.GetAssignmentsForIncidentList(_credentials, session, ids);
         }
 
         public override IList GetAssignmentsForTemplateList(DBSession session, IdCollection ids)
         {
-            IList result = SecureDelegator.GetAssignmentsForTemplateList(_credentials, session, ids);
-            return result;
+            return SecureDelegator.GetAssignmentsForTemplateList(_credentials, session, ids);
         }
         #endregion
 
@@ -1234,14 +1138,12 @@ namespace BrariVan.Business.HelpDesk
 
         public override IdCollection BatchUnlockWorkOrders(DBSession session, IdCollection ids)
         {
-            IdCollection result = SecureDelegator.BatchUnlockWorkOrders(_credentials,session, ids);
-            return result;
+            return SecureDelegator.BatchUnlockWorkOrders(_credentials,session, ids);
         }
 
         public override IdCollection BatchLockWorkOrders(DBSession session, IdCollection ids)
         {
-            IdCollection result = SecureDelegator.BatchLockWorkOrders(_credentials, session, ids);
-            return result;
+            return SecureDelegator.BatchLockWorkOrders(_credentials, session, ids);
         }
         #endregion
 
@@ -1249,15 +1151,13 @@ namespace BrariVan.Business.HelpDesk
 
         public override WorkOrderPermission GetWorkOrderPermission(DBSession session, object id)
         {
-            WorkOrderPermission result = SecureDelegator.GetWorkOrderPermission(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetWorkOrderPermission(_credentials, session, id);
         }
 
 
         public override WorkOrderPermissionCollection GetWorkOrderPermissions(DBSession session, IdCollection ids)
         {
-            WorkOrderPermissionCollection result = SecureDelegator.GetWorkOrderPermissions(_credentials, session, ids);
-            return result;
+            return SecureDelegator.GetWorkOrderPermissions(_credentials, session, ids);
         }
         #endregion
 
@@ -1265,20 +1165,17 @@ namespace BrariVan.Business.HelpDesk
 
         public override WorkOrderStatus GetWorkOrderStatus(DBSession session, object id)
         {
-            WorkOrderStatus result = SecureDelegator.GetWorkOrderStatus(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetWorkOrderStatus(_credentials, session, id);
         }
 
         public override WorkOrderStatus GetClosedWorkOrderStatus(DBSession session)
         {
-            WorkOrderStatus result = SecureDelegator.GetClosedWorkOrderStatus(_credentials, session);
-            return result;
+            return SecureDelegator.GetClosedWorkOrderStatus(_credentials, session);
         }
 
         public override WorkOrderStatus GetOpenWorkOrderStatus(DBSession session)
         {
-            WorkOrderStatus result = SecureDelegator.GetOpenWorkOrderStatus(_credentials, session);
-            return result;
+            return SecureDelegator.GetOpenWorkOrderStatus(_credentials, session);
         }
         #endregion
 
@@ -1286,20 +1183,17 @@ namespace BrariVan.Business.HelpDesk
 
         public override WorkOrderType CreateWorkOrderType(DBSession session, WorkOrderType o)
         {
-            WorkOrderType result = SecureDelegator.CreateWorkOrderType(_credentials, session, o);
-            return result;
+            return SecureDelegator.CreateWorkOrderType(_credentials, session, o);
         }
 
         public override WorkOrderTypeCollection GetAllWorkOrderTypes(DBSession session)
         {
-            WorkOrderTypeCollection result = SecureDelegator.GetAllWorkOrderTypes(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllWorkOrderTypes(_credentials, session);
         }
 
         public override WorkOrderTypeInfoCollection GetAllWorkOrderTypeInfos(DBSession session)
         {
-            WorkOrderTypeInfoCollection result = SecureDelegator.GetAllWorkOrderTypeInfos(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllWorkOrderTypeInfos(_credentials, session);
         }
 
         public override void PersistWorkOrderType(DBSession session, WorkOrderType o)
@@ -1309,45 +1203,38 @@ namespace BrariVan.Business.HelpDesk
 
         public override WorkOrderType Convert(DBSession session, WorkOrderTypeInfo info)
         {
-            WorkOrderType result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
        
         public override WorkOrderTypeInfo GetWorkOrderTypeInfo(DBSession session, object id)
         {
-            WorkOrderTypeInfo result = SecureDelegator.GetWorkOrderTypeInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetWorkOrderTypeInfo(_credentials, session, id);
         }
 
         public override WorkOrderTypeCollection GetAllTypes(DBSession session)
         {
-            WorkOrderTypeCollection result = SecureDelegator.GetAllTypes(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllTypes(_credentials, session);
         }
         public override WorkOrderTypeCollection FindWorkOrderTypesByNameAndParent(DBSession session, string name, object parent)
         {
-            WorkOrderTypeCollection result = SecureDelegator.FindWorkOrderTypesByNameAndParent(_credentials, session, name, parent);
-            return result;
+            return SecureDelegator.FindWorkOrderTypesByNameAndParent(_credentials, session, name, parent);
         }
 
         public override WorkOrderTypeCollection FindWorkOrderTypesByNameAndNullParent(DBSession session, string name)
         {
-            WorkOrderTypeCollection result = SecureDelegator.FindWorkOrderTypesByNameAndNullParent(_credentials, session, name);
-            return result;
+            return SecureDelegator.FindWorkOrderTypesByNameAndNullParent(_credentials, session, name);
         }
 
         public override WorkOrderType GetWorkOrderType(DBSession session, string name)
         {
-            WorkOrderType result = SecureDelegator.GetWorkOrderType(_credentials, session, name);
-            return result;
+            return SecureDelegator.GetWorkOrderType(_credentials, session, name);
         }
         #endregion
 
         #region Solution
         public override Solution CreateSolution(DBSession session, Solution o)
         {
-            Solution result = SecureDelegator.CreateSolution(_credentials, session, o);
-            return result;
+            return SecureDelegator.CreateSolution(_credentials, session, o);
         }
 
         public override void PersistSolution(DBSession session, Solution o)
@@ -1357,56 +1244,47 @@ namespace BrariVan.Business.HelpDesk
 
         public override Solution GetSolution(DBSession session, object id)
         {
-            Solution result = SecureDelegator.GetSolution(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetSolution(_credentials, session, id);
         }
 
         public override Solution GetSolution(DBSession session, object id, bool obtainLock)
         {
-            Solution result = SecureDelegator.GetSolution(_credentials, session, id, obtainLock);
-            return result;
+            return SecureDelegator.GetSolution(_credentials, session, id, obtainLock);
         }
         public override SolutionInfo GetSolutionInfo(DBSession session, object id)
         {
-            SolutionInfo result = SecureDelegator.GetSolutionInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetSolutionInfo(_credentials, session, id);
         }
 
         public override Solution Convert(DBSession session, SolutionInfo info)
         {
-            Solution result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
 
         public override SolutionInfoCollection GetAllSolutionInfos(DBSession session)
         {
-            SolutionInfoCollection result = SecureDelegator.GetAllSolutionInfos(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllSolutionInfos(_credentials, session);
         }
 
         public override SolutionCollection GetAllSolutions(DBSession session)
         {
-            SolutionCollection result = SecureDelegator.GetAllSolutions(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllSolutions(_credentials, session);
         }
         public override bool LockSolution(DBSession session, Solution lockableObject)
         {
-            bool result = SecureDelegator.LockSolution(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.LockSolution(_credentials, session, lockableObject);
         }
 
         public override bool UnlockSolution(DBSession session, Solution lockableObject)
         {
-            bool result = SecureDelegator.UnlockSolution(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.UnlockSolution(_credentials, session, lockableObject);
         }
         #endregion
 
         #region ServiceLevelAgreement
         public override ServiceLevelAgreement CreateServiceLevelAgreement(DBSession session, ServiceLevelAgreement o)
         {
-            ServiceLevelAgreement result = SecureDelegator.CreateServiceLevelAgreement(_credentials, session, o);
-            return result;
+            return SecureDelegator.CreateServiceLevelAgreement(_credentials, session, o);
         }
 
         public override void PersistServiceLevelAgreement(DBSession session, ServiceLevelAgreement o)
@@ -1417,38 +1295,32 @@ namespace BrariVan.Business.HelpDesk
 
         public override ServiceLevelAgreement GetServiceLevelAgreement(DBSession session, object id)
         {
-            ServiceLevelAgreement result = SecureDelegator.GetServiceLevelAgreement(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetServiceLevelAgreement(_credentials, session, id);
         }
 
         public override ServiceLevelAgreement Convert(DBSession session, ServiceLevelAgreementInfo info)
         {
-            ServiceLevelAgreement result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
 
         public override ServiceLevelAgreementCollection GetAllServiceLevelAgreements(DBSession session)
         {
-            ServiceLevelAgreementCollection result = SecureDelegator.GetAllServiceLevelAgreements(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllServiceLevelAgreements(_credentials, session);
         }
 
         public override ServiceLevelAgreementInfoCollection GetAllServiceLevelAgreementInfos(DBSession session)
         {
-            ServiceLevelAgreementInfoCollection result = SecureDelegator.GetAllServiceLevelAgreementInfos(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllServiceLevelAgreementInfos(_credentials, session);
         }
 
         public override ServiceLevelAgreementInfo GetServiceLevelAgreementInfo(DBSession session, object id)
         {
-            ServiceLevelAgreementInfo result = SecureDelegator.GetServiceLevelAgreementInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetServiceLevelAgreementInfo(_credentials, session, id);
         }
 
         public override ServiceLevelAgreementCollection FindSlaByName(DBSession session, string slaName)
         {
-            ServiceLevelAgreementCollection result = SecureDelegator.FindSlaByName(_credentials, session, slaName);
-            return result;
+            return SecureDelegator.FindSlaByName(_credentials, session, slaName);
         }
 
         #endregion
@@ -1456,8 +1328,7 @@ namespace BrariVan.Business.HelpDesk
         #region KnowledgeBaseType
         public override KnowledgeBaseType CreateKnowledgeBaseType(DBSession session, KnowledgeBaseType o)
         {
-            KnowledgeBaseType result = SecureDelegator.CreateKnowledgeBaseType(_credentials, session, o);
-            return result;
+            return SecureDelegator.CreateKnowledgeBaseType(_credentials, session, o);
         }
 
         public override void PersistKnowledgeBaseType(DBSession session, KnowledgeBaseType o)
@@ -1472,63 +1343,53 @@ namespace BrariVan.Business.HelpDesk
 
         public override KnowledgeBaseType GetKnowledgeBaseType(DBSession session, object id)
         {
-            KnowledgeBaseType result = SecureDelegator.GetKnowledgeBaseType(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetKnowledgeBaseType(_credentials, session, id);
         }
 
         public override KnowledgeBaseType GetKnowledgeBaseType(DBSession session, object id, bool obtainLock)
         {
-            KnowledgeBaseType result = SecureDelegator.GetKnowledgeBaseType(_credentials, session, id, obtainLock);
-            return result;
+            return SecureDelegator.GetKnowledgeBaseType(_credentials, session, id, obtainLock);
         }
 
         public override KnowledgeBaseType Convert(DBSession session, KnowledgeBaseTypeInfo info)
         {
-            KnowledgeBaseType result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
 
         public override KnowledgeBaseTypeCollection GetAllKnowledgeBaseTypes(DBSession session)
         {
-            KnowledgeBaseTypeCollection result = SecureDelegator.GetAllKnowledgeBaseTypes(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllKnowledgeBaseTypes(_credentials, session);
         }
 
         public override bool LockKnowledgeBaseType(DBSession session, KnowledgeBaseType lockableObject)
         {
-            bool result = SecureDelegator.LockKnowledgeBaseType(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.LockKnowledgeBaseType(_credentials, session, lockableObject);
         }
 
         public override bool UnlockKnowledgeBaseType(DBSession session, KnowledgeBaseType lockableObject)
         {
-            bool result = SecureDelegator.UnlockKnowledgeBaseType(_credentials, session, lockableObject);
-            return result;
+            return SecureDelegator.UnlockKnowledgeBaseType(_credentials, session, lockableObject);
         }
         #endregion
         #region WorkOrderStatus
         public override WorkOrderStatus CreateWorkOrderStatus(DBSession session, WorkOrderStatus o)
         {
-            WorkOrderStatus result = SecureDelegator.CreateWorkOrderStatus(_credentials, session, o);
-            return result;
+            return SecureDelegator.CreateWorkOrderStatus(_credentials, session, o);
         }
 
         public override WorkOrderStatusCollection GetAllWorkOrderStatuses(DBSession session)
         {
-            WorkOrderStatusCollection result = SecureDelegator.GetAllWorkOrderStatuses(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllWorkOrderStatuses(_credentials, session);
         }
 
         public override WorkOrderStatusInfoCollection GetAllWorkOrderStatusInfos(DBSession session)
         {
-            WorkOrderStatusInfoCollection result = SecureDelegator.GetAllWorkOrderStatusInfos(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllWorkOrderStatusInfos(_credentials, session);
         }
 
         public override WorkOrderStatusCollection GetAllWorkOrderStatusParents(DBSession session)
         {
-            WorkOrderStatusCollection result = SecureDelegator.GetAllWorkOrderStatusParents(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllWorkOrderStatusParents(_credentials, session);
         }
 
         public override void PersistWorkOrderStatus(DBSession session, WorkOrderStatus o)
@@ -1543,20 +1404,17 @@ namespace BrariVan.Business.HelpDesk
 
         public override WorkOrderStatus Convert(DBSession session, WorkOrderStatusInfo info)
         {
-            WorkOrderStatus result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
 
         public override WorkOrderStatusInfo GetWorkOrderStatusInfo(DBSession session, object id)
         {
-            WorkOrderStatusInfo result = SecureDelegator.GetWorkOrderStatusInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetWorkOrderStatusInfo(_credentials, session, id);
         }
 
         public override WorkOrderStatusCollection FindWorkOrderStatusByName(DBSession session, string name)
         {
-            WorkOrderStatusCollection result = SecureDelegator.FindWorkOrderStatusByName(_credentials, session, name);
-            return result;
+            return SecureDelegator.FindWorkOrderStatusByName(_credentials, session, name);
         }
         #endregion
 
@@ -1568,44 +1426,38 @@ namespace BrariVan.Business.HelpDesk
 
         public override WorkOrderLifecycleState GetWorkOrderLifecycleState(DBSession session, object id)
         {
-            WorkOrderLifecycleState result = SecureDelegator.GetWorkOrderLifecycleState(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetWorkOrderLifecycleState(_credentials, session, id);
         }
         #endregion
 
         #region WorkOrderLifecyclePolicy
         public override WorkOrderLifecyclePolicy GetWorkOrderLifecyclePolicy(DBSession session, object id)
         {
-            WorkOrderLifecyclePolicy result = SecureDelegator.GetWorkOrderLifecyclePolicy(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetWorkOrderLifecyclePolicy(_credentials, session, id);
         }
         
         public override WorkOrderLifecyclePolicyCollection GetAllWorkOrderLifecyclePolicies(DBSession session)
         {
-            WorkOrderLifecyclePolicyCollection result = SecureDelegator.GetAllWorkOrderLifecyclePolicies(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllWorkOrderLifecyclePolicies(_credentials, session);
         }
         #endregion
 
         #region SkillRoutingPolicy
         public override SkillRoutingPolicy GetSkillRoutingPolicy(DBSession session, object id)
         {
-            SkillRoutingPolicy result = SecureDelegator.GetSkillRoutingPolicy(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetSkillRoutingPolicy(_credentials, session, id);
         }
         #endregion
 
         #region WorkOrderAutoLogEntry
         public override WorkOrderAutoLogEntryCollection GetAllAutoLogEntries(DBSession session)
         {
-            WorkOrderAutoLogEntryCollection result = SecureDelegator.GetAllAutoLogEntries(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllAutoLogEntries(_credentials, session);
         }
 
         public override AutoLogEntryCollection GetAllWorkOrderAutoLogEntries(DBSession session, int workOrderId)
         {
-            AutoLogEntryCollection result = SecureDelegator.GetAllWorkOrderAutoLogEntries(_credentials, session, workOrderId);
-            return result;
+            return SecureDelegator.GetAllWorkOrderAutoLogEntries(_credentials, session, workOrderId);
         }
         #endregion
 
@@ -1613,20 +1465,17 @@ namespace BrariVan.Business.HelpDesk
 
         public override WorkOrderNote GetWorkOrderNote(DBSession session, object id)
         {
-            WorkOrderNote result = SecureDelegator.GetWorkOrderNote(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetWorkOrderNote(_credentials, session, id);
         }
 
         public override WorkOrderNoteCollection GetWorkOrderNotes(DBSession session, IdCollection ids)
         {
-            WorkOrderNoteCollection result = SecureDelegator.GetWorkOrderNotes(_credentials, session, ids);
-            return result;
+            return SecureDelegator.GetWorkOrderNotes(_credentials, session, ids);
         }
 
         public override WorkOrderNoteCollection GetQueuedMessageNotes(DBSession session)
         {
-            WorkOrderNoteCollection result = SecureDelegator.GetQueuedMessageNotes(_credentials, session);
-            return result;
+            return SecureDelegator.GetQueuedMessageNotes(_credentials, session);
         }
         #endregion
 
@@ -1635,8 +1484,7 @@ namespace BrariVan.Business.HelpDesk
 
         public override WorkOrderNoteCategory CreateWorkOrderNoteCategory(DBSession session, WorkOrderNoteCategory o)
         {
-            WorkOrderNoteCategory result = SecureDelegator.CreateWorkOrderNoteCategory(_credentials, session, o);
-            return result;
+            return SecureDelegator.CreateWorkOrderNoteCategory(_credentials, session, o);
         }
 
         public override void PersistWorkOrderNoteCategory(DBSession session, WorkOrderNoteCategory o)
@@ -1646,64 +1494,54 @@ namespace BrariVan.Business.HelpDesk
 
         public override WorkOrderNoteCategoryCollection GetAllWorkOrderNoteCategories(DBSession session)
         {
-            WorkOrderNoteCategoryCollection result = SecureDelegator.GetAllWorkOrderNoteCategories(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllWorkOrderNoteCategories(_credentials, session);
         }
 
         public override WorkOrderNoteCategory GetWorkOrderNoteCategory(DBSession session, object id)
         {
-            WorkOrderNoteCategory result = SecureDelegator.GetWorkOrderNoteCategory(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetWorkOrderNoteCategory(_credentials, session, id);
         }
 
         public override WorkOrderNoteCategory Convert(DBSession session, WorkOrderNoteCategoryInfo info)
         {
-            WorkOrderNoteCategory result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
 
         public override WorkOrderNoteCategoryCollection FindWorkOrderNoteCategoriesByName(DBSession session, String desc)
         {
-            WorkOrderNoteCategoryCollection result = SecureDelegator.FindWorkOrderNoteCategoriesByName(_credentials, session, desc);
-            return result;
+            return SecureDelegator.FindWorkOrderNoteCategoriesByName(_credentials, session, desc);
         }
 
         public override WorkOrderNoteCategoryInfo GetWorkOrderNoteCategoryInfo(DBSession session, object id)
         {
-            WorkOrderNoteCategoryInfo result = SecureDelegator.GetWorkOrderNoteCategoryInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetWorkOrderNoteCategoryInfo(_credentials, session, id);
         }
         #endregion
 
         #region IssueDescription
         public override IssueDescriptionWorkOrderNoteCategoryCollection GetIssueDescriptionNoteCategories(DBSession session)
         {
-            IssueDescriptionWorkOrderNoteCategoryCollection result = SecureDelegator.GetIssueDescriptionNoteCategories(_credentials, session);
-            return result;
+            return SecureDelegator.GetIssueDescriptionNoteCategories(_credentials, session);
         }
 
         public override IssueDescriptionWorkOrderNoteCategory Convert(DBSession session, IssueDescriptionWorkOrderNoteCategoryInfo info)
         {
-            IssueDescriptionWorkOrderNoteCategory result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
 
         public override IssueDescriptionWorkOrderNoteCategoryInfo GetIssueDescriptionNoteCategoryInfo(DBSession session, object id)
         {
-            IssueDescriptionWorkOrderNoteCategoryInfo result = SecureDelegator.GetIssueDescriptionNoteCategoryInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetIssueDescriptionNoteCategoryInfo(_credentials, session, id);
         }
 
         public override IssueDescriptionWorkOrderNoteCategory GetIssueDescriptionNoteCategory(DBSession session, object id)
         {
-            IssueDescriptionWorkOrderNoteCategory result = SecureDelegator.GetIssueDescriptionNoteCategory(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetIssueDescriptionNoteCategory(_credentials, session, id);
         }
 
         public override IssueDescriptionWorkOrderNoteCategoryCollection FindIssueDescriptionWorkOrderNoteCategoriesByName(DBSession session, String desc)
         {
-            IssueDescriptionWorkOrderNoteCategoryCollection result = SecureDelegator.FindIssueDescriptionWorkOrderNoteCategoriesByName(_credentials, session, desc);
-            return result;
+            return SecureDelegator.FindIssueDescriptionWorkOrderNoteCategoriesByName(_credentials, session, desc);
         }
 
         public override void DeleteIssueDescriptionWorkOrderNoteCategory(DBSession session, IssueDescriptionWorkOrderNoteCategory o)
@@ -1716,32 +1554,27 @@ namespace BrariVan.Business.HelpDesk
 
         public override TechnicianWorkOrderNoteCategoryCollection GetTechnicianNoteCategories(DBSession session)
         {
-            TechnicianWorkOrderNoteCategoryCollection result = SecureDelegator.GetTechnicianNoteCategories(_credentials, session);
-            return result;
+            return SecureDelegator.GetTechnicianNoteCategories(_credentials, session);
         }
 
         public override TechnicianWorkOrderNoteCategory Convert(DBSession session, TechnicianWorkOrderNoteCategoryInfo info)
         {
-            TechnicianWorkOrderNoteCategory result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
 
         public override TechnicianWorkOrderNoteCategoryInfo GetTechnicianNoteCategoryInfo(DBSession session, object id)
         {
-            TechnicianWorkOrderNoteCategoryInfo result = SecureDelegator.GetTechnicianNoteCategoryInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetTechnicianNoteCategoryInfo(_credentials, session, id);
         }
 
         public override TechnicianWorkOrderNoteCategory GetTechnicianNoteCategory(DBSession session, object id)
         {
-            TechnicianWorkOrderNoteCategory result = SecureDelegator.GetTechnicianNoteCategory(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetTechnicianNoteCategory(_credentials, session, id);
         }
 
         public override TechnicianWorkOrderNoteCategoryCollection FindTechnicianWorkOrderNoteCategoriesByName(DBSession session, String desc)
         {
-            TechnicianWorkOrderNoteCategoryCollection result = SecureDelegator.FindTechnicianWorkOrderNoteCategoriesByName(_credentials, session, desc);
-            return result;
+            return SecureDelegator.FindTechnicianWorkOrderNoteCategoriesByName(_credentials, session, desc);
         }
 
         public override void DeleteTechnicianWorkOrderNoteCategory(DBSession session, TechnicianWorkOrderNoteCategory o)
@@ -1753,32 +1586,27 @@ namespace BrariVan.Business.HelpDesk
         #region Resolution
         public override ResolutionWorkOrderNoteCategoryCollection GetResolutionNoteCategories(DBSession session)
         {
-            ResolutionWorkOrderNoteCategoryCollection result = SecureDelegator.GetResolutionNoteCategories(_credentials, session);
-            return result;
+            return SecureDelegator.GetResolutionNoteCategories(_credentials, session);
         }
 
         public override ResolutionWorkOrderNoteCategory Convert(DBSession session, ResolutionWorkOrderNoteCategoryInfo info)
         {
-            ResolutionWorkOrderNoteCategory result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
 
         public override ResolutionWorkOrderNoteCategoryInfo GetResolutionNoteCategoryInfo(DBSession session, object id)
         {
-            ResolutionWorkOrderNoteCategoryInfo result = SecureDelegator.GetResolutionNoteCategoryInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetResolutionNoteCategoryInfo(_credentials, session, id);
         }
 
         public override ResolutionWorkOrderNoteCategory GetResolutionNoteCategory(DBSession session, object id)
         {
-            ResolutionWorkOrderNoteCategory result = SecureDelegator.GetResolutionNoteCategory(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetResolutionNoteCategory(_credentials, session, id);
         }
 
         public override ResolutionWorkOrderNoteCategoryCollection FindResolutionWorkOrderNoteCategoriesByName(DBSession session, String desc)
         {
-            ResolutionWorkOrderNoteCategoryCollection result = SecureDelegator.FindResolutionWorkOrderNoteCategoriesByName(_credentials, session, desc);
-            return result;
+            return SecureDelegator.FindResolutionWorkOrderNoteCategoriesByName(_credentials, session, desc);
         }
 
         public override void DeleteResolutionWorkOrderNoteCategory(DBSession session, ResolutionWorkOrderNoteCategory o)
@@ -1791,28 +1619,24 @@ namespace BrariVan.Business.HelpDesk
         #region WorkOrderAsset
         public override WorkOrderAssetInfo GetWorkOrderAssetInfo(DBSession session, object id)
         {
-            WorkOrderAssetInfo result = SecureDelegator.GetWorkOrderAssetInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetWorkOrderAssetInfo(_credentials, session, id);
         }
         #endregion
 
         #region EmailMonitorAddress
         public override EmailMonitorAddress GetEmailMonitorAddress(DBSession session, object id)
         {
-            EmailMonitorAddress result = SecureDelegator.GetEmailMonitorAddress(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetEmailMonitorAddress(_credentials, session, id);
         }
 
         public override EmailMonitorAddressInfo GetEmailMonitorAddressInfo(DBSession session, object id)
         {
-            EmailMonitorAddressInfo result = SecureDelegator.GetEmailMonitorAddressInfo(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetEmailMonitorAddressInfo(_credentials, session, id);
         }
 
         public override EmailMonitorAddress Convert(DBSession session, EmailMonitorAddressInfo info)
         {
-            EmailMonitorAddress result = SecureDelegator.Convert(_credentials, session, info);
-            return result;
+            return SecureDelegator.Convert(_credentials, session, info);
         }
 
         public override void PersistEmailMonitorAddress(DBSession session, EmailMonitorAddress o)
@@ -1827,46 +1651,39 @@ namespace BrariVan.Business.HelpDesk
 
         public override EmailMonitorAddressCollection GetAllEmailMonitorAddresses(DBSession session)
         {
-            EmailMonitorAddressCollection result = SecureDelegator.GetAllEmailMonitorAddresses(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllEmailMonitorAddresses(_credentials, session);
         }
 
         public override EmailMonitorAddressInfoCollection GetAllEmailMonitorAddressInfos(DBSession session)
         {
-            EmailMonitorAddressInfoCollection result = SecureDelegator.GetAllEmailMonitorAddressInfos(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllEmailMonitorAddressInfos(_credentials, session);
         }
 
         public override EmailMonitorAddressCollection FindEmailMonitorAddressesByEmailAddress(DBSession session, string emailAddress)
         {
-            EmailMonitorAddressCollection result = SecureDelegator.FindEmailMonitorAddressesByEmailAddress(_credentials, session, emailAddress);
-            return result;
+            return SecureDelegator.FindEmailMonitorAddressesByEmailAddress(_credentials, session, emailAddress);
         }
 
         public override EmailMonitorAddressCollection FindEmailMonitorAddressesByDisplayName(DBSession session, string name)
         {
-            EmailMonitorAddressCollection result = SecureDelegator.FindEmailMonitorAddressesByDisplayName(_credentials, session, name);
-            return result;
+            return SecureDelegator.FindEmailMonitorAddressesByDisplayName(_credentials, session, name);
         }
         #endregion
 
         #region EmailRequestPolicy
         public override EmailRequestPolicy GetEmailRequestPolicy(DBSession session, object id)
         {
-            EmailRequestPolicy result = SecureDelegator.GetEmailRequestPolicy(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetEmailRequestPolicy(_credentials, session, id);
         }
 
         public override EmailRequestPolicyCollection FindEmailRequestPoliciesByName(DBSession session, string policyName)
         {
-            EmailRequestPolicyCollection result = SecureDelegator.FindEmailRequestPoliciesByName(_credentials, session, policyName);
-            return result;
+            return SecureDelegator.FindEmailRequestPoliciesByName(_credentials, session, policyName);
         }
 
         public override EmailRequestPolicyCollection FindAllEnabledEmailRequestPolicies(DBSession session)
         {
-            EmailRequestPolicyCollection result = SecureDelegator.FindAllEnabledEmailRequestPolicies(_credentials, session);
-            return result;
+            return SecureDelegator.FindAllEnabledEmailRequestPolicies(_credentials, session);
         }
         #endregion
 
@@ -1874,16 +1691,14 @@ namespace BrariVan.Business.HelpDesk
 
         public override OperatingSchedule GetMasterSchedule(DBSession session)
         {
-            OperatingSchedule result = SecureDelegator.GetMasterSchedule(_credentials, session);
-            return result;
+            return SecureDelegator.GetMasterSchedule(_credentials, session);
         }
         #endregion
 
         #region Template
         public override Template GetTemplate(DBSession session, string templateName, int recipientType)
         {
-            Template result = SecureDelegator.GetTemplate(_credentials, session,templateName, recipientType);
-            return result;
+            return SecureDelegator.GetTemplate(_credentials, session,templateName, recipientType);
         }
         #endregion
 
@@ -1891,22 +1706,19 @@ namespace BrariVan.Business.HelpDesk
 
         public override RulesPolicyCollection FindRulesPolicies(DBSession session, string context, string name)
         {
-            RulesPolicyCollection result = SecureDelegator.FindRulesPolicies(_credentials, session, context, name);
-            return result;
+            return SecureDelegator.FindRulesPolicies(_credentials, session, context, name);
         }
         #endregion
 
         #region TaskBrowse
         public override int GetTaskBrowseViewCount(DBSession session)
         {
-            int result = SecureDelegator.GetTaskBrowseViewCount(_credentials, session);
-            return result;
+            return SecureDelegator.GetTaskBrowseViewCount(_credentials, session);
         }
 
         public override IList GetTaskBrowseViews(DBSession session, IList parameters, IList orders, int pageSize, int pageNum)
         {
-            IList result = SecureDelegator.GetTaskBrowseViews(_credentials, session,parameters, orders, pageSize, pageNum);
-            return result;
+            return SecureDelegator.GetTaskBrowseViews(_credentials, session,parameters, orders, pageSize, pageNum);
         }
         #endregion
 
@@ -1914,8 +1726,7 @@ namespace BrariVan.Business.HelpDesk
 
         public override WorkOrderSchedule GetWorkOrderSchedule(DBSession session, object id)
         {
-            WorkOrderSchedule result = SecureDelegator.GetWorkOrderSchedule(_credentials, session, id);
-            return result;
+            return SecureDelegator.GetWorkOrderSchedule(_credentials, session, id);
         }
 
         public override void DeleteWorkOrderSchedule(DBSession session, WorkOrderSchedule o)
@@ -1930,8 +1741,7 @@ namespace BrariVan.Business.HelpDesk
 
         public override WorkOrderScheduleCollection GetAllEnabledWorkOrderSchedules(DBSession session)
         {
-            WorkOrderScheduleCollection result = SecureDelegator.GetAllEnabledWorkOrderSchedules(_credentials, session);
-            return result;
+            return SecureDelegator.GetAllEnabledWorkOrderSchedules(_credentials, session);
         }
 
         #endregion
