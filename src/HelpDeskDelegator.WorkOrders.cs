@@ -231,7 +231,7 @@ namespace BrariVan.Business.HelpDesk
             WorkOrder workOrder = FindWorkOrder<WorkOrder>(dbSession, workOrderId);
             ILocalizer localizer = Localization.GetDefaultLocalizer();
             StringBuilder html = new StringBuilder("<div class=\"workOrderPreview\">");
-            html.AppendFormat("<h1>{0} {1}: {2}</h1><table>", WebUtility.HtmlEncode(localizer[workOrder is Assignment ? 5041 : 5040]), workOrderId, WebUtility.HtmlEncode(workOrder.Summary));
+            html.AppendFormat("<h1>{0} {1}: {2}</h1><table>", WebUtility.HtmlEncode(localizer[workOrder is Assignment ? HelpDeskNotificationTemplateTokenMap.AssignmentMetadataId : HelpDeskNotificationTemplateTokenMap.WorkOrderMetadataId]), workOrderId, WebUtility.HtmlEncode(workOrder.Summary));
             AppendPreviewRow(html, localizer[HelpDeskConstants.StatusMetadataId], workOrder.Status == null ? null : workOrder.Status.LocalizedName);
             AppendPreviewRow(html, localizer[HelpDeskConstants.RequestorMetadataId], workOrder.Requestor == null ? null : workOrder.Requestor.Name);
             AppendPreviewRow(html, localizer[HelpDeskConstants.PriorityMetadataId], workOrder.Priority == null ? null : workOrder.Priority.Name);
@@ -366,7 +366,7 @@ namespace BrariVan.Business.HelpDesk
             {
                 SecurableOperation operation = category is IssueDescriptionWorkOrderNoteCategory ? HelpDeskSecurableOperations.AddOnTheFlyIssueDescriptionCategory
                     : category is ResolutionWorkOrderNoteCategory ? HelpDeskSecurableOperations.AddOnTheFlyResolutionNoteCategory
-                    : (SecurableOperation)HelpDeskSecurableOperations.AddOnTheFlyTechnicianNoteCategory;
+                    : HelpDeskSecurableOperations.AddOnTheFlyTechnicianNoteCategory;
                 added.Add(new KeyValuePair<SecurableOperation, Action>(operation, () => WorkOrderNoteCategoryDAO.Instance().Persist(session, category)));
             }
             foreach (KeyValuePair<SecurableOperation, Action> item in added)

@@ -34,8 +34,8 @@ namespace BrariVan.Business.HelpDesk
         private const int PublicMetadataId = 5043;
         private const int EditedMetadataId = 5044;
         private const int ByMetadataId = 5045;
-        private const int WorkOrderMetadataId = 5040;
-        private const int AssignmentMetadataId = 5041;
+        internal const int WorkOrderMetadataId = 5040;
+        internal const int AssignmentMetadataId = 5041;
         
         protected DBSession _dbSession;
         protected WorkOrder _workOrder;
@@ -421,8 +421,7 @@ namespace BrariVan.Business.HelpDesk
         /// <returns>the description (Issue Description Notes) for the work order</returns>
         private String GetDescription()
         {
-            String description = GetNotes(_workOrder.IssueDescriptionNotes);
-            return description;
+            return GetNotes(_workOrder.IssueDescriptionNotes);
         }
 
         /// <summary>
@@ -431,8 +430,7 @@ namespace BrariVan.Business.HelpDesk
         /// <returns>the resolution (Resolution Notes) for the work order</returns>
         private String GetResolution()
         {
-            string resolutionNotes = GetNotes(_workOrder.ResolutionNotes);
-            return resolutionNotes;
+            return GetNotes(_workOrder.ResolutionNotes);
         }
 
         /// <summary>
@@ -441,8 +439,7 @@ namespace BrariVan.Business.HelpDesk
         /// <returns>the technician notes for the work order</returns>
         private string GetTechnicianNotes()
         {
-            string technicianNotes = GetNotes(_workOrder.TechnicianNotes);
-            return technicianNotes;
+            return GetNotes(_workOrder.TechnicianNotes);
         }
 
         /// <summary>
@@ -451,8 +448,7 @@ namespace BrariVan.Business.HelpDesk
         /// <returns>the notification messages for the work order</returns>
         private string GetNotificationMessageNotes()
         {
-            string notificationMessages = GetNotes(_workOrder.EmailMessageNotes);
-            return notificationMessages;
+            return GetNotes(_workOrder.EmailMessageNotes);
         }
 
         /// <summary>
@@ -1085,9 +1081,7 @@ namespace BrariVan.Business.HelpDesk
 
             // The full date/time pattern of the recipient's culture is used, so the output carries
             // the long day and month names and the seconds of that culture, not the short pattern.
-            String formattedDateTime = dateTime.ToString(_cultureInfo.DateTimeFormat.FullDateTimePattern);
-
-            return formattedDateTime;
+            return dateTime.ToString(_cultureInfo.DateTimeFormat.FullDateTimePattern);
         }
         
         /// <summary>

@@ -127,9 +127,7 @@ namespace BrariVan.Business.HelpDesk
       Template template = HelpDeskNotifier.GetTemplate(dbSession, "ManualNotification", RecipientType.Requestor);
 
       MessageBuilder messageBuilder = HelpDeskNotifier.GetPlainTextEmailMessageBuilder(dbSession, workOrder, requestForChange, null, template, toAddress, RecipientType.Requestor);
-      Message message = messageBuilder.BuildMessage();
-
-      return message;
+      return messageBuilder.BuildMessage();
     }
 
     public static void SendRequestorManualEmail(DBSession dbSession, WorkOrder workOrder, RequestForChange requestForChange)
@@ -159,9 +157,7 @@ namespace BrariVan.Business.HelpDesk
       Template template = HelpDeskNotifier.GetTemplate(dbSession, "ManualNotification", RecipientType.AssignedTechnician);
 
       MessageBuilder messageBuilder = HelpDeskNotifier.GetPlainTextEmailMessageBuilder(dbSession, workOrder, requestForChange, null, template, toAddress, RecipientType.AssignedTechnician);
-      Message message = messageBuilder.BuildMessage();
-
-      return message;
+      return messageBuilder.BuildMessage();
     }
 
     public static void SendAssignedTechnicianManualEmail(DBSession dbSession, WorkOrder workOrder, RequestForChange requestForChange)
@@ -194,9 +190,7 @@ namespace BrariVan.Business.HelpDesk
       Template template = HelpDeskNotifier.GetTemplate(dbSession, "ManualNotification", RecipientType.AssignedTechnician);
 
       MessageBuilder messageBuilder = HelpDeskNotifier.GetTextMessageBuilder(dbSession, workOrder, requestForChange, null, template, toAddress, RecipientType.AssignedTechnician, maximumMessageLength);
-      Message message = messageBuilder.BuildMessage();
-
-      return message;
+      return messageBuilder.BuildMessage();
     }
 
     public static void SendAssignedTechnicianManualTextMessage(DBSession dbSession, WorkOrder workOrder, RequestForChange requestForChange)
@@ -253,9 +247,7 @@ namespace BrariVan.Business.HelpDesk
       RecipientType recipientType)
     {
       ToAddressCollection toAddressCollection = ToAddressCollection.ConvertToCollection(toAddress);
-      MessageBuilder messageBuilder = HelpDeskNotifier.GetPlainTextEmailMessageBuilder(dbSession, workOrder, requestForChange, fromAddress, template, toAddressCollection, recipientType);
-
-      return messageBuilder;
+      return HelpDeskNotifier.GetPlainTextEmailMessageBuilder(dbSession, workOrder, requestForChange, fromAddress, template, toAddressCollection, recipientType);
     }
 
     public static MessageBuilder GetPlainTextEmailMessageBuilder(DBSession dbSession,
@@ -269,9 +261,7 @@ namespace BrariVan.Business.HelpDesk
       HelpDeskNotificationTemplateTokenMap notificationMap = new HelpDeskNotificationTemplateTokenMap(dbSession, workOrder, requestForChange, recipientType);
       // The last argument, false, marks this builder as the e-mail variant. GetTextMessageBuilder
       // passes true. Work order attachments are passed through.
-      MessageBuilder messageBuilder = new TemplateMessageBuilder(dbSession, fromAddress, toAddressCollection, template, notificationMap, workOrder.Attachments, "IncidentRepository", false);
-
-      return messageBuilder;
+      return new TemplateMessageBuilder(dbSession, fromAddress, toAddressCollection, template, notificationMap, workOrder.Attachments, "IncidentRepository", false);
     }
 
     public static MessageBuilder GetTextMessageBuilder(DBSession dbSession,
@@ -317,9 +307,7 @@ namespace BrariVan.Business.HelpDesk
         recipientType,
         maxMessageLength);
 
-      Message message = messageBuilder.BuildMessage();
-
-      return message;
+      return messageBuilder.BuildMessage();
     }
 
     protected void NotifyViaEmail(Template template, ToAddress toAddress, RecipientType recipientType)
@@ -454,12 +442,12 @@ namespace BrariVan.Business.HelpDesk
           {
             case RecipientType.AssignedTechnician:
               Log.Error("Notification not sent to technician because address was not valid.  Address: {0} Name: {1}", toAddress.Address, toAddress.DisplayName);
-              SystemLogHelper.Create(this.SystemLogContext, EventType.Error, 6814, toAddress.Address, toAddress.DisplayName);
+              SystemLogHelper.Create(this.SystemLogContext, EventType.Error, HelpDeskConstants.InvalidTechnicianEmailMetadataId, toAddress.Address, toAddress.DisplayName);
               break;
 
             case RecipientType.Requestor:
               Log.Error("Notification not sent to user because address was not valid.  Address: {0} Name: {1}", toAddress.Address, toAddress.DisplayName);
-              SystemLogHelper.Create(this.SystemLogContext, EventType.Error, 6464, toAddress.Address, toAddress.DisplayName);
+              SystemLogHelper.Create(this.SystemLogContext, EventType.Error, HelpDeskConstants.InvalidUserEmailMetadataId, toAddress.Address, toAddress.DisplayName);
               break;
 
             default:
@@ -477,13 +465,13 @@ namespace BrariVan.Business.HelpDesk
       // Reads Policy.Name, so Policy must not be null whenever a message is actually sent or
       // queued.
       Log.Debug("Notification sent. Work Order ID: {0} Policy Name: {1} Event: {2} Recipient: {3} Address: {4}", this.WorkOrder.Id.ToString(), this.Policy.Name, template.LocalizedName, toAddress.DisplayName, toAddress.Address);
-      SystemLogHelper.Create(this.SystemLogContext, EventType.Information, 6825, this.WorkOrder.Id.ToString(), this.Policy.Name, template.LocalizedName, toAddress.DisplayName, toAddress.Address);
+      SystemLogHelper.Create(this.SystemLogContext, EventType.Information, HelpDeskConstants.NotificationSentMetadataId, this.WorkOrder.Id.ToString(), this.Policy.Name, template.LocalizedName, toAddress.DisplayName, toAddress.Address);
     }
 
     private void LogNotificationQueued(Template template, ToAddress toAddress)
     {
       Log.Debug("Notification queued. Work Order ID: {0} Policy Name: {1} Event: {2} Recipient: {3} Address: {4}", this.WorkOrder.Id.ToString(), this.Policy.Name, template.LocalizedName, toAddress.DisplayName, toAddress.Address);
-      SystemLogHelper.Create(this.SystemLogContext, EventType.Information, 6823, this.WorkOrder.Id.ToString(), this.Policy.Name, template.LocalizedName, toAddress.DisplayName, toAddress.Address);
+      SystemLogHelper.Create(this.SystemLogContext, EventType.Information, HelpDeskConstants.NotificationQueuedMetadataId, this.WorkOrder.Id.ToString(), this.Policy.Name, template.LocalizedName, toAddress.DisplayName, toAddress.Address);
     }
 
     protected abstract Message GetEmailMessage(Template template, ToAddress toAddress, RecipientType recipientType);

@@ -81,9 +81,7 @@ namespace BrariVan.Business.HelpDesk
                 var hour = int.Parse(_workOrderLifecycleConfig.GetAttributeValue(MonitoringCycleParameterName, MonitoringThreadThresholdHoursAttributeName));
                 var minute = int.Parse(_workOrderLifecycleConfig.GetAttributeValue(MonitoringCycleParameterName, MonitoringThreadThresholdMinutesAttributeName));
                 // For example, days 1, hours 2, minutes 30 give a threshold of 1.02:30:00.
-                var monitoringThreshold = new TimeSpan(day, hour, minute, 0);
-
-                return monitoringThreshold;
+                return new TimeSpan(day, hour, minute, 0);
             }
             set
             {
