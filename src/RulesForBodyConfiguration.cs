@@ -119,7 +119,7 @@ namespace BrariVan.Business.HelpDesk
             ConfigurationSection section = this.ComponentRootSection.GetSubsection(_defaultRulesSection); //Rules
             if(section != null)
             {
-                if((ListConfigurationParameter)section.GetParameter(_defaultRulesBodySection) != null)
+                if(section.GetParameter(_defaultRulesBodySection) != null)
                 {
                     ListConfigurationParameter rulesBodyNodeList = (ListConfigurationParameter)section.GetParameter(_defaultRulesBodySection);
                     if(rulesBodyNodeList != null)

@@ -528,13 +528,13 @@ namespace BrariVan.Business.HelpDesk
 		/// Each call connects, persists and saves one entry by itself, so a failure midway leaves
 		/// the earlier keys created. The last entry built stays in _configurationEntry.
 		/// </summary>
-		private void CreateConfigurationEntryObject( string _configurationEntryKey, bool _dataType )
+		private void CreateConfigurationEntryObject( string configurationEntryKey, bool isTextEntry )
 		{
 			using( _dbSession = _dbSession.Connect() )
 			{
                 _configurationEntry = new ConfigurationEntry();
-                _configurationEntry.Key = _configurationEntryKey;
-				if( _dataType )
+                _configurationEntry.Key = configurationEntryKey;
+				if( isTextEntry )
 				{
 					_configurationEntry.Value = String.Empty;
 					_configurationEntry.ConfigurationDataType = ConfigurationDataTypeDAO.Instance().GetTextDataType( _dbSession );
@@ -574,7 +574,7 @@ namespace BrariVan.Business.HelpDesk
 				using( _dbSession = _dbSession.Connect() )
 				{
 					_taskSummaryEntry = RetreiveConfigurationEntryObject( _taskSummaryKey );
-					_taskSummaryEntry.Value = String.IsNullOrEmpty( _workOrderSummary ) ? String.Empty : _workOrderSummary.ToString();
+					_taskSummaryEntry.Value = String.IsNullOrEmpty( _workOrderSummary ) ? String.Empty : _workOrderSummary;
 				}
 			}
 
@@ -583,7 +583,7 @@ namespace BrariVan.Business.HelpDesk
 				using( _dbSession = _dbSession.Connect() )
 				{
 					_taskTypeEntry = RetreiveConfigurationEntryObject( _taskTypeKey );
-					_taskTypeEntry.Value = String.IsNullOrEmpty( _taskType ) ? String.Empty : _taskType.ToString();
+					_taskTypeEntry.Value = String.IsNullOrEmpty( _taskType ) ? String.Empty : _taskType;
 				}
 			}
 
@@ -592,7 +592,7 @@ namespace BrariVan.Business.HelpDesk
 				using( _dbSession = _dbSession.Connect() )
 				{
 					_subTaskTypeEntry = RetreiveConfigurationEntryObject( _subTaskTypeKey );
-					_subTaskTypeEntry.Value = String.IsNullOrEmpty( _subTaskType ) ? String.Empty : _subTaskType.ToString();
+					_subTaskTypeEntry.Value = String.IsNullOrEmpty( _subTaskType ) ? String.Empty : _subTaskType;
 				}
 			}
 
@@ -601,7 +601,7 @@ namespace BrariVan.Business.HelpDesk
 				using( _dbSession = _dbSession.Connect() )
 				{
 					_categoryEntry = RetreiveConfigurationEntryObject( _categoryKey );
-					_categoryEntry.Value = String.IsNullOrEmpty( _category ) ? String.Empty : _category.ToString();
+					_categoryEntry.Value = String.IsNullOrEmpty( _category ) ? String.Empty : _category;
 				}
 			}
 
@@ -647,7 +647,7 @@ namespace BrariVan.Business.HelpDesk
 				using( _dbSession = _dbSession.Connect() )
 				{
 					_taskDescriptionEntry = RetreiveConfigurationEntryObject( _taskDescriptionKey );
-					_taskDescriptionEntry.ValueExtension = String.IsNullOrEmpty( _description ) ? String.Empty : _description.ToString();
+					_taskDescriptionEntry.ValueExtension = String.IsNullOrEmpty( _description ) ? String.Empty : _description;
 				}
 			}
 
@@ -660,7 +660,7 @@ namespace BrariVan.Business.HelpDesk
 					_notifyDaysLicPendEntry = RetreiveConfigurationEntryObject( _notifyDaysLicPendKey );
 					// Negative values are stored as 0. For example, -5 is saved as "0" and 30 as
 					// "30". The property itself keeps -5 until the next load.
-					_notifyDaysLicPendEntry.Value = _notifyDays < 0 ? ( 0 ).ToString() : _notifyDays.ToString();
+					_notifyDaysLicPendEntry.Value = _notifyDays < 0 ? "0" : _notifyDays.ToString();
 				}
 			}
 
@@ -670,7 +670,7 @@ namespace BrariVan.Business.HelpDesk
 				{
 					_usageLevelEntry = RetreiveConfigurationEntryObject( _usageLevelKey );
 					// Negative values are clamped to 0 in the same way as the notify days.
-					_usageLevelEntry.Value = _notifyUsageLevel < 0 ? ( 0 ).ToString() : _notifyUsageLevel.ToString();
+					_usageLevelEntry.Value = _notifyUsageLevel < 0 ? "0" : _notifyUsageLevel.ToString();
 				}
 			}
 
@@ -681,9 +681,9 @@ namespace BrariVan.Business.HelpDesk
 			}
 		}
 
-		private ConfigurationEntry RetreiveConfigurationEntryObject( string _configurationEntryKey )
+		private ConfigurationEntry RetreiveConfigurationEntryObject( string configurationEntryKey )
 		{
-			return ConfigurationEntryDAO.Instance().GetConfigurationEntryByKeyName( _dbSession, _configurationEntryKey );
+			return ConfigurationEntryDAO.Instance().GetConfigurationEntryByKeyName( _dbSession, configurationEntryKey );
 		}
 
 		public override ConfigurationDataHandler GetDefaultValues()
