@@ -15,7 +15,6 @@ namespace BrariVan.Business.HelpDesk
     using BrariVan.Framework.ErrorHandling;
     using System.Resources;
     using BrariVan.Core.Localization;
-    using Hashtable = System.Collections.SortedList;
     using System.Collections.Generic;
     using BrariVan.Business.Inventory;
     using BrariVan.Core.BOM.Administration;

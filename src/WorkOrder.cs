@@ -20,7 +20,6 @@ using BrariVan.Core.SystemNotification;
 using BrariVan.Framework.ErrorHandling;
 using BrariVan.Utility.Common;
 using BrariVan.Utility.Encryption;
-using Hashtable = System.Collections.SortedList;
 using ICollection = System.Collections.ICollection;
 using WorkOrder = BrariVan.Core.BOM.HelpDesk.WorkOrder;
 
