@@ -19,28 +19,28 @@ namespace BrariVan.Business.HelpDesk.Tests
         [Fact]
         public void EachKindSeesOnlyItsOwnCategories()
         {
-            WorkOrderNoteCategory issue = _helpDesk.CreateWorkOrderNoteCategory(_session, new IssueDescriptionWorkOrderNoteCategory { Description = "J10 Phone" });
-            WorkOrderNoteCategory technician = _helpDesk.CreateWorkOrderNoteCategory(_session, new TechnicianWorkOrderNoteCategory { Description = "J10 Phone" });
-            WorkOrderNoteCategory resolution = _helpDesk.CreateWorkOrderNoteCategory(_session, new ResolutionWorkOrderNoteCategory { Description = "J10 Phone" });
+            WorkOrderNoteCategory issue = _helpDesk.CreateWorkOrderNoteCategory(_session, new IssueDescriptionWorkOrderNoteCategory { Description = "Category Phone" });
+            WorkOrderNoteCategory technician = _helpDesk.CreateWorkOrderNoteCategory(_session, new TechnicianWorkOrderNoteCategory { Description = "Category Phone" });
+            WorkOrderNoteCategory resolution = _helpDesk.CreateWorkOrderNoteCategory(_session, new ResolutionWorkOrderNoteCategory { Description = "Category Phone" });
 
-            Assert.Equal(new[] { issue, technician, resolution }, _helpDesk.FindWorkOrderNoteCategoriesByName(_session, "j10 phone"));
-            Assert.Equal(new[] { issue }, _helpDesk.FindIssueDescriptionWorkOrderNoteCategoriesByName(_session, "J10 Phone"));
-            Assert.Equal(new[] { technician }, _helpDesk.FindTechnicianWorkOrderNoteCategoriesByName(_session, "J10 Phone"));
-            Assert.Equal(new[] { resolution }, _helpDesk.FindResolutionWorkOrderNoteCategoriesByName(_session, "J10 Phone"));
+            Assert.Equal(new[] { issue, technician, resolution }, _helpDesk.FindWorkOrderNoteCategoriesByName(_session, "category phone"));
+            Assert.Equal(new[] { issue }, _helpDesk.FindIssueDescriptionWorkOrderNoteCategoriesByName(_session, "Category Phone"));
+            Assert.Equal(new[] { technician }, _helpDesk.FindTechnicianWorkOrderNoteCategoriesByName(_session, "Category Phone"));
+            Assert.Equal(new[] { resolution }, _helpDesk.FindResolutionWorkOrderNoteCategoriesByName(_session, "Category Phone"));
             Assert.Contains(resolution, _helpDesk.GetResolutionNoteCategories(_session));
             Assert.DoesNotContain(_helpDesk.GetTechnicianNoteCategories(_session), row => row.Id == issue.Id);
             Assert.Null(_helpDesk.GetTechnicianNoteCategory(_session, issue.Id));
             Assert.Same(issue, _helpDesk.Convert(_session, _helpDesk.GetIssueDescriptionNoteCategoryInfo(_session, issue.Id)));
             Assert.Same(technician, _helpDesk.Convert(_session, _helpDesk.GetTechnicianNoteCategoryInfo(_session, technician.Id)));
             Assert.Same(resolution, _helpDesk.Convert(_session, _helpDesk.GetResolutionNoteCategoryInfo(_session, resolution.Id)));
-            Assert.Equal("J10 Phone", _helpDesk.GetWorkOrderNoteCategoryInfo(_session, resolution.Id).Description);
+            Assert.Equal("Category Phone", _helpDesk.GetWorkOrderNoteCategoryInfo(_session, resolution.Id).Description);
             Assert.Same(issue, _helpDesk.Convert(_session, _helpDesk.GetWorkOrderNoteCategoryInfo(_session, issue.Id)));
         }
 
         [Fact]
         public void DeletingACategoryInUseLeavesItsNotesWithout()
         {
-            TechnicianWorkOrderNoteCategory category = (TechnicianWorkOrderNoteCategory)_helpDesk.CreateWorkOrderNoteCategory(_session, new TechnicianWorkOrderNoteCategory { Description = "J10 Visit" });
+            TechnicianWorkOrderNoteCategory category = (TechnicianWorkOrderNoteCategory)_helpDesk.CreateWorkOrderNoteCategory(_session, new TechnicianWorkOrderNoteCategory { Description = "Category Visit" });
             Incident incident = new Incident { Summary = "Noted" };
             incident.Notes.Add(new TechnicianWorkOrderNote { Text = "Went on site", Category = category });
             _helpDesk.PersistWorkOrder(_session, incident);
@@ -49,7 +49,7 @@ namespace BrariVan.Business.HelpDesk.Tests
             _helpDesk.DeleteTechnicianWorkOrderNoteCategory(_session, category);
 
             Assert.Null(_helpDesk.GetWorkOrderNoteCategory(_session, category.Id));
-            Assert.Empty(_helpDesk.FindTechnicianWorkOrderNoteCategoriesByName(_session, "J10 Visit"));
+            Assert.Empty(_helpDesk.FindTechnicianWorkOrderNoteCategoriesByName(_session, "Category Visit"));
             Assert.Null(_helpDesk.GetWorkOrderNote(_session, noteId).Category);
         }
     }

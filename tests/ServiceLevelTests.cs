@@ -21,11 +21,11 @@ namespace BrariVan.Business.HelpDesk.Tests
         [Fact]
         public void AgreementsAndSchedulesAreStoredFoundAndDeleted()
         {
-            ServiceLevelAgreement gold = _helpDesk.CreateServiceLevelAgreement(_session, new ServiceLevelAgreement { Name = "J11 Gold", ResponseHours = 4 });
-            Assert.Equal(new[] { gold }, _helpDesk.FindSlaByName(_session, "j11 gold"));
+            ServiceLevelAgreement gold = _helpDesk.CreateServiceLevelAgreement(_session, new ServiceLevelAgreement { Name = "Level Gold", ResponseHours = 4 });
+            Assert.Equal(new[] { gold }, _helpDesk.FindSlaByName(_session, "level gold"));
             Assert.Same(gold, _helpDesk.Convert(_session, _helpDesk.GetServiceLevelAgreementInfo(_session, gold.Id)));
-            Assert.Contains(_helpDesk.GetAllServiceLevelAgreementInfos(_session), info => info.Id == gold.Id && info.Name == "J11 Gold");
-            WorkOrderLifecyclePolicy policy = new WorkOrderLifecyclePolicy { Name = "J11 policy", Requestor = "J11 nobody", ServiceLevelAgreement = gold };
+            Assert.Contains(_helpDesk.GetAllServiceLevelAgreementInfos(_session), info => info.Id == gold.Id && info.Name == "Level Gold");
+            WorkOrderLifecyclePolicy policy = new WorkOrderLifecyclePolicy { Name = "Level policy", Requestor = "Level nobody", ServiceLevelAgreement = gold };
             _helpDesk.PersistWorkOrderLifecyclePolicy(_session, policy);
 
             _helpDesk.DeleteServiceLevelAgreement(_session, gold);

@@ -39,14 +39,14 @@ namespace BrariVan.Business.HelpDesk.Tests
             Assert.Null(_helpDesk.GetWorkOrderStatus(_session, waiting.Id));
             Assert.Same(open, _helpDesk.GetWorkOrder(_session, incident.Id).Status);
 
-            WorkOrderType software = NewType("J9 Software", null);
-            WorkOrderType office = NewType("J9 Office", software);
-            WorkOrderType install = NewType("J9 Install", office);
-            Assert.Same(install, _helpDesk.GetWorkOrderType(_session, "j9 software\\j9 office\\j9 install"));
-            Assert.Equal(new[] { office }, _helpDesk.FindWorkOrderTypesByNameAndParent(_session, "J9 Office", software));
-            Assert.Equal(new[] { office }, _helpDesk.FindWorkOrderTypesByNameAndParent(_session, "J9 Office", software.Id));
-            Assert.Contains(software, _helpDesk.FindWorkOrderTypesByNameAndNullParent(_session, "J9 Software"));
-            Assert.DoesNotContain(office, _helpDesk.FindWorkOrderTypesByNameAndNullParent(_session, "J9 Office"));
+            WorkOrderType software = NewType("Type Software", null);
+            WorkOrderType office = NewType("Type Office", software);
+            WorkOrderType install = NewType("Type Install", office);
+            Assert.Same(install, _helpDesk.GetWorkOrderType(_session, "type software\\type office\\type install"));
+            Assert.Equal(new[] { office }, _helpDesk.FindWorkOrderTypesByNameAndParent(_session, "Type Office", software));
+            Assert.Equal(new[] { office }, _helpDesk.FindWorkOrderTypesByNameAndParent(_session, "Type Office", software.Id));
+            Assert.Contains(software, _helpDesk.FindWorkOrderTypesByNameAndNullParent(_session, "Type Software"));
+            Assert.DoesNotContain(office, _helpDesk.FindWorkOrderTypesByNameAndNullParent(_session, "Type Office"));
             Assert.Contains(software, _helpDesk.GetAllTypes(_session));
             Assert.Same(office, _helpDesk.Convert(_session, _helpDesk.GetWorkOrderTypeInfo(_session, office.Id)));
             Assert.Contains(_helpDesk.GetAllParentWorkOrderTypeInfos(_session), info => info.Id == software.Id);
